@@ -1,0 +1,67 @@
+using System.Threading.Tasks;
+
+using Android.Animation;
+using Com.Facebook.Ads;
+using Com.Unity3d.Ads;
+using Android.Media;
+using Android.Views;
+
+using Pandemic_Leader.Fragments;
+using Pandemic_Leader.Helpers;
+using Pandemic_Leader.Helpers.Game;
+
+using Unity_RewardedVideoAdListener = Pandemic_Leader.Helpers.Unity_Ads.Listener;
+using View = Android.Views.View;
+
+namespace Pandemic_Leader
+{
+	public partial class GameActivity : BaseActivity, DialogFragment_Settings.ICommunicator, Fragment_Disease.ICommunicator, Fragment_Ministry.ICommunicator, Fragment_Decision.ICommunicator, Fragment_Country.ICommunicator, Fragment_DayChange.ICommunicator, DialogFragment_Result.ICommunicator, DialogFragment_Objective.ICommunicator, Fragment_Graph.ICommunicator, DialogFragment_Resign.ICommunicator, Fragment_LeftPanel.ICommunicator, Fragment_RightPanel.ICommunicator, DialogFragment_Counter.ICommunicator, DialogFragment_Meeting.ICommunicator, DialogFragment_Guide.ICommunicator, Fragment_BottomPanel.ICommunicator, Fragment_State.ICommunicator, DialogFragment_Action.ICommunicator, DialogFragment_Election.ICommunicator
+	{
+		private void OnLoadComplete()
+		{
+			ObjectAnimator.OfFloat(v_transition, "alpha", 1f, 0f).SetDuration(1000).Start();
+
+			isLoaded = true;
+
+			Show_Log("Load Complete");
+
+			// Sound Load
+			{
+				// One stream means only one effect plays at a time, so a new sound competes with
+				// the one already playing.
+				soundPool = new SoundPool.Builder().SetAudioAttributes(new AudioAttributes.Builder().SetUsage(AudioUsageKind.Game).SetContentType(AudioContentType.Music).SetFlags(AudioFlags.AudibilityEnforced).Build()).SetMaxStreams(1).Build();
+
+				// Load returns a sample ID for later playback, and loading finishes
+				// asynchronously, so a sound may not be ready yet.
+				streamID_0 = soundPool.Load(this, Resource.Raw.newsAlarm, 1);
+				streamID_1 = soundPool.Load(this, Resource.Raw.gameEvent, 1);
+				streamID_2 = soundPool.Load(this, Resource.Raw.keyboard, 1);
+				streamID_3 = soundPool.Load(this, Resource.Raw.click, 1);
+				streamID_4 = soundPool.Load(this, Resource.Raw.ringing, 1);
+			}
+
+			// Ads Initiated
+			{
+				// The listener is added before Initialize so that it can receive callbacks raised
+				// during initialization.
+				UnityAds.AddListener(new Unity_RewardedVideoAdListener(this));
+				UnityAds.Initialize(ApplicationContext, _unityGameID);
+
+				interstitialAd = new InterstitialAd(this, "YOUR_FB_INTERSTITIAL_PLACEMENT_ID");
+				rewardedAd = new RewardedVideoAd(this, "YOUR_FB_REWARDED_PLACEMENT_ID");
+
+				interstitialAd.LoadAd(interstitialAd.BuildLoadAdConfig().WithAdListener(new FB_Ads.I_Listener(this)).Build());
+				rewardedAd.LoadAd(rewardedAd.BuildLoadAdConfig().WithAdListener(new FB_Ads.R_Listener(this)).Build());
+			}
+
+			// The game loop runs on a thread-pool thread, not the UI thread, and this method does
+			// not wait for it.
+			Task.Run(Update_Game);
+		}
+
+		/// <summary>
+		/// If no tutorial has the code "Country_01", FindIndex returns -1 and the indexer throws.
+		/// </summary>
+		private void MarkCountryTutorialShown() => tutorials[tutorials.FindIndex(x => x.Code.Equals("Country_01"))].Shown = true;
+	}
+}
