@@ -19,6 +19,7 @@ namespace Realms
 
 		readonly string path;
 		ulong version;
+		(DateTime, long) written;  // the file's time and length as the store last left it
 		Dictionary<Type, List<RealmObject>> tables = new Dictionary<Type, List<RealmObject>>();
 		Dictionary<Type, List<RealmObject>> backup;  // the tables as they were when the write began
 		readonly List<WeakReference<Realm>> instances = new List<WeakReference<Realm>>();
@@ -43,11 +44,12 @@ namespace Realms
 			return table;
 		}
 
-		/// <summary>A new instance on the path's store; the store is read from the file if no instance has it.</summary>
+		/// <summary>A new instance on the path's store. The store is kept for the process, and read from the
+		/// file again only when the file was changed from outside or another schema version is asked for.</summary>
 		public static Realm Open(RealmConfigurationBase config)
 		{
 			var context = SynchronizationContext.Current ?? StandIn.MainLoop.Context;
-			if (!stores.TryGetValue(config.DatabasePath, out var store))
+			if (!stores.TryGetValue(config.DatabasePath, out var store) || store.version != config.SchemaVersion || store.written != Stamp(store.path))
 				stores[config.DatabasePath] = store = Load(config, context);
 			var realm = new Realm(config, store, context);
 			store.instances.Add(new WeakReference<Realm>(realm));
@@ -66,9 +68,12 @@ namespace Realms
 			if (Writer == realm)
 				Rollback();
 			subscriptions.RemoveAll(s => s.Realm == realm);
-			// With no instance left the store is let go; the next GetInstance reads the file.
-			if (!IsOpen() && stores.TryGetValue(path, out var store) && store == this)
-				stores.Remove(path);
+		}
+
+		static (DateTime, long) Stamp(string path)
+		{
+			var file = new FileInfo(path);
+			return file.Exists ? (file.LastWriteTimeUtc, file.Length) : default;
 		}
 
 		public static void Delete(string path)
@@ -117,6 +122,7 @@ namespace Realms
 				throw new RealmMigrationNeededException("Migration is required for " + store.path + ": the file has schema version " + stored
 					+ (same ? "" : " and another schema than the models") + ", the configuration " + config.SchemaVersion + ".");
 			store.Read(root.GetProperty("Objects"), schema, context);
+			store.written = Stamp(store.path);
 			if (stored != config.SchemaVersion)
 			{
 				var realm = new Realm(config, store, context);
@@ -183,39 +189,42 @@ namespace Realms
 			var ids = new Dictionary<RealmObject, int>();
 			foreach (var o in Objects)
 				ids[o] = ids.Count;
-			using var file = File.Create(path);
-			using var w = new Utf8JsonWriter(file);
-			w.WriteStartObject();
-			w.WriteNumber("SchemaVersion", version);
-			w.WritePropertyName("Schema");
-			JsonSerializer.Serialize(w, Model.Schema());
-			w.WriteStartObject("Objects");
-			foreach (var (type, table) in tables)
+			using (var file = File.Create(path))
+			using (var w = new Utf8JsonWriter(file))
 			{
-				var model = Model.Of(type);
-				w.WriteStartArray(model.Name);
-				foreach (var o in table)
+				w.WriteStartObject();
+				w.WriteNumber("SchemaVersion", version);
+				w.WritePropertyName("Schema");
+				JsonSerializer.Serialize(w, Model.Schema());
+				w.WriteStartObject("Objects");
+				foreach (var (type, table) in tables)
 				{
-					w.WriteStartObject();
-					for (int i = 0; i < model.Properties.Count; i++)
+					var model = Model.Of(type);
+					w.WriteStartArray(model.Name);
+					foreach (var o in table)
 					{
-						w.WritePropertyName(model.Properties[i].StoredName);
-						if (o.committed[i] is object[] items)
+						w.WriteStartObject();
+						for (int i = 0; i < model.Properties.Count; i++)
 						{
-							w.WriteStartArray();
-							foreach (var item in items)
-								Write(w, item, ids);
-							w.WriteEndArray();
+							w.WritePropertyName(model.Properties[i].StoredName);
+							if (o.committed[i] is object[] items)
+							{
+								w.WriteStartArray();
+								foreach (var item in items)
+									Write(w, item, ids);
+								w.WriteEndArray();
+							}
+							else
+								Write(w, o.committed[i], ids);
 						}
-						else
-							Write(w, o.committed[i], ids);
+						w.WriteEndObject();
 					}
-					w.WriteEndObject();
+					w.WriteEndArray();
 				}
-				w.WriteEndArray();
+				w.WriteEndObject();
+				w.WriteEndObject();
 			}
-			w.WriteEndObject();
-			w.WriteEndObject();
+			written = Stamp(path);
 		}
 
 		static void Write(Utf8JsonWriter w, object v, Dictionary<RealmObject, int> ids)
