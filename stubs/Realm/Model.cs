@@ -65,7 +65,7 @@ namespace Realms
 			Name = type.Name;
 			foreach (var info in type.GetProperties(BindingFlags.Public | BindingFlags.Instance))
 			{
-				if (info.DeclaringType == typeof(RealmObject) || info.GetIndexParameters().Length > 0)
+				if (info.GetIndexParameters().Length > 0)
 					continue;
 				var t = info.PropertyType;
 				var property = new Property { Name = info.Name, StoredName = info.GetCustomAttribute<MapToAttribute>()?.Mapping ?? info.Name, Get = Getter(info) };
