@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text.Encodings.Web;
 using System.Text.Json;
 using System.Text.Json.Nodes;
 using Java.Util;
@@ -22,6 +23,7 @@ namespace Firebase.Database
 		}
 
 		static readonly List<Watch> watches = new List<Watch>();
+		static readonly JsonSerializerOptions readable = new JsonSerializerOptions { Encoder = JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
 
 		public static FirebaseDatabase Instance { get; } = new FirebaseDatabase();
 
@@ -41,7 +43,7 @@ namespace Firebase.Database
 			var before = mine.Select(w => w.Query.Evaluate(root)?.ToJsonString()).ToList();
 			root = Put(root, path, 0, value);
 			if (root == null) File.Delete(FilePath);
-			else File.WriteAllText(FilePath, root.ToJsonString());
+			else File.WriteAllText(FilePath, root.ToJsonString(readable));
 			for (int i = 0; i < mine.Count; i++)
 			{
 				var after = mine[i].Query.Evaluate(root);
