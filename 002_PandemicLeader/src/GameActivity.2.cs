@@ -8,7 +8,7 @@ using Android.Views;
 
 using Pandemic_Leader.Fragments;
 using Pandemic_Leader.Helpers;
-using Pandemic_Leader.Helpers.Game;
+using static Pandemic_Leader.Helpers.Game;
 
 using Unity_RewardedVideoAdListener = Pandemic_Leader.Helpers.Unity_Ads.Listener;
 using View = Android.Views.View;

@@ -9,7 +9,7 @@ using AndroidX.RecyclerView.Widget;
 
 using Pandemic_Leader.Fragments;
 using Pandemic_Leader.Helpers;
-using Pandemic_Leader.Helpers.Game;
+using static Pandemic_Leader.Helpers.Game;
 
 using Realms;
 

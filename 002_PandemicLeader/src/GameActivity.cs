@@ -22,7 +22,7 @@ using AndroidX.Core.View;
 using AndroidX.Fragment.App;
 using Pandemic_Leader.Adapters;
 using Pandemic_Leader.Helpers;
-using Pandemic_Leader.Helpers.Game;
+using static Pandemic_Leader.Helpers.Game;
 using Pandemic_Leader.Fragments;
 using OxyPlot;
 using OxyPlot.Xamarin.Android;

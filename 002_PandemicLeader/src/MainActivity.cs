@@ -23,7 +23,7 @@ using Java.Interop;
 using Java.Util;
 using Pandemic_Leader.Fragments;
 using Pandemic_Leader.Helpers;
-using Pandemic_Leader.Helpers.Game;
+using static Pandemic_Leader.Helpers.Game;
 using Realms;
 using DialogFragment = AndroidX.Fragment.App.DialogFragment;
 using Object = Java.Lang.Object;

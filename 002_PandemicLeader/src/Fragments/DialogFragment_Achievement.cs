@@ -14,7 +14,7 @@ using AndroidX.RecyclerView.Widget;
 using Realms;
 using static Pandemic_Leader.Helpers.Animation;
 using Pandemic_Leader.Helpers;
-using Pandemic_Leader.Helpers.Game;
+using static Pandemic_Leader.Helpers.Game;
 
 namespace Pandemic_Leader.Fragments
 {

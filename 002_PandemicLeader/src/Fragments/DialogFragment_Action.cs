@@ -4,7 +4,7 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using AndroidX.Fragment.App;
-using Pandemic_Leader.Helpers.Game;
+using static Pandemic_Leader.Helpers.Game;
 using Pandemic_Leader.Helpers;
 using Realms;
 using Android.Graphics;

@@ -13,7 +13,7 @@ using Android.Widget;
 using AndroidX.ConstraintLayout.Widget;
 using AndroidX.RecyclerView.Widget;
 using Pandemic_Leader.Helpers;
-using Pandemic_Leader.Helpers.Game;
+using static Pandemic_Leader.Helpers.Game;
 using Pandemic_Leader.Helpers.Game_Custom;
 using Pandemic_Leader.Helpers.Localization;
 using static Pandemic_Leader.Helpers.Data;

@@ -6,7 +6,7 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
 using Pandemic_Leader.Helpers;
-using Pandemic_Leader.Helpers.Game;
+using static Pandemic_Leader.Helpers.Game;
 
 namespace Pandemic_Leader.Fragments
 {

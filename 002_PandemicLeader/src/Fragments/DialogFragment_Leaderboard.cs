@@ -9,7 +9,7 @@ using Android.Widget;
 using AndroidX.ConstraintLayout.Widget;
 using AndroidX.RecyclerView.Widget;
 using Pandemic_Leader.Helpers;
-using Pandemic_Leader.Helpers.Game;
+using static Pandemic_Leader.Helpers.Game;
 using Realms;
 
 namespace Pandemic_Leader.Fragments

@@ -13,7 +13,7 @@ using Android.Animation;
 using Android.Graphics;
 using System.Linq;
 using AndroidX.RecyclerView.Widget;
-using Pandemic_Leader.Helpers.Game;
+using static Pandemic_Leader.Helpers.Game;
 using Realms;
 
 namespace Pandemic_Leader.Fragments

@@ -7,7 +7,7 @@ using AndroidX.Fragment.App;
 using Realms;
 using System;
 using System.Linq;
-using Pandemic_Leader.Helpers.Game;
+using static Pandemic_Leader.Helpers.Game;
 using Pandemic_Leader.Helpers;
 using Android.Graphics.Drawables;
 using Android.Util;

@@ -7,7 +7,7 @@ using Pandemic_Leader.Helpers;
 using AndroidX.Fragment.App;
 using System.Linq;
 using System.Collections.Generic;
-using Pandemic_Leader.Helpers.Game;
+using static Pandemic_Leader.Helpers.Game;
 using Realms;
 using System.ComponentModel;
 using Android.Graphics.Drawables;

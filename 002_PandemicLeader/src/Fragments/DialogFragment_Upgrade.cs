@@ -5,7 +5,7 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.Fragment.App;
 using System;
-using Pandemic_Leader.Helpers.Game;
+using static Pandemic_Leader.Helpers.Game;
 using Realms;
 using Android.Graphics.Drawables;
 

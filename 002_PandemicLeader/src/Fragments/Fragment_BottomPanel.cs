@@ -10,7 +10,7 @@ using Android.Widget;
 using AndroidX.Fragment.App;
 using AndroidX.RecyclerView.Widget;
 using Pandemic_Leader.Helpers;
-using Pandemic_Leader.Helpers.Game;
+using static Pandemic_Leader.Helpers.Game;
 
 namespace Pandemic_Leader.Fragments
 {

@@ -12,7 +12,7 @@ using AndroidX.Fragment.App;
 using AndroidX.RecyclerView.Widget;
 
 using Pandemic_Leader.Helpers;
-using Pandemic_Leader.Helpers.Game;
+using static Pandemic_Leader.Helpers.Game;
 using Realms;
 
 namespace Pandemic_Leader.Fragments

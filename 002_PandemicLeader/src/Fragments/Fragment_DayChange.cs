@@ -9,7 +9,7 @@ using Android.Widget;
 using AndroidX.Fragment.App;
 using Firebase.Auth;
 using Firebase.Database;
-using Pandemic_Leader.Helpers.Game;
+using static Pandemic_Leader.Helpers.Game;
 using Pandemic_Leader.Managers;
 using Realms;
 using System;

@@ -11,7 +11,7 @@ namespace Pandemic_Leader.Fragments
     using Android.Widget;
     using AndroidX.Fragment.App;
     using Pandemic_Leader.Helpers;
-    using Pandemic_Leader.Helpers.Game;
+    using static Pandemic_Leader.Helpers.Game;
     using Realms;
     using System;
     using System.Text;

@@ -18,7 +18,7 @@ using OxyPlot.Series;
 
 using Realms;
 
-using Pandemic_Leader.Helpers.Game;
+using static Pandemic_Leader.Helpers.Game;
 
 namespace Pandemic_Leader.Fragments
 {

@@ -12,7 +12,7 @@ using Android.Transitions;
 using AndroidX.Fragment.App;
 using AndroidX.ConstraintLayout.Widget;
 
-using Pandemic_Leader.Helpers.Game;
+using static Pandemic_Leader.Helpers.Game;
 
 using Realms;
 

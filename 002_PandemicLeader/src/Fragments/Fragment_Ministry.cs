@@ -15,7 +15,7 @@ using AndroidX.RecyclerView.Widget;
 using Realms;
 
 using Pandemic_Leader.Helpers;
-using Pandemic_Leader.Helpers.Game;
+using static Pandemic_Leader.Helpers.Game;
 
 using static Android.Transitions.TransitionManager;
 

@@ -6,7 +6,7 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.Core.Content;
 using AndroidX.RecyclerView.Widget;
-using Game_Custom;
+using Pandemic_Leader.Helpers.Game_Custom;
 using System;
 using System.Collections.Generic;
 

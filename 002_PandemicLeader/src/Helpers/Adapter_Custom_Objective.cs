@@ -2,7 +2,7 @@ using Android.Content;
 using Android.Views;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
-using Game_Custom;
+using Pandemic_Leader.Helpers.Game_Custom;
 using System;
 using System.Collections.Generic;
 

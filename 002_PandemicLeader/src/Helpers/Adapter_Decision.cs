@@ -4,7 +4,7 @@ using Android.Graphics;
 using Android.Views;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
-using Game;
+using static Pandemic_Leader.Helpers.Game;
 
 namespace Pandemic_Leader.Helpers
 {

@@ -8,7 +8,7 @@ using Android.Graphics;
 
 using AndroidX.RecyclerView.Widget;
 
-using Game;
+using static Pandemic_Leader.Helpers.Game;
 
 namespace Pandemic_Leader.Helpers
 {

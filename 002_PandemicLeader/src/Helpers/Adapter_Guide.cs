@@ -2,7 +2,7 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
-using Game;
+using static Pandemic_Leader.Helpers.Game;
 using System.Collections.Generic;
 
 namespace Pandemic_Leader.Helpers

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Android.Views;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
-using Game;
+using static Pandemic_Leader.Helpers.Game;
 using Realms.Exceptions;
 
 namespace Pandemic_Leader.Helpers

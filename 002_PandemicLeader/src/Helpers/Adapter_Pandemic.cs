@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using AndroidX.RecyclerView.Widget;
 using Android.Views;
-using Game;
+using static Pandemic_Leader.Helpers.Game;
 
 namespace Pandemic_Leader.Helpers
 {

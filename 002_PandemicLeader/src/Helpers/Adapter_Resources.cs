@@ -1,7 +1,7 @@
 using Android.Views;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
-using Game;
+using static Pandemic_Leader.Helpers.Game;
 using System;
 using System.Collections.Generic;
 

@@ -5,7 +5,7 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.ConstraintLayout.Widget;
 using AndroidX.RecyclerView.Widget;
-using Game;
+using static Pandemic_Leader.Helpers.Game;
 using System.Collections.Generic;
 
 namespace Pandemic_Leader.Helpers

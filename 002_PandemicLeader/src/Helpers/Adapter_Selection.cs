@@ -5,7 +5,7 @@ using Android.Graphics.Drawables;
 using Android.Views;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
-using Game;
+using static Pandemic_Leader.Helpers.Game;
 using Realms.Exceptions;
 
 namespace Pandemic_Leader.Helpers
