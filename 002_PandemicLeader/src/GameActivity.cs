@@ -20,7 +20,6 @@ using AndroidX.DrawerLayout.Widget;
 using AndroidX.Core.Graphics.Drawable;
 using AndroidX.Core.View;
 using AndroidX.Fragment.App;
-using Pandemic_Leader.Adapters;
 using Pandemic_Leader.Helpers;
 using static Pandemic_Leader.Helpers.Game;
 using Pandemic_Leader.Fragments;

@@ -15,7 +15,6 @@ using AndroidX.RecyclerView.Widget;
 using Pandemic_Leader.Helpers;
 using static Pandemic_Leader.Helpers.Game;
 using Pandemic_Leader.Helpers.Game_Custom;
-using Pandemic_Leader.Helpers.Localization;
 using static Pandemic_Leader.Helpers.Data;
 using static Pandemic_Leader.Helpers.Data_Decision;
 using static Pandemic_Leader.Helpers.Data_Event;

@@ -10,7 +10,6 @@ using AndroidX.Fragment.App;
 using Firebase.Auth;
 using Firebase.Database;
 using static Pandemic_Leader.Helpers.Game;
-using Pandemic_Leader.Managers;
 using Realms;
 using System;
 using System.Linq;

@@ -6,7 +6,6 @@ using AndroidX.Fragment.App;
 using AndroidX.RecyclerView.Widget;
 using Pandemic_Leader.Helpers;
 using static Pandemic_Leader.Helpers.Game;
-using Pandemic_Leader.Managers;
 using Realms;
 using System;
 using System.Collections.Generic;

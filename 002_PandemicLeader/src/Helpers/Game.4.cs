@@ -1,5 +1,4 @@
 using Android.Content;
-using Pandemic_Leader.Screens;
 using Realms;
 using System;
 using System.Linq;
