@@ -59,7 +59,7 @@ namespace Pandemic_Leader.Helpers
             vh.p_progress.Progress = (int)Math.Ceiling(obj_decision.Progress);
             // The bar spins without a value while a foreign decision waits, because that wait has
             // no measurable progress.
-            vh.p_progress.Indeterminate = obj_decision.State == (int)DecisionState.Foreign_Waiting;
+            vh.p_progress.Indeterminate = obj_decision.State == (int)Decision_State.Running;
 
             // Critical decisions are drawn in gold, with bold detail text, so they stand out from
             // routine ones.
@@ -70,31 +70,31 @@ namespace Pandemic_Leader.Helpers
             // Only domestic decisions colour the workforce figure as a cost and show its icon. All
             // other types reset it to white and hide the icon, so a recycled row does not keep the
             // domestic styling.
-            if (obj_decision.Type == (int)DecisionType.Domestic)
+            if (obj_decision.Type == (int)Decision_Type.Continuous)
             {
                 vh.i_decision_type.SetImageResource(Resource.Drawable.i_adapter_decision_domestic);
                 vh.t_r_workforce.SetTextColor(Color.OrangeRed);
                 vh.i_r_workforce.Visibility = ViewStates.Visible;
             }
-            else if (obj_decision.Type == (int)DecisionType.Foreign)
+            else if (obj_decision.Type == (int)Decision_Type.Trade)
             {
                 vh.i_decision_type.SetImageResource(Resource.Drawable.i_adapter_decision_foreign);
                 vh.t_r_workforce.SetTextColor(Color.White);
                 vh.i_r_workforce.Visibility = ViewStates.Gone;
             }
-            else if (obj_decision.Type == (int)DecisionType.Strategic)
+            else if (obj_decision.Type == (int)Decision_Type.Assist)
             {
                 vh.i_decision_type.SetImageResource(Resource.Drawable.i_adapter_decision_strategic);
                 vh.t_r_workforce.SetTextColor(Color.White);
                 vh.i_r_workforce.Visibility = ViewStates.Gone;
             }
-            else if (obj_decision.Type == (int)DecisionType.Research)
+            else if (obj_decision.Type == (int)Decision_Type.Research)
             {
                 vh.i_decision_type.SetImageResource(Resource.Drawable.i_adapter_decision_research);
                 vh.t_r_workforce.SetTextColor(Color.White);
                 vh.i_r_workforce.Visibility = ViewStates.Gone;
             }
-            else if (obj_decision.Type == (int)DecisionType.Reform)
+            else if (obj_decision.Type == (int)Decision_Type.Repeat)
             {
                 vh.i_decision_type.SetImageResource(Resource.Drawable.i_adapter_decision_reform);
                 vh.t_r_workforce.SetTextColor(Color.White);
@@ -109,7 +109,7 @@ namespace Pandemic_Leader.Helpers
 
             // The timer bar shows only while finishing and only when a fail timer exists. -1 means
             // there is no timer.
-            vh.p_timer.Visibility = obj_decision.State == (int)DecisionState.Finishing && obj_decision.Fail_Timer != -1 ? ViewStates.Visible : ViewStates.Gone;
+            vh.p_timer.Visibility = obj_decision.State == (int)Decision_State.Completed && obj_decision.Fail_Timer != -1 ? ViewStates.Visible : ViewStates.Gone;
             if (obj_decision.Fail_Timer != -1)
             {
                 vh.p_timer.Max = obj_decision.Fail_Timer;
@@ -136,11 +136,11 @@ namespace Pandemic_Leader.Helpers
                 }
             }
 
-            vh.t_progress.Visibility = obj_decision.State == (int)DecisionState.Domestic_Waiting || obj_decision.State == (int)DecisionState.Strategic_Waiting ? ViewStates.Visible : ViewStates.Gone;
+            vh.t_progress.Visibility = obj_decision.State == (int)Decision_State.InProgress || obj_decision.State == (int)Decision_State.Researching ? ViewStates.Visible : ViewStates.Gone;
 
-            vh.p_progress.Visibility = (obj_decision.State == (int)DecisionState.Domestic_Waiting || obj_decision.State == (int)DecisionState.Foreign_Waiting || obj_decision.State == (int)DecisionState.Strategic_Waiting) ? ViewStates.Visible : ViewStates.Gone;
+            vh.p_progress.Visibility = (obj_decision.State == (int)Decision_State.InProgress || obj_decision.State == (int)Decision_State.Running || obj_decision.State == (int)Decision_State.Researching) ? ViewStates.Visible : ViewStates.Gone;
 
-            vh.v_hidden.Visibility =  obj_decision.State == (int)DecisionState.Buffered ? ViewStates.Visible : ViewStates.Gone;
+            vh.v_hidden.Visibility =  obj_decision.State == (int)Decision_State.Locked ? ViewStates.Visible : ViewStates.Gone;
 
             // A positive workforce requirement overrides the type colouring set above and turns
             // into a green gain. This has to run after the type branch.

@@ -47,11 +47,11 @@ namespace Pandemic_Leader.Helpers
 
                 // A state other than Complete or Failed sets no icon, so a recycled holder can
                 // keep the previous row's icon.
-                if (obj_objective.State == (int)ObjectiveState.Complete)
+                if (obj_objective.State == (int)Objective_State.Completed)
                 {
                     vh.i_state.SetImageResource(Resource.Drawable.i_adapter_objective_complete);
                 }
-                else if (obj_objective.State == (int)ObjectiveState.Failed)
+                else if (obj_objective.State == (int)Objective_State.Failed)
                 {
                     vh.i_state.SetImageResource(Resource.Drawable.i_adapter_objective_failed);
                 }

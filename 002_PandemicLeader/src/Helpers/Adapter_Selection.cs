@@ -52,7 +52,7 @@ namespace Pandemic_Leader.Helpers
 
                 vh.v_bg.Visibility = obj_selection.IsSelected ? ViewStates.Visible : ViewStates.Gone;
 
-                if (obj_selection.Type == (int)SelectionType.Country_Ministry || obj_selection.Type == (int)SelectionType.Military)
+                if (obj_selection.Type == (int)Selection_Type.Pandemic || obj_selection.Type == (int)Selection_Type.Country)
                 {
                     // The row position is reused as an index into the filtered unlockers. This
                     // assumes the filtered unlockers run in the same order as the items, with one
@@ -64,7 +64,7 @@ namespace Pandemic_Leader.Helpers
                 {
                     // Pandemic and Country are compared with a +1 offset, which means the
                     // selection's values are one lower than the unlocker's.
-                    vh.i_lock.Visibility = unlockers.Where(c => c.Type == (int)UnlockerType.Pandemic && c.Pandemic == obj_selection.Pandemic + 1 &&
+                    vh.i_lock.Visibility = unlockers.Where(c => c.Type == (int)Selection_Type.Difficulty && c.Pandemic == obj_selection.Pandemic + 1 &&
                                                            c.Country == obj_selection.Country + 1).ToList()[position].IsLocked
                                            ? ViewStates.Visible : ViewStates.Gone;
                 }

@@ -53,10 +53,10 @@ namespace Pandemic_Leader.Helpers
             {
                 vh.i_arrow.SetImageResource(Resource.Drawable.i_adapter_decision_minus);
 
-                // The row position is treated as a StatCategory, so the list must be in enum
-                // order. For public order, corruption and crime, the colours are swapped, so a
+                // The row position is treated as a Stat_Type, so the list must be in enum
+                // order. For corruption, unemployment and poverty, the colours are swapped, so a
                 // fall shows blue and a rise shows red.
-                if (position == (int)StatCategory.Public_Order || position == (int)StatCategory.Corruption || position == (int)StatCategory.Crime_Rate)
+                if (position == (int)Stat_Type.Corruption || position == (int)Stat_Type.Unemployment || position == (int)Stat_Type.Poverty)
                 {
                     vh.i_arrow.SetColorFilter(Color.Blue);
                 }
@@ -69,7 +69,7 @@ namespace Pandemic_Leader.Helpers
             {
                 vh.i_arrow.SetImageResource(Resource.Drawable.i_adapter_decision_plus);
 
-                if (position == (int)StatCategory.Public_Order || position == (int)StatCategory.Corruption || position == (int)StatCategory.Crime_Rate)
+                if (position == (int)Stat_Type.Corruption || position == (int)Stat_Type.Unemployment || position == (int)Stat_Type.Poverty)
                 {
                     vh.i_arrow.SetColorFilter(Color.Red);
                 }
@@ -79,9 +79,9 @@ namespace Pandemic_Leader.Helpers
                 }
             }
 
-            // Migration's arrow is always white, whatever the direction. This overrides the colour
+            // Rule_of_Law's arrow is always white, whatever the direction. This overrides the colour
             // set just above, so it must come after it.
-            if(position == (int)StatCategory.Migration)
+            if(position == (int)Stat_Type.Rule_of_Law)
             {
                 vh.i_arrow.SetColorFilter(Color.White);
             }

@@ -29,6 +29,24 @@ namespace Pandemic_Leader.Helpers {
             Assist
         }
 
+        /// <summary>
+        /// Positions in Decision.Requirements; MAX is their count.
+        /// </summary>
+        public enum DecisionRequirementsFactor{
+            Cash,
+            Income,
+            Support,
+            Workforce,
+            MAX
+        }
+
+        /// <summary>
+        /// Decision.Critical as an int: 1 marks a critical decision.
+        /// </summary>
+        public enum DecisionValue{
+            False,
+            True
+        }
 
     }
 }

@@ -6,6 +6,21 @@ namespace Pandemic_Leader.Helpers {
             Completed
         }
 
+        /// <summary>
+        /// Index into the mandatory/optional label array.
+        /// </summary>
+        public enum DifficultyRequirementType{
+            Mandatory,
+            Optative
+        }
+
+        /// <summary>
+        /// Ministry.Meeting: 0 while no meeting is called.
+        /// </summary>
+        public enum MinistryMeetingAvailability{
+            Closed
+        }
+
         // Determines the category of stat being defined
         // Popularity: Popularity of the Leader
         // Support: Support for the leader
@@ -62,6 +77,15 @@ namespace Pandemic_Leader.Helpers {
             Private_Sector,
             Unemployment,
             Poverty
+        }
+
+        /// <summary>
+        /// Country_Stat.Type: picks the stat's bar drawable and colour bands.
+        /// </summary>
+        public enum StatType{
+            Doble_Positive,
+            Doble_Negative,
+            Neutral
         }
 
         /// <summary>
