@@ -712,7 +712,7 @@ namespace Pandemic_Leader
                 // range 0 to 49.
                 if (game_parameters.Interval_Counter == 23 && random.Next(50) == 49 - game_parameters.Selection_Difficulty && game_pandemic.Total_Infected > 0)
                 {
-                    var available_oucomes = game_events.Where(e => e.Type == 1 && e.Activator_Stat == 2).ToList();
+                    var available_oucomes = game_events.Where(e => e.Type == 1 && e.Activator_Type == 2).ToList();
                     if (available_oucomes.Count() != 0) 
                     {
                         var temp = random.Next(available_oucomes.Count());
@@ -842,6 +842,7 @@ namespace Pandemic_Leader
                                     Detail = _event.Detail,
                                     Index = game_events.Count + 1,
                                     TimeStamp = game_parameters.DateTime.ToString("MMM dd, yyy HH:mm"),
+                                    DateTime = game_parameters.DateTime,
                                     State = 4
                                 };
                                 Event complete_event = temp_event;
@@ -852,6 +853,7 @@ namespace Pandemic_Leader
                             else
                             {
                                 _event.TimeStamp = game_parameters.DateTime.ToString("MMM dd, yyy HH:mm");
+                                _event.DateTime = game_parameters.DateTime;
                                 _event.State = 4;
                             }
                         }
@@ -882,6 +884,7 @@ namespace Pandemic_Leader
                                     Detail = _event.Detail,
                                     Index = game_events.Count + 1,
                                     TimeStamp = game_parameters.DateTime.ToString("MMM dd, yyy HH:mm"),
+                                    DateTime = game_parameters.DateTime,
                                     State = 4
                                 };
                                 Event complete_event = temp_event;
@@ -893,6 +896,7 @@ namespace Pandemic_Leader
                             else
                             {
                                 _event.TimeStamp = game_parameters.DateTime.ToString("MMM dd, yyy HH:mm");
+                                _event.DateTime = game_parameters.DateTime;
                                 _event.State = 4;
                             }
                         }
@@ -924,6 +928,7 @@ namespace Pandemic_Leader
                                 Detail = _event.Detail,
                                 Index = game_events.Count + 1,
                                 TimeStamp = game_parameters.DateTime.ToString("MMM dd, yyy HH:mm"),
+                                DateTime = game_parameters.DateTime,
                                 State = 4
                             };
                             Event complete_event = temp_event;
@@ -954,6 +959,7 @@ namespace Pandemic_Leader
                                     Detail = _event.Detail,
                                     Index = game_events.Count + 1,
                                     TimeStamp = game_parameters.DateTime.ToString("MMM dd, yyy HH:mm"),
+                                    DateTime = game_parameters.DateTime,
                                     State = 4
                                 };
                                 Event complete_event = temp_event;
@@ -973,6 +979,7 @@ namespace Pandemic_Leader
                             else
                             {
                                 _event.TimeStamp = game_parameters.DateTime.ToString("MMM dd, yyy HH:mm");
+                                _event.DateTime = game_parameters.DateTime;
                                 _event.State = 4;
                             }
                         }
@@ -1075,11 +1082,11 @@ namespace Pandemic_Leader
                                     }
 
                                     // Type 5 is factor 1. Its value sets Activator[3] on type 1
-                                    // events with Activator_Stat 3 whenever their threshold is at
+                                    // events with Activator_Type 3 whenever their threshold is at
                                     // or above the factor.
                                     if (_event.Impact_Type[i] == 5) //Healthcare Change
                                     {
-                                        foreach (Event item in game_events.Where(e => e.Type == 1 && e.Activator_Stat == 3))
+                                        foreach (Event item in game_events.Where(e => e.Type == 1 && e.Activator_Type == 3))
                                         {
                                             if (item.Activator_Value >= game_factors[_event.Impact_Type[i] - 4].Value)
                                             {
@@ -1094,7 +1101,7 @@ namespace Pandemic_Leader
 
                                     if (_event.Impact_Type[i] >= 7) //Income & Workforce Change
                                     {
-                                        foreach (Event item in game_events.Where(e => e.Type == 1 && e.Activator_Stat == 3))
+                                        foreach (Event item in game_events.Where(e => e.Type == 1 && e.Activator_Type == 3))
                                         {
                                             if (item.Activator_Value >= game_factors[_event.Impact_Type[i] - 4].Value)
                                             {
@@ -1206,7 +1213,7 @@ namespace Pandemic_Leader
                                     }
                                     break;
                                 case 3: //Scientific
-                                    foreach (Event item2 in game_events.Where(e => e.Type == 1 && e.Activator_Stat == 8))
+                                    foreach (Event item2 in game_events.Where(e => e.Type == 1 && e.Activator_Type == 8))
                                     {
                                         // Scientific events match when the stat is within ±1 of
                                         // their activator value.
@@ -1238,7 +1245,7 @@ namespace Pandemic_Leader
                                     }
                                     break;
                                 case 6: // Active Cases
-                                    foreach (Event item2 in game_events.Where(e => e.Type == 1 && e.Activator_Stat == 10))
+                                    foreach (Event item2 in game_events.Where(e => e.Type == 1 && e.Activator_Type == 10))
                                     {
                                         if (item2.Activator_Value >= game_country.Stats[_index].Value)
                                         {
@@ -1252,7 +1259,7 @@ namespace Pandemic_Leader
                                     break;
                                 case 7: // Popularity
                                 case 8: // Opposition
-                                    foreach (Event item2 in game_events.Where(e => e.Type == 1 && e.Activator_Stat == 14))
+                                    foreach (Event item2 in game_events.Where(e => e.Type == 1 && e.Activator_Type == 14))
                                     {
                                         if (item2.Activator_Value <= game_country.Stats[_index].Value)
                                         {
@@ -1537,6 +1544,7 @@ namespace Pandemic_Leader
                                     Detail = Resources.GetString(Resource.String.dialog_trade_deal_lost_detail),
                                     Index = game_events.Count + 1,
                                     TimeStamp = game_parameters.DateTime.ToString("MMM dd, yyy HH:mm"),
+                                    DateTime = game_parameters.DateTime,
                                     State = 4
                                 };
                                 Event complete_event = temp_event;
@@ -1556,6 +1564,7 @@ namespace Pandemic_Leader
                                     Detail = Resources.GetString(Resource.String.dialog_supply_request_lost_detail),
                                     Index = game_events.Count + 1,
                                     TimeStamp = game_parameters.DateTime.ToString("MMM dd, yyy HH:mm"),
+                                    DateTime = game_parameters.DateTime,
                                     State = 4
                                 };
                                 Event complete_event = temp_event;
@@ -1590,12 +1599,12 @@ namespace Pandemic_Leader
                 {
                     Show_Log("Trade Deal Activated");
 
-                    var available_decisions = game_decisions.Where(d => d.Ministry == 4 && d.State == 0 && d.Critical).ToList();
+                    var available_decisions = game_decisions.Where(d => d.Ministry == 4 && d.State == 0 && d.Critical == 1).ToList();
                     if (available_decisions.Count() != 0)
                     {
                         // This re-runs the same filter as the list above, so the count matches and
                         // the index stays in range.
-                        int temp = random.Next(game_decisions.Where(d => d.Ministry == 4 && d.State == 0 && d.Critical).Count());
+                        int temp = random.Next(game_decisions.Where(d => d.Ministry == 4 && d.State == 0 && d.Critical == 1).Count());
                         available_decisions[temp].State = 1;
                         game_parameters.Update = Resources.GetString(Resource.String.notification_new_trade_deal);
                     }

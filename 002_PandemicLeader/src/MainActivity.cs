@@ -666,6 +666,7 @@ namespace Pandemic_Leader
                 {
                     Index = i + 1,
                     Detail = tut_detail[i],
+                    Code = Data.tutorial_code[i],
                     Shown = false,
                 }, false);
             }
@@ -907,6 +908,7 @@ namespace Pandemic_Leader
                         Title = o_title[index],
                         Detail = o_detail[index],
                         Mandatory = Data.objective_mandatory[index],
+                        Type = Data.objective_type[index],
                         State = 0,
                         Value = Data.objective_value[index],
                     }, false);
@@ -973,6 +975,7 @@ namespace Pandemic_Leader
                         Index = i + 1,
                         Ministry = Data_Decision.ministry[i],
                         Title = d_title[i],
+                        Title_Type = Data_Decision.title_type[i],
                         Detail = d_detail[i],
                         Duration = Get_Duration(Data_Decision.decision_type[i], Data_Decision.duration[i], Get_Stage(Data.country_stat_value[selection[1]][1] + (traits[1].Selected ? traits[1].Level * traits[1].Impact : 0))),
                         Type = Data_Decision.decision_type[i],
@@ -1033,6 +1036,7 @@ namespace Pandemic_Leader
 
                         Activator_Value = Data_Event.event_activator_value[i],
                         Activator_Type = Data_Event.event_activator_type[i],
+                        Type = Data_Event.event_type[i],
                     };
 
                     // Each activator flag starts true when that condition has a zero threshold.
@@ -1084,6 +1088,7 @@ namespace Pandemic_Leader
                 {
                     realm.Add(new Ministry()
                     {
+                        Index = i,
                         Full_Name = ministry_names[i],
                         Name = ministry_sign[i],
                         Detail = ministry_desc[i],

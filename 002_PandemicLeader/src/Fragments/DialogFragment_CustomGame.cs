@@ -597,6 +597,7 @@ namespace Pandemic_Leader.Fragments
                         Title = custom_objectives[i].Title,
                         Detail = custom_objectives[i].Detail,
                         Mandatory = custom_objectives[i].Mandatory,
+                        Type = objective_type[custom_objectives[i].Index],
                         State = 0,
                         Value = custom_objectives[i].Value
                     }, false);
@@ -651,6 +652,7 @@ namespace Pandemic_Leader.Fragments
                         Index = i + 1,
                         Ministry = ministry[i],
                         Title = Resources.GetStringArray(Resource.Array.game_decisions_titles)[i],
+                        Title_Type = title_type[i],
                         Detail = Resources.GetStringArray(Resource.Array.game_decisions_detail)[i],
                         Duration = mcallback.Get_Duration(decision_type[i], duration[i], mcallback.Get_Stage(country_stat[1].Value)),
                         Type = decision_type[i],
@@ -694,7 +696,8 @@ namespace Pandemic_Leader.Fragments
                         Delay = mcallback.Check_Delay(event_delay[i], event_ministry[i], mandatory),
                         Initial_Delay = event_delay[i],
                         Activator_Value = event_activator_value[i],
-                        Activator_Type = event_activator_type[i]
+                        Activator_Type = event_activator_type[i],
+                        Type = event_type[i]
                     };
                     // A condition counts as met from the start when its required stage or
                     // activator type is 0. The four flags keep the order infection, action, cure,
@@ -726,6 +729,7 @@ namespace Pandemic_Leader.Fragments
                 {
                     mcallback.Get_Realm().Add(new Ministry
                     {
+                        Index = i,
                         Full_Name = Resources.GetStringArray(Resource.Array.ministry_full_name)[i],
                         Name = Resources.GetStringArray(Resource.Array.ministry_name)[i],
                         Detail = Resources.GetStringArray(Resource.Array.ministry_detail)[i],

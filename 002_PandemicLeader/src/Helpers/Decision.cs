@@ -22,6 +22,11 @@ namespace Pandemic_Leader.Helpers
             public int Ministry { get; set; }
             [Preserve]
             public string Title { get; set; }
+            /// <summary>
+            /// Data_Decision.title_type: 1 marks a template for regional aid requests.
+            /// </summary>
+            [Preserve]
+            public int Title_Type { get; set; }
             [Preserve]
             public string Detail { get; set; }
             [Preserve]

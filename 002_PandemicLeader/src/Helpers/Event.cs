@@ -34,6 +34,20 @@ namespace Pandemic_Leader.Helpers
             public int Activator_Type { get; set; }
             [Preserve]
             public int Activator_Value { get; set; }
+            /// <summary>
+            /// Data_Event.event_type: 1 activator-driven, 3 random at difficulty 2, 0 otherwise.
+            /// </summary>
+            [Preserve]
+            public int Type { get; set; }
+            /// <summary>
+            /// Game time the event was shown, set with TimeStamp; the event list sorts by it.
+            /// </summary>
+            [Preserve]
+            public DateTimeOffset DateTime { get; set; }
+            /// <summary>
+            /// Not stored; follows State: only a Shown event is still open in the event list.
+            /// </summary>
+            public bool Completed => State != (int)Event_State.Shown;
         }
     }
 }

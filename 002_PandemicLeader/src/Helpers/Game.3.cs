@@ -39,6 +39,11 @@ namespace Pandemic_Leader.Helpers
 
             public bool Mandatory { get; set; }
 
+            /// <summary>
+            /// Data.objective_type: failing a 0 loses the game, failing a 1 fails every 2.
+            /// </summary>
+            public int Type { get; set; }
+
             public int State { get; set; }
 
             public int Value { get; set; }

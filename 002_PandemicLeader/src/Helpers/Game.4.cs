@@ -79,6 +79,11 @@ namespace Pandemic_Leader.Helpers
             public bool Shown { get; set; }
             [Preserve]
             public string Detail { get; set; }
+            /// <summary>
+            /// Data.tutorial_code, the step's name (e.g. "Country_01").
+            /// </summary>
+            [Preserve]
+            public string Code { get; set; }
         }
 
         /// <summary>

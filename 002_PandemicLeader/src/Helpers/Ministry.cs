@@ -8,6 +8,10 @@ namespace Pandemic_Leader.Helpers
         [Preserve(AllMembers = true)]
         public class Ministry : RealmObject
         {
+            /// <summary>
+            /// The ministry's position in the list.
+            /// </summary>
+            public int Index { get; set; }
             // Human Resource Profile
             public string Full_Name { get; set; }
             /// <summary>
