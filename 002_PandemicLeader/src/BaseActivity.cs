@@ -37,7 +37,7 @@ namespace Pandemic_Leader
 			}
 			else
 			{
-				Window.DecorView.SystemUiVisibility = VisibilityFlags;
+				Window.DecorView.SystemUiVisibility = (StatusBarVisibility)VisibilityFlags;
 			}
 		}
 

@@ -1396,7 +1396,7 @@ namespace Pandemic_Leader
             }
             else
             {
-                Window.DecorView.SystemUiVisibility = flag;
+                Window.DecorView.SystemUiVisibility = (StatusBarVisibility)flag;
             }
         }
 
