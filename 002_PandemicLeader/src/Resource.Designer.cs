@@ -496,6 +496,1809 @@ namespace Pandemic_Leader
 			{
 			}
 		}
+		
+		public partial class Drawable
+		{
+			
+			// aapt resource value: 0x7f080000
+			public const int Scenario_Mini = 2131230720;
+			
+			// aapt resource value: 0x7f080001
+			public const int adphorns = 2131230721;
+			
+			// aapt resource value: 0x7f080002
+			public const int adresource = 2131230722;
+			
+			// aapt resource value: 0x7f080003
+			public const int adstate = 2131230723;
+			
+			// aapt resource value: 0x7f080004
+			public const int anim_frames = 2131230724;
+			
+			// aapt resource value: 0x7f080005
+			public const int background_searchview = 2131230725;
+			
+			// aapt resource value: 0x7f080006
+			public const int bg_min_1 = 2131230726;
+			
+			// aapt resource value: 0x7f080007
+			public const int bg_min_2 = 2131230727;
+			
+			// aapt resource value: 0x7f080008
+			public const int bg_min_3 = 2131230728;
+			
+			// aapt resource value: 0x7f080009
+			public const int bg_min_4 = 2131230729;
+			
+			// aapt resource value: 0x7f08000a
+			public const int bg_min_5 = 2131230730;
+			
+			// aapt resource value: 0x7f08000b
+			public const int bg_mission = 2131230731;
+			
+			// aapt resource value: 0x7f08000c
+			public const int bg_mission_complete = 2131230732;
+			
+			// aapt resource value: 0x7f08000d
+			public const int bg_report = 2131230733;
+			
+			// aapt resource value: 0x7f08000e
+			public const int bg_report_Alarm = 2131230734;
+			
+			// aapt resource value: 0x7f08000f
+			public const int bg_report_alert = 2131230735;
+			
+			// aapt resource value: 0x7f080010
+			public const int button_down = 2131230736;
+			
+			// aapt resource value: 0x7f080011
+			public const int button_up = 2131230737;
+			
+			// aapt resource value: 0x7f080012
+			public const int country_earth = 2131230738;
+			
+			// aapt resource value: 0x7f080013
+			public const int event_assault = 2131230739;
+			
+			// aapt resource value: 0x7f080014
+			public const int event_banana = 2131230740;
+			
+			// aapt resource value: 0x7f080015
+			public const int event_boat_to_transport = 2131230741;
+			
+			// aapt resource value: 0x7f080016
+			public const int event_carry = 2131230742;
+			
+			// aapt resource value: 0x7f080017
+			public const int event_display_polya = 2131230743;
+			
+			// aapt resource value: 0x7f080018
+			public const int event_grave = 2131230744;
+			
+			// aapt resource value: 0x7f080019
+			public const int event_kit = 2131230745;
+			
+			// aapt resource value: 0x7f08001a
+			public const int event_label_group = 2131230746;
+			
+			// aapt resource value: 0x7f08001b
+			public const int event_laboratory_hazmat = 2131230747;
+			
+			// aapt resource value: 0x7f08001c
+			public const int event_local_business = 2131230748;
+			
+			// aapt resource value: 0x7f08001d
+			public const int event_panic = 2131230749;
+			
+			// aapt resource value: 0x7f08001e
+			public const int event_police = 2131230750;
+			
+			// aapt resource value: 0x7f08001f
+			public const int event_shock_wave = 2131230751;
+			
+			// aapt resource value: 0x7f080020
+			public const int i_adapter_decision_diplomatic = 2131230752;
+			
+			// aapt resource value: 0x7f080021
+			public const int i_adapter_decision_domestic = 2131230753;
+			
+			// aapt resource value: 0x7f080022
+			public const int i_adapter_decision_foreign = 2131230754;
+			
+			// aapt resource value: 0x7f080023
+			public const int i_adapter_decision_minus = 2131230755;
+			
+			// aapt resource value: 0x7f080024
+			public const int i_adapter_decision_plus = 2131230756;
+			
+			// aapt resource value: 0x7f080025
+			public const int i_adapter_decision_reform = 2131230757;
+			
+			// aapt resource value: 0x7f080026
+			public const int i_adapter_decision_research = 2131230758;
+			
+			// aapt resource value: 0x7f080027
+			public const int i_adapter_decision_strategic = 2131230759;
+			
+			// aapt resource value: 0x7f080028
+			public const int i_adapter_objective_complete = 2131230760;
+			
+			// aapt resource value: 0x7f080029
+			public const int i_adapter_objective_failed = 2131230761;
+			
+			// aapt resource value: 0x7f08002a
+			public const int i_adapter_stat_negative_bg = 2131230762;
+			
+			// aapt resource value: 0x7f08002b
+			public const int i_adapter_stat_neutral_bg = 2131230763;
+			
+			// aapt resource value: 0x7f08002c
+			public const int i_adapter_stat_positive_bg = 2131230764;
+			
+			// aapt resource value: 0x7f08002d
+			public const int i_progress_seekbar_negative_double = 2131230765;
+			
+			// aapt resource value: 0x7f08002e
+			public const int i_progress_seekbar_neutral_double = 2131230766;
+			
+			// aapt resource value: 0x7f08002f
+			public const int i_progress_seekbar_positive_double = 2131230767;
+			
+			// aapt resource value: 0x7f080030
+			public const int icon_chevrons_down = 2131230768;
+			
+			// aapt resource value: 0x7f080031
+			public const int icon_chevrons_up = 2131230769;
+			
+			// aapt resource value: 0x7f080032
+			public const int icon_circle_blue = 2131230770;
+			
+			// aapt resource value: 0x7f080033
+			public const int icon_hexagon_green = 2131230771;
+			
+			// aapt resource value: 0x7f080034
+			public const int icon_inverted_triangle = 2131230772;
+			
+			// aapt resource value: 0x7f080035
+			public const int icon_minus_orange = 2131230773;
+			
+			// aapt resource value: 0x7f080036
+			public const int icon_plus_green = 2131230774;
+			
+			// aapt resource value: 0x7f080037
+			public const int icon_polygon_light_blue = 2131230775;
+			
+			// aapt resource value: 0x7f080038
+			public const int icon_polygon_orange = 2131230776;
+			
+			// aapt resource value: 0x7f080039
+			public const int icon_star = 2131230777;
+			
+			// aapt resource value: 0x7f08003a
+			public const int music_off = 2131230778;
+			
+			// aapt resource value: 0x7f08003b
+			public const int music_on = 2131230779;
+			
+			// aapt resource value: 0x7f08003c
+			public const int quartz_gold = 2131230780;
+			
+			// aapt resource value: 0x7f08003d
+			public const int quartz_red = 2131230781;
+			
+			// aapt resource value: 0x7f08003e
+			public const int ripple_background = 2131230782;
+			
+			// aapt resource value: 0x7f08003f
+			public const int ripple_transparent = 2131230783;
+			
+			// aapt resource value: 0x7f080040
+			public const int rt_white = 2131230784;
+			
+			// aapt resource value: 0x7f080041
+			public const int rt_yellowfat = 2131230785;
+			
+			// aapt resource value: 0x7f080042
+			public const int selected = 2131230786;
+			
+			// aapt resource value: 0x7f080043
+			public const int soundfx_off = 2131230787;
+			
+			// aapt resource value: 0x7f080044
+			public const int soundfx_on = 2131230788;
+			
+			// aapt resource value: 0x7f080045
+			public const int st_gem_blue = 2131230789;
+			
+			// aapt resource value: 0x7f080046
+			public const int st_gem_green = 2131230790;
+			
+			// aapt resource value: 0x7f080047
+			public const int st_gem_pink = 2131230791;
+			
+			// aapt resource value: 0x7f080048
+			public const int waning_crescent = 2131230792;
+			
+			static Drawable()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Drawable()
+			{
+			}
+		}
+		
+		public partial class Id
+		{
+			
+			// aapt resource value: 0x7f0a0000
+			public const int b_achievements = 2131361792;
+			
+			// aapt resource value: 0x7f0a0001
+			public const int b_ad = 2131361793;
+			
+			// aapt resource value: 0x7f0a0002
+			public const int b_alert = 2131361794;
+			
+			// aapt resource value: 0x7f0a0003
+			public const int b_cancel = 2131361795;
+			
+			// aapt resource value: 0x7f0a0004
+			public const int b_challenge = 2131361796;
+			
+			// aapt resource value: 0x7f0a0005
+			public const int b_close = 2131361797;
+			
+			// aapt resource value: 0x7f0a0006
+			public const int b_collect = 2131361798;
+			
+			// aapt resource value: 0x7f0a0007
+			public const int b_confirm = 2131361799;
+			
+			// aapt resource value: 0x7f0a0008
+			public const int b_confirmation_close = 2131361800;
+			
+			// aapt resource value: 0x7f0a0009
+			public const int b_confirmation_confirm = 2131361801;
+			
+			// aapt resource value: 0x7f0a000a
+			public const int b_counter_close = 2131361802;
+			
+			// aapt resource value: 0x7f0a000b
+			public const int b_credits = 2131361803;
+			
+			// aapt resource value: 0x7f0a000c
+			public const int b_custom = 2131361804;
+			
+			// aapt resource value: 0x7f0a000d
+			public const int b_dashboard = 2131361805;
+			
+			// aapt resource value: 0x7f0a000e
+			public const int b_decision = 2131361806;
+			
+			// aapt resource value: 0x7f0a000f
+			public const int b_election = 2131361807;
+			
+			// aapt resource value: 0x7f0a0010
+			public const int b_event_approve = 2131361808;
+			
+			// aapt resource value: 0x7f0a0011
+			public const int b_event_reject = 2131361809;
+			
+			// aapt resource value: 0x7f0a0012
+			public const int b_factory = 2131361810;
+			
+			// aapt resource value: 0x7f0a0013
+			public const int b_fast_fwd = 2131361811;
+			
+			// aapt resource value: 0x7f0a0014
+			public const int b_guide = 2131361812;
+			
+			// aapt resource value: 0x7f0a0015
+			public const int b_highscores = 2131361813;
+			
+			// aapt resource value: 0x7f0a0016
+			public const int b_leaderboard = 2131361814;
+			
+			// aapt resource value: 0x7f0a0017
+			public const int b_load = 2131361815;
+			
+			// aapt resource value: 0x7f0a0018
+			public const int b_meeting = 2131361816;
+			
+			// aapt resource value: 0x7f0a0019
+			public const int b_music = 2131361817;
+			
+			// aapt resource value: 0x7f0a001a
+			public const int b_new = 2131361818;
+			
+			// aapt resource value: 0x7f0a001b
+			public const int b_next = 2131361819;
+			
+			// aapt resource value: 0x7f0a001c
+			public const int b_nextday = 2131361820;
+			
+			// aapt resource value: 0x7f0a001d
+			public const int b_objectives = 2131361821;
+			
+			// aapt resource value: 0x7f0a001e
+			public const int b_pandemic = 2131361822;
+			
+			// aapt resource value: 0x7f0a001f
+			public const int b_parliament_close = 2131361823;
+			
+			// aapt resource value: 0x7f0a0020
+			public const int b_parliament_join = 2131361824;
+			
+			// aapt resource value: 0x7f0a0021
+			public const int b_prev = 2131361825;
+			
+			// aapt resource value: 0x7f0a0022
+			public const int b_previous = 2131361826;
+			
+			// aapt resource value: 0x7f0a0023
+			public const int b_resign = 2131361827;
+			
+			// aapt resource value: 0x7f0a0024
+			public const int b_settings = 2131361828;
+			
+			// aapt resource value: 0x7f0a0025
+			public const int b_sound = 2131361829;
+			
+			// aapt resource value: 0x7f0a0026
+			public const int b_stage = 2131361830;
+			
+			// aapt resource value: 0x7f0a0027
+			public const int b_start = 2131361831;
+			
+			// aapt resource value: 0x7f0a0028
+			public const int b_status = 2131361832;
+			
+			// aapt resource value: 0x7f0a0029
+			public const int b_traits = 2131361833;
+			
+			// aapt resource value: 0x7f0a002a
+			public const int b_unlock = 2131361834;
+			
+			// aapt resource value: 0x7f0a002b
+			public const int b_updates = 2131361835;
+			
+			// aapt resource value: 0x7f0a002c
+			public const int b_upgrade = 2131361836;
+			
+			// aapt resource value: 0x7f0a002d
+			public const int b_world = 2131361837;
+			
+			// aapt resource value: 0x7f0a002e
+			public const int b_zoom_out = 2131361838;
+			
+			// aapt resource value: 0x7f0a002f
+			public const int btn_close = 2131361839;
+			
+			// aapt resource value: 0x7f0a0030
+			public const int button_action_approve = 2131361840;
+			
+			// aapt resource value: 0x7f0a0031
+			public const int button_action_reject = 2131361841;
+			
+			// aapt resource value: 0x7f0a0032
+			public const int button_election_close = 2131361842;
+			
+			// aapt resource value: 0x7f0a0033
+			public const int button_objecive_close = 2131361843;
+			
+			// aapt resource value: 0x7f0a0034
+			public const int button_popup_cancel = 2131361844;
+			
+			// aapt resource value: 0x7f0a0035
+			public const int button_return = 2131361845;
+			
+			// aapt resource value: 0x7f0a0036
+			public const int button_trait_cancel = 2131361846;
+			
+			// aapt resource value: 0x7f0a0037
+			public const int button_trait_glory = 2131361847;
+			
+			// aapt resource value: 0x7f0a0038
+			public const int button_trait_lock_1 = 2131361848;
+			
+			// aapt resource value: 0x7f0a0039
+			public const int button_trait_lock_2 = 2131361849;
+			
+			// aapt resource value: 0x7f0a003a
+			public const int button_trait_lock_3 = 2131361850;
+			
+			// aapt resource value: 0x7f0a003b
+			public const int c_layout = 2131361851;
+			
+			// aapt resource value: 0x7f0a003c
+			public const int c_layout_main = 2131361852;
+			
+			// aapt resource value: 0x7f0a003d
+			public const int cb_dead = 2131361853;
+			
+			// aapt resource value: 0x7f0a003e
+			public const int cb_infected = 2131361854;
+			
+			// aapt resource value: 0x7f0a003f
+			public const int cb_recovered = 2131361855;
+			
+			// aapt resource value: 0x7f0a0040
+			public const int center = 2131361856;
+			
+			// aapt resource value: 0x7f0a0041
+			public const int cl_country = 2131361857;
+			
+			// aapt resource value: 0x7f0a0042
+			public const int cl_country_hidden = 2131361858;
+			
+			// aapt resource value: 0x7f0a0043
+			public const int cl_difficulty = 2131361859;
+			
+			// aapt resource value: 0x7f0a0044
+			public const int cl_objective = 2131361860;
+			
+			// aapt resource value: 0x7f0a0045
+			public const int cl_pandemic = 2131361861;
+			
+			// aapt resource value: 0x7f0a0046
+			public const int cl_pandemic_hidden = 2131361862;
+			
+			// aapt resource value: 0x7f0a0047
+			public const int drawer = 2131361863;
+			
+			// aapt resource value: 0x7f0a0048
+			public const int et_country_name = 2131361864;
+			
+			// aapt resource value: 0x7f0a0049
+			public const int et_leader_name = 2131361865;
+			
+			// aapt resource value: 0x7f0a004a
+			public const int et_pandemic_name = 2131361866;
+			
+			// aapt resource value: 0x7f0a004b
+			public const int event_resource_cash = 2131361867;
+			
+			// aapt resource value: 0x7f0a004c
+			public const int event_resource_income = 2131361868;
+			
+			// aapt resource value: 0x7f0a004d
+			public const int event_resource_support = 2131361869;
+			
+			// aapt resource value: 0x7f0a004e
+			public const int event_resource_workforce = 2131361870;
+			
+			// aapt resource value: 0x7f0a004f
+			public const int fragment_bottom = 2131361871;
+			
+			// aapt resource value: 0x7f0a0050
+			public const int fragment_day = 2131361872;
+			
+			// aapt resource value: 0x7f0a0051
+			public const int fragment_decision = 2131361873;
+			
+			// aapt resource value: 0x7f0a0052
+			public const int fragment_left = 2131361874;
+			
+			// aapt resource value: 0x7f0a0053
+			public const int fragment_navigate = 2131361875;
+			
+			// aapt resource value: 0x7f0a0054
+			public const int fragment_right = 2131361876;
+			
+			// aapt resource value: 0x7f0a0055
+			public const int i_achieve = 2131361877;
+			
+			// aapt resource value: 0x7f0a0056
+			public const int i_activity = 2131361878;
+			
+			// aapt resource value: 0x7f0a0057
+			public const int i_adapter_country_marker = 2131361879;
+			
+			// aapt resource value: 0x7f0a0058
+			public const int i_adapter_custom = 2131361880;
+			
+			// aapt resource value: 0x7f0a0059
+			public const int i_adapter_custom_objective_selection = 2131361881;
+			
+			// aapt resource value: 0x7f0a005a
+			public const int i_adapter_decision_r_cash = 2131361882;
+			
+			// aapt resource value: 0x7f0a005b
+			public const int i_adapter_decision_r_income = 2131361883;
+			
+			// aapt resource value: 0x7f0a005c
+			public const int i_adapter_decision_r_support = 2131361884;
+			
+			// aapt resource value: 0x7f0a005d
+			public const int i_adapter_decision_r_workforce = 2131361885;
+			
+			// aapt resource value: 0x7f0a005e
+			public const int i_adapter_decision_required = 2131361886;
+			
+			// aapt resource value: 0x7f0a005f
+			public const int i_adapter_leaderboard_rank = 2131361887;
+			
+			// aapt resource value: 0x7f0a0060
+			public const int i_adapter_ministry = 2131361888;
+			
+			// aapt resource value: 0x7f0a0061
+			public const int i_adapter_ministry_assist_marker = 2131361889;
+			
+			// aapt resource value: 0x7f0a0062
+			public const int i_adapter_ministry_meeting_marker = 2131361890;
+			
+			// aapt resource value: 0x7f0a0063
+			public const int i_adapter_ministry_trade_marker = 2131361891;
+			
+			// aapt resource value: 0x7f0a0064
+			public const int i_adapter_objective_state = 2131361892;
+			
+			// aapt resource value: 0x7f0a0065
+			public const int i_adapter_score_rank = 2131361893;
+			
+			// aapt resource value: 0x7f0a0066
+			public const int i_adapter_selection = 2131361894;
+			
+			// aapt resource value: 0x7f0a0067
+			public const int i_adapter_selection_lock = 2131361895;
+			
+			// aapt resource value: 0x7f0a0068
+			public const int i_adapter_stat_arrow = 2131361896;
+			
+			// aapt resource value: 0x7f0a0069
+			public const int i_c_lock = 2131361897;
+			
+			// aapt resource value: 0x7f0a006a
+			public const int i_country = 2131361898;
+			
+			// aapt resource value: 0x7f0a006b
+			public const int i_d_lock = 2131361899;
+			
+			// aapt resource value: 0x7f0a006c
+			public const int i_difficulty = 2131361900;
+			
+			// aapt resource value: 0x7f0a006d
+			public const int i_disease = 2131361901;
+			
+			// aapt resource value: 0x7f0a006e
+			public const int i_event_decision_type = 2131361902;
+			
+			// aapt resource value: 0x7f0a006f
+			public const int i_guide = 2131361903;
+			
+			// aapt resource value: 0x7f0a0070
+			public const int i_indicator = 2131361904;
+			
+			// aapt resource value: 0x7f0a0071
+			public const int i_marker_alert = 2131361905;
+			
+			// aapt resource value: 0x7f0a0072
+			public const int i_marker_bonus = 2131361906;
+			
+			// aapt resource value: 0x7f0a0073
+			public const int i_marker_events = 2131361907;
+			
+			// aapt resource value: 0x7f0a0074
+			public const int i_ministry_image = 2131361908;
+			
+			// aapt resource value: 0x7f0a0075
+			public const int i_music = 2131361909;
+			
+			// aapt resource value: 0x7f0a0076
+			public const int i_p_lock = 2131361910;
+			
+			// aapt resource value: 0x7f0a0077
+			public const int i_pandemic = 2131361911;
+			
+			// aapt resource value: 0x7f0a0078
+			public const int i_rank = 2131361912;
+			
+			// Ids go in ordinal name order around 0x79, kept for the button DialogFragment_Credits finds by number
+			// aapt resource value: 0x7f0a0079
+			public const int b_credits_close = 2131361913;
+			
+			// aapt resource value: 0x7f0a007a
+			public const int i_resource_image = 2131361914;
+			
+			// aapt resource value: 0x7f0a007b
+			public const int i_selection_score = 2131361915;
+			
+			// aapt resource value: 0x7f0a007c
+			public const int i_sfx = 2131361916;
+			
+			// aapt resource value: 0x7f0a007d
+			public const int i_star = 2131361917;
+			
+			// aapt resource value: 0x7f0a007e
+			public const int i_star_glow = 2131361918;
+			
+			// aapt resource value: 0x7f0a007f
+			public const int i_state_action = 2131361919;
+			
+			// aapt resource value: 0x7f0a0080
+			public const int i_state_approval = 2131361920;
+			
+			// aapt resource value: 0x7f0a0081
+			public const int i_state_req = 2131361921;
+			
+			// aapt resource value: 0x7f0a0082
+			public const int i_support = 2131361922;
+			
+			// aapt resource value: 0x7f0a0083
+			public const int i_temp_1 = 2131361923;
+			
+			// aapt resource value: 0x7f0a0084
+			public const int i_temp_2 = 2131361924;
+			
+			// aapt resource value: 0x7f0a0085
+			public const int i_temp_3 = 2131361925;
+			
+			// aapt resource value: 0x7f0a0086
+			public const int i_temp_arrow_1 = 2131361926;
+			
+			// aapt resource value: 0x7f0a0087
+			public const int i_temp_arrow_2 = 2131361927;
+			
+			// aapt resource value: 0x7f0a0088
+			public const int i_temp_arrow_3 = 2131361928;
+			
+			// aapt resource value: 0x7f0a0089
+			public const int i_temp_stat_1 = 2131361929;
+			
+			// aapt resource value: 0x7f0a008a
+			public const int i_temp_stat_2 = 2131361930;
+			
+			// aapt resource value: 0x7f0a008b
+			public const int i_title = 2131361931;
+			
+			// aapt resource value: 0x7f0a008c
+			public const int i_trait_selection = 2131361932;
+			
+			// aapt resource value: 0x7f0a008d
+			public const int i_unlocker = 2131361933;
+			
+			// aapt resource value: 0x7f0a008e
+			public const int i_unlocker_1 = 2131361934;
+			
+			// aapt resource value: 0x7f0a008f
+			public const int i_unlocker_2 = 2131361935;
+			
+			// aapt resource value: 0x7f0a0090
+			public const int i_unlocker_3 = 2131361936;
+			
+			// aapt resource value: 0x7f0a0091
+			public const int i_workforce = 2131361937;
+			
+			// aapt resource value: 0x7f0a0092
+			public const int i_world = 2131361938;
+			
+			// aapt resource value: 0x7f0a0093
+			public const int i_world_country = 2131361939;
+			
+			// aapt resource value: 0x7f0a0094
+			public const int i_world_difficulty = 2131361940;
+			
+			// aapt resource value: 0x7f0a0095
+			public const int i_world_pandemic = 2131361941;
+			
+			// aapt resource value: 0x7f0a0096
+			public const int im_alert_assist = 2131361942;
+			
+			// aapt resource value: 0x7f0a0097
+			public const int im_alert_trade = 2131361943;
+			
+			// aapt resource value: 0x7f0a0098
+			public const int imageView_star = 2131361944;
+			
+			// aapt resource value: 0x7f0a0099
+			public const int imageView_workforce_income = 2131361945;
+			
+			// aapt resource value: 0x7f0a009a
+			public const int imageView_workforce_popularity = 2131361946;
+			
+			// aapt resource value: 0x7f0a009b
+			public const int imageView_workforce_resistance = 2131361947;
+			
+			// aapt resource value: 0x7f0a009c
+			public const int imageView_workforce_support = 2131361948;
+			
+			// aapt resource value: 0x7f0a009d
+			public const int imageView_workforce_workforce = 2131361949;
+			
+			// aapt resource value: 0x7f0a009e
+			public const int imagebutton_left_disease = 2131361950;
+			
+			// aapt resource value: 0x7f0a009f
+			public const int imagebutton_left_flag = 2131361951;
+			
+			// aapt resource value: 0x7f0a00a0
+			public const int imagebutton_left_graph = 2131361952;
+			
+			// aapt resource value: 0x7f0a00a1
+			public const int imagebutton_left_state = 2131361953;
+			
+			// aapt resource value: 0x7f0a00a2
+			public const int img_player_rank = 2131361954;
+			
+			// aapt resource value: 0x7f0a00a3
+			public const int l_leaderboard = 2131361955;
+			
+			// aapt resource value: 0x7f0a00a4
+			public const int l_speed = 2131361956;
+			
+			// aapt resource value: 0x7f0a00a5
+			public const int layout_hscore_player = 2131361957;
+			
+			// aapt resource value: 0x7f0a00a6
+			public const int layout_left_panel = 2131361958;
+			
+			// aapt resource value: 0x7f0a00a7
+			public const int list_factor_detail = 2131361959;
+			
+			// aapt resource value: 0x7f0a00a8
+			public const int list_factor_detection = 2131361960;
+			
+			// aapt resource value: 0x7f0a00a9
+			public const int list_factor_image = 2131361961;
+			
+			// aapt resource value: 0x7f0a00aa
+			public const int list_factor_mortality = 2131361962;
+			
+			// aapt resource value: 0x7f0a00ab
+			public const int list_factor_progress = 2131361963;
+			
+			// aapt resource value: 0x7f0a00ac
+			public const int list_factor_title = 2131361964;
+			
+			// aapt resource value: 0x7f0a00ad
+			public const int list_factor_transmission = 2131361965;
+			
+			// aapt resource value: 0x7f0a00ae
+			public const int map = 2131361966;
+			
+			// aapt resource value: 0x7f0a00af
+			public const int ministry_cancel = 2131361967;
+			
+			// aapt resource value: 0x7f0a00b0
+			public const int p_achieve = 2131361968;
+			
+			// aapt resource value: 0x7f0a00b1
+			public const int p_adapter_decision_progress = 2131361969;
+			
+			// aapt resource value: 0x7f0a00b2
+			public const int p_adapter_decision_timer = 2131361970;
+			
+			// aapt resource value: 0x7f0a00b3
+			public const int p_adapter_stat_progess = 2131361971;
+			
+			// aapt resource value: 0x7f0a00b4
+			public const int p_view = 2131361972;
+			
+			// aapt resource value: 0x7f0a00b5
+			public const int pb_create = 2131361973;
+			
+			// aapt resource value: 0x7f0a00b6
+			public const int pb_decisions = 2131361974;
+			
+			// aapt resource value: 0x7f0a00b7
+			public const int pb_state_req = 2131361975;
+			
+			// aapt resource value: 0x7f0a00b8
+			public const int progressBar_health = 2131361976;
+			
+			// aapt resource value: 0x7f0a00b9
+			public const int r_results = 2131361977;
+			
+			// aapt resource value: 0x7f0a00ba
+			public const int radio_timeline = 2131361978;
+			
+			// aapt resource value: 0x7f0a00bb
+			public const int rb_30 = 2131361979;
+			
+			// aapt resource value: 0x7f0a00bc
+			public const int rb_50 = 2131361980;
+			
+			// aapt resource value: 0x7f0a00bd
+			public const int rb_all = 2131361981;
+			
+			// aapt resource value: 0x7f0a00be
+			public const int recyclerView_language = 2131361982;
+			
+			// aapt resource value: 0x7f0a00bf
+			public const int recyclerView_traits = 2131361983;
+			
+			// aapt resource value: 0x7f0a00c0
+			public const int recycler_alert = 2131361984;
+			
+			// aapt resource value: 0x7f0a00c1
+			public const int recycler_country = 2131361985;
+			
+			// aapt resource value: 0x7f0a00c2
+			public const int recycler_event = 2131361986;
+			
+			// aapt resource value: 0x7f0a00c3
+			public const int recycler_guide = 2131361987;
+			
+			// aapt resource value: 0x7f0a00c4
+			public const int recycler_leaderboard = 2131361988;
+			
+			// aapt resource value: 0x7f0a00c5
+			public const int recycler_ministry = 2131361989;
+			
+			// aapt resource value: 0x7f0a00c6
+			public const int recycler_objective = 2131361990;
+			
+			// aapt resource value: 0x7f0a00c7
+			public const int recycler_objectives = 2131361991;
+			
+			// aapt resource value: 0x7f0a00c8
+			public const int recycler_pandemic = 2131361992;
+			
+			// aapt resource value: 0x7f0a00c9
+			public const int recycler_popup = 2131361993;
+			
+			// aapt resource value: 0x7f0a00ca
+			public const int recycler_popup_country = 2131361994;
+			
+			// aapt resource value: 0x7f0a00cb
+			public const int recycler_popup_difficulty = 2131361995;
+			
+			// aapt resource value: 0x7f0a00cc
+			public const int recycler_popup_scores = 2131361996;
+			
+			// aapt resource value: 0x7f0a00cd
+			public const int recycler_resources = 2131361997;
+			
+			// aapt resource value: 0x7f0a00ce
+			public const int recycler_right_action = 2131361998;
+			
+			// aapt resource value: 0x7f0a00cf
+			public const int recycler_right_research = 2131361999;
+			
+			// aapt resource value: 0x7f0a00d0
+			public const int recycler_right_transmission = 2131362000;
+			
+			// aapt resource value: 0x7f0a00d1
+			public const int recycler_selection = 2131362001;
+			
+			// aapt resource value: 0x7f0a00d2
+			public const int rv_achievement = 2131362002;
+			
+			// aapt resource value: 0x7f0a00d3
+			public const int rv_challenge = 2131362003;
+			
+			// aapt resource value: 0x7f0a00d4
+			public const int rv_country = 2131362004;
+			
+			// aapt resource value: 0x7f0a00d5
+			public const int rv_country_initial = 2131362005;
+			
+			// aapt resource value: 0x7f0a00d6
+			public const int rv_country_production = 2131362006;
+			
+			// aapt resource value: 0x7f0a00d7
+			public const int rv_country_stat = 2131362007;
+			
+			// aapt resource value: 0x7f0a00d8
+			public const int rv_country_stock = 2131362008;
+			
+			// aapt resource value: 0x7f0a00d9
+			public const int rv_custom = 2131362009;
+			
+			// aapt resource value: 0x7f0a00da
+			public const int rv_decision = 2131362010;
+			
+			// aapt resource value: 0x7f0a00db
+			public const int rv_objectives = 2131362011;
+			
+			// aapt resource value: 0x7f0a00dc
+			public const int rv_pandemic = 2131362012;
+			
+			// aapt resource value: 0x7f0a00dd
+			public const int rv_req = 2131362013;
+			
+			// aapt resource value: 0x7f0a00de
+			public const int rv_status = 2131362014;
+			
+			// aapt resource value: 0x7f0a00df
+			public const int rv_unlocker = 2131362015;
+			
+			// aapt resource value: 0x7f0a00e0
+			public const int rv_upgrades = 2131362016;
+			
+			// aapt resource value: 0x7f0a00e1
+			public const int sb_adapter_custom_value = 2131362017;
+			
+			// aapt resource value: 0x7f0a00e2
+			public const int sb_chance = 2131362018;
+			
+			// aapt resource value: 0x7f0a00e3
+			public const int sb_stay = 2131362019;
+			
+			// aapt resource value: 0x7f0a00e4
+			public const int t_achieve_detail = 2131362020;
+			
+			// aapt resource value: 0x7f0a00e5
+			public const int t_achieve_point = 2131362021;
+			
+			// aapt resource value: 0x7f0a00e6
+			public const int t_achieve_title = 2131362022;
+			
+			// aapt resource value: 0x7f0a00e7
+			public const int t_activity = 2131362023;
+			
+			// aapt resource value: 0x7f0a00e8
+			public const int t_adapter_custom_detail = 2131362024;
+			
+			// aapt resource value: 0x7f0a00e9
+			public const int t_adapter_custom_objective_detail = 2131362025;
+			
+			// aapt resource value: 0x7f0a00ea
+			public const int t_adapter_custom_objective_req = 2131362026;
+			
+			// aapt resource value: 0x7f0a00eb
+			public const int t_adapter_custom_objective_title = 2131362027;
+			
+			// aapt resource value: 0x7f0a00ec
+			public const int t_adapter_custom_title = 2131362028;
+			
+			// aapt resource value: 0x7f0a00ed
+			public const int t_adapter_custom_value = 2131362029;
+			
+			// aapt resource value: 0x7f0a00ee
+			public const int t_adapter_decision_criteria = 2131362030;
+			
+			// aapt resource value: 0x7f0a00ef
+			public const int t_adapter_decision_detail = 2131362031;
+			
+			// aapt resource value: 0x7f0a00f0
+			public const int t_adapter_decision_duration = 2131362032;
+			
+			// aapt resource value: 0x7f0a00f1
+			public const int t_adapter_decision_progress = 2131362033;
+			
+			// aapt resource value: 0x7f0a00f2
+			public const int t_adapter_decision_r_cash = 2131362034;
+			
+			// aapt resource value: 0x7f0a00f3
+			public const int t_adapter_decision_r_income = 2131362035;
+			
+			// aapt resource value: 0x7f0a00f4
+			public const int t_adapter_decision_r_support = 2131362036;
+			
+			// aapt resource value: 0x7f0a00f5
+			public const int t_adapter_decision_r_workforce = 2131362037;
+			
+			// aapt resource value: 0x7f0a00f6
+			public const int t_adapter_decision_title = 2131362038;
+			
+			// aapt resource value: 0x7f0a00f7
+			public const int t_adapter_difficulty_detail = 2131362039;
+			
+			// aapt resource value: 0x7f0a00f8
+			public const int t_adapter_difficulty_requirement = 2131362040;
+			
+			// aapt resource value: 0x7f0a00f9
+			public const int t_adapter_difficulty_title = 2131362041;
+			
+			// aapt resource value: 0x7f0a00fa
+			public const int t_adapter_leaderboard_name = 2131362042;
+			
+			// aapt resource value: 0x7f0a00fb
+			public const int t_adapter_leaderboard_score = 2131362043;
+			
+			// aapt resource value: 0x7f0a00fc
+			public const int t_adapter_objective_detail = 2131362044;
+			
+			// aapt resource value: 0x7f0a00fd
+			public const int t_adapter_objective_requirement = 2131362045;
+			
+			// aapt resource value: 0x7f0a00fe
+			public const int t_adapter_objective_title = 2131362046;
+			
+			// aapt resource value: 0x7f0a00ff
+			public const int t_adapter_score_name = 2131362047;
+			
+			// aapt resource value: 0x7f0a0100
+			public const int t_adapter_score_rank = 2131362048;
+			
+			// aapt resource value: 0x7f0a0101
+			public const int t_adapter_score_score = 2131362049;
+			
+			// aapt resource value: 0x7f0a0102
+			public const int t_adapter_selection = 2131362050;
+			
+			// aapt resource value: 0x7f0a0103
+			public const int t_adapter_stat_actual = 2131362051;
+			
+			// aapt resource value: 0x7f0a0104
+			public const int t_adapter_stat_change = 2131362052;
+			
+			// aapt resource value: 0x7f0a0105
+			public const int t_adapter_stat_detail = 2131362053;
+			
+			// aapt resource value: 0x7f0a0106
+			public const int t_adapter_stat_high = 2131362054;
+			
+			// aapt resource value: 0x7f0a0107
+			public const int t_adapter_stat_low = 2131362055;
+			
+			// aapt resource value: 0x7f0a0108
+			public const int t_adapter_stat_title = 2131362056;
+			
+			// aapt resource value: 0x7f0a0109
+			public const int t_alert_action = 2131362057;
+			
+			// aapt resource value: 0x7f0a010a
+			public const int t_alert_count = 2131362058;
+			
+			// aapt resource value: 0x7f0a010b
+			public const int t_alert_title = 2131362059;
+			
+			// aapt resource value: 0x7f0a010c
+			public const int t_avgsupport = 2131362060;
+			
+			// aapt resource value: 0x7f0a010d
+			public const int t_cash = 2131362061;
+			
+			// aapt resource value: 0x7f0a010e
+			public const int t_cash_score = 2131362062;
+			
+			// aapt resource value: 0x7f0a010f
+			public const int t_contry_score = 2131362063;
+			
+			// aapt resource value: 0x7f0a0110
+			public const int t_count_1 = 2131362064;
+			
+			// aapt resource value: 0x7f0a0111
+			public const int t_count_2 = 2131362065;
+			
+			// aapt resource value: 0x7f0a0112
+			public const int t_count_3 = 2131362066;
+			
+			// aapt resource value: 0x7f0a0113
+			public const int t_count_4 = 2131362067;
+			
+			// aapt resource value: 0x7f0a0114
+			public const int t_count_events = 2131362068;
+			
+			// aapt resource value: 0x7f0a0115
+			public const int t_country = 2131362069;
+			
+			// aapt resource value: 0x7f0a0116
+			public const int t_country_cash = 2131362070;
+			
+			// aapt resource value: 0x7f0a0117
+			public const int t_country_income = 2131362071;
+			
+			// aapt resource value: 0x7f0a0118
+			public const int t_country_name = 2131362072;
+			
+			// aapt resource value: 0x7f0a0119
+			public const int t_country_pop = 2131362073;
+			
+			// aapt resource value: 0x7f0a011a
+			public const int t_country_select_correlation_event = 2131362074;
+			
+			// aapt resource value: 0x7f0a011b
+			public const int t_country_select_correlation_name = 2131362075;
+			
+			// aapt resource value: 0x7f0a011c
+			public const int t_country_support = 2131362076;
+			
+			// aapt resource value: 0x7f0a011d
+			public const int t_country_workforce = 2131362077;
+			
+			// aapt resource value: 0x7f0a011e
+			public const int t_d_result = 2131362078;
+			
+			// aapt resource value: 0x7f0a011f
+			public const int t_datetime = 2131362079;
+			
+			// aapt resource value: 0x7f0a0120
+			public const int t_day = 2131362080;
+			
+			// aapt resource value: 0x7f0a0121
+			public const int t_dead = 2131362081;
+			
+			// aapt resource value: 0x7f0a0122
+			public const int t_dead_score = 2131362082;
+			
+			// aapt resource value: 0x7f0a0123
+			public const int t_debt = 2131362083;
+			
+			// aapt resource value: 0x7f0a0124
+			public const int t_debt_support = 2131362084;
+			
+			// aapt resource value: 0x7f0a0125
+			public const int t_decision_count = 2131362085;
+			
+			// aapt resource value: 0x7f0a0126
+			public const int t_decision_support = 2131362086;
+			
+			// aapt resource value: 0x7f0a0127
+			public const int t_decisions = 2131362087;
+			
+			// aapt resource value: 0x7f0a0128
+			public const int t_detail = 2131362088;
+			
+			// aapt resource value: 0x7f0a0129
+			public const int t_detection = 2131362089;
+			
+			// aapt resource value: 0x7f0a012a
+			public const int t_dialog = 2131362090;
+			
+			// aapt resource value: 0x7f0a012b
+			public const int t_difficulty = 2131362091;
+			
+			// aapt resource value: 0x7f0a012c
+			public const int t_difficulty_detail = 2131362092;
+			
+			// aapt resource value: 0x7f0a012d
+			public const int t_difficulty_name = 2131362093;
+			
+			// aapt resource value: 0x7f0a012e
+			public const int t_disease = 2131362094;
+			
+			// aapt resource value: 0x7f0a012f
+			public const int t_election_progress = 2131362095;
+			
+			// aapt resource value: 0x7f0a0130
+			public const int t_error = 2131362096;
+			
+			// aapt resource value: 0x7f0a0131
+			public const int t_event = 2131362097;
+			
+			// aapt resource value: 0x7f0a0132
+			public const int t_event_detail = 2131362098;
+			
+			// aapt resource value: 0x7f0a0133
+			public const int t_event_title = 2131362099;
+			
+			// aapt resource value: 0x7f0a0134
+			public const int t_finance = 2131362100;
+			
+			// aapt resource value: 0x7f0a0135
+			public const int t_glory = 2131362101;
+			
+			// aapt resource value: 0x7f0a0136
+			public const int t_glory_collect = 2131362102;
+			
+			// aapt resource value: 0x7f0a0137
+			public const int t_glory_info = 2131362103;
+			
+			// aapt resource value: 0x7f0a0138
+			public const int t_guide = 2131362104;
+			
+			// aapt resource value: 0x7f0a0139
+			public const int t_h_avgsupport = 2131362105;
+			
+			// aapt resource value: 0x7f0a013a
+			public const int t_h_day = 2131362106;
+			
+			// aapt resource value: 0x7f0a013b
+			public const int t_h_debt = 2131362107;
+			
+			// aapt resource value: 0x7f0a013c
+			public const int t_h_decisions = 2131362108;
+			
+			// aapt resource value: 0x7f0a013d
+			public const int t_h_election = 2131362109;
+			
+			// aapt resource value: 0x7f0a013e
+			public const int t_h_popularity = 2131362110;
+			
+			// aapt resource value: 0x7f0a013f
+			public const int t_h_result = 2131362111;
+			
+			// aapt resource value: 0x7f0a0140
+			public const int t_h_stay = 2131362112;
+			
+			// aapt resource value: 0x7f0a0141
+			public const int t_income = 2131362113;
+			
+			// aapt resource value: 0x7f0a0142
+			public const int t_infected = 2131362114;
+			
+			// aapt resource value: 0x7f0a0143
+			public const int t_infected_score = 2131362115;
+			
+			// aapt resource value: 0x7f0a0144
+			public const int t_language = 2131362116;
+			
+			// aapt resource value: 0x7f0a0145
+			public const int t_loading = 2131362117;
+			
+			// aapt resource value: 0x7f0a0146
+			public const int t_ministry = 2131362118;
+			
+			// aapt resource value: 0x7f0a0147
+			public const int t_ministry_detail = 2131362119;
+			
+			// aapt resource value: 0x7f0a0148
+			public const int t_ministry_name = 2131362120;
+			
+			// aapt resource value: 0x7f0a0149
+			public const int t_mortality = 2131362121;
+			
+			// aapt resource value: 0x7f0a014a
+			public const int t_mutation = 2131362122;
+			
+			// aapt resource value: 0x7f0a014b
+			public const int t_objective_score = 2131362123;
+			
+			// aapt resource value: 0x7f0a014c
+			public const int t_objectives = 2131362124;
+			
+			// aapt resource value: 0x7f0a014d
+			public const int t_pandemic_detail = 2131362125;
+			
+			// aapt resource value: 0x7f0a014e
+			public const int t_pandemic_name = 2131362126;
+			
+			// aapt resource value: 0x7f0a014f
+			public const int t_pandemic_stat = 2131362127;
+			
+			// aapt resource value: 0x7f0a0150
+			public const int t_parliament_status = 2131362128;
+			
+			// aapt resource value: 0x7f0a0151
+			public const int t_player = 2131362129;
+			
+			// aapt resource value: 0x7f0a0152
+			public const int t_points = 2131362130;
+			
+			// aapt resource value: 0x7f0a0153
+			public const int t_pop_support = 2131362131;
+			
+			// aapt resource value: 0x7f0a0154
+			public const int t_popularity = 2131362132;
+			
+			// aapt resource value: 0x7f0a0155
+			public const int t_rank = 2131362133;
+			
+			// aapt resource value: 0x7f0a0156
+			public const int t_rank_number = 2131362134;
+			
+			// aapt resource value: 0x7f0a0157
+			public const int t_resource_name = 2131362135;
+			
+			// aapt resource value: 0x7f0a0158
+			public const int t_resource_production = 2131362136;
+			
+			// aapt resource value: 0x7f0a0159
+			public const int t_resource_usage = 2131362137;
+			
+			// aapt resource value: 0x7f0a015a
+			public const int t_score = 2131362138;
+			
+			// aapt resource value: 0x7f0a015b
+			public const int t_selection_alert = 2131362139;
+			
+			// aapt resource value: 0x7f0a015c
+			public const int t_selection_detail = 2131362140;
+			
+			// aapt resource value: 0x7f0a015d
+			public const int t_selection_score = 2131362141;
+			
+			// aapt resource value: 0x7f0a015e
+			public const int t_selection_title = 2131362142;
+			
+			// aapt resource value: 0x7f0a015f
+			public const int t_stage = 2131362143;
+			
+			// aapt resource value: 0x7f0a0160
+			public const int t_state_action = 2131362144;
+			
+			// aapt resource value: 0x7f0a0161
+			public const int t_state_infection = 2131362145;
+			
+			// aapt resource value: 0x7f0a0162
+			public const int t_support = 2131362146;
+			
+			// aapt resource value: 0x7f0a0163
+			public const int t_temp_1 = 2131362147;
+			
+			// aapt resource value: 0x7f0a0164
+			public const int t_temp_2 = 2131362148;
+			
+			// aapt resource value: 0x7f0a0165
+			public const int t_temp_3 = 2131362149;
+			
+			// aapt resource value: 0x7f0a0166
+			public const int t_temp_stat_1 = 2131362150;
+			
+			// aapt resource value: 0x7f0a0167
+			public const int t_temp_stat_2 = 2131362151;
+			
+			// aapt resource value: 0x7f0a0168
+			public const int t_time = 2131362152;
+			
+			// aapt resource value: 0x7f0a0169
+			public const int t_time_score = 2131362153;
+			
+			// aapt resource value: 0x7f0a016a
+			public const int t_timestamp = 2131362154;
+			
+			// aapt resource value: 0x7f0a016b
+			public const int t_title = 2131362155;
+			
+			// aapt resource value: 0x7f0a016c
+			public const int t_title_1 = 2131362156;
+			
+			// aapt resource value: 0x7f0a016d
+			public const int t_title_2 = 2131362157;
+			
+			// aapt resource value: 0x7f0a016e
+			public const int t_total_score = 2131362158;
+			
+			// aapt resource value: 0x7f0a016f
+			public const int t_trait_upgrade = 2131362159;
+			
+			// aapt resource value: 0x7f0a0170
+			public const int t_transmission = 2131362160;
+			
+			// aapt resource value: 0x7f0a0171
+			public const int t_tutorial = 2131362161;
+			
+			// aapt resource value: 0x7f0a0172
+			public const int t_unlocker_requirement = 2131362162;
+			
+			// aapt resource value: 0x7f0a0173
+			public const int t_unlocker_title = 2131362163;
+			
+			// aapt resource value: 0x7f0a0174
+			public const int t_workforce = 2131362164;
+			
+			// aapt resource value: 0x7f0a0175
+			public const int t_world_point = 2131362165;
+			
+			// aapt resource value: 0x7f0a0176
+			public const int t_world_title = 2131362166;
+			
+			// aapt resource value: 0x7f0a0177
+			public const int textView_approval = 2131362167;
+			
+			// aapt resource value: 0x7f0a0178
+			public const int textView_election_incumbent = 2131362168;
+			
+			// aapt resource value: 0x7f0a0179
+			public const int textView_election_opposition = 2131362169;
+			
+			// aapt resource value: 0x7f0a017a
+			public const int textView_election_progress = 2131362170;
+			
+			// aapt resource value: 0x7f0a017b
+			public const int textView_election_projection = 2131362171;
+			
+			// aapt resource value: 0x7f0a017c
+			public const int textView_heading = 2131362172;
+			
+			// aapt resource value: 0x7f0a017d
+			public const int textView_income = 2131362173;
+			
+			// aapt resource value: 0x7f0a017e
+			public const int textView_popularity = 2131362174;
+			
+			// aapt resource value: 0x7f0a017f
+			public const int textView_resistance = 2131362175;
+			
+			// aapt resource value: 0x7f0a0180
+			public const int textView_support = 2131362176;
+			
+			// aapt resource value: 0x7f0a0181
+			public const int textView_trait_title_1 = 2131362177;
+			
+			// aapt resource value: 0x7f0a0182
+			public const int textView_trait_title_2 = 2131362178;
+			
+			// aapt resource value: 0x7f0a0183
+			public const int textView_trait_title_3 = 2131362179;
+			
+			// aapt resource value: 0x7f0a0184
+			public const int textView_trait_title_detail_1 = 2131362180;
+			
+			// aapt resource value: 0x7f0a0185
+			public const int textView_trait_title_detail_2 = 2131362181;
+			
+			// aapt resource value: 0x7f0a0186
+			public const int textView_trait_title_detail_3 = 2131362182;
+			
+			// aapt resource value: 0x7f0a0187
+			public const int textView_workforce = 2131362183;
+			
+			// aapt resource value: 0x7f0a0188
+			public const int text_player = 2131362184;
+			
+			// aapt resource value: 0x7f0a0189
+			public const int text_player_rank = 2131362185;
+			
+			// aapt resource value: 0x7f0a018a
+			public const int text_player_rank_number = 2131362186;
+			
+			// aapt resource value: 0x7f0a018b
+			public const int text_player_score = 2131362187;
+			
+			// aapt resource value: 0x7f0a018c
+			public const int tv_dead = 2131362188;
+			
+			// aapt resource value: 0x7f0a018d
+			public const int tv_event_criteria = 2131362189;
+			
+			// aapt resource value: 0x7f0a018e
+			public const int tv_event_desc = 2131362190;
+			
+			// aapt resource value: 0x7f0a018f
+			public const int tv_event_duration = 2131362191;
+			
+			// aapt resource value: 0x7f0a0190
+			public const int tv_event_impact = 2131362192;
+			
+			// aapt resource value: 0x7f0a0191
+			public const int tv_event_resource_cash = 2131362193;
+			
+			// aapt resource value: 0x7f0a0192
+			public const int tv_event_resource_income = 2131362194;
+			
+			// aapt resource value: 0x7f0a0193
+			public const int tv_event_resource_support = 2131362195;
+			
+			// aapt resource value: 0x7f0a0194
+			public const int tv_event_resource_workforce = 2131362196;
+			
+			// aapt resource value: 0x7f0a0195
+			public const int tv_event_title = 2131362197;
+			
+			// aapt resource value: 0x7f0a0196
+			public const int tv_healthy = 2131362198;
+			
+			// aapt resource value: 0x7f0a0197
+			public const int tv_infected = 2131362199;
+			
+			// aapt resource value: 0x7f0a0198
+			public const int tv_recovered = 2131362200;
+			
+			// aapt resource value: 0x7f0a0199
+			public const int tv_total_infected = 2131362201;
+			
+			// aapt resource value: 0x7f0a019a
+			public const int tv_vaccinated = 2131362202;
+			
+			// aapt resource value: 0x7f0a019b
+			public const int v = 2131362203;
+			
+			// aapt resource value: 0x7f0a019c
+			public const int v_achieve_bg = 2131362204;
+			
+			// aapt resource value: 0x7f0a019d
+			public const int v_adapter_custom_objective = 2131362205;
+			
+			// aapt resource value: 0x7f0a019e
+			public const int v_adapter_decision_hidden = 2131362206;
+			
+			// aapt resource value: 0x7f0a019f
+			public const int v_adapter_difficulty_type = 2131362207;
+			
+			// aapt resource value: 0x7f0a01a0
+			public const int v_adapter_objective_type = 2131362208;
+			
+			// aapt resource value: 0x7f0a01a1
+			public const int v_adapter_selection_bg = 2131362209;
+			
+			// aapt resource value: 0x7f0a01a2
+			public const int v_alert_bg = 2131362210;
+			
+			// aapt resource value: 0x7f0a01a3
+			public const int v_arrow = 2131362211;
+			
+			// aapt resource value: 0x7f0a01a4
+			public const int v_bg = 2131362212;
+			
+			// aapt resource value: 0x7f0a01a5
+			public const int v_event = 2131362213;
+			
+			// aapt resource value: 0x7f0a01a6
+			public const int v_event_bg = 2131362214;
+			
+			// aapt resource value: 0x7f0a01a7
+			public const int v_language_selection = 2131362215;
+			
+			// aapt resource value: 0x7f0a01a8
+			public const int v_lighting = 2131362216;
+			
+			// aapt resource value: 0x7f0a01a9
+			public const int v_state_action_mask = 2131362217;
+			
+			// aapt resource value: 0x7f0a01aa
+			public const int v_support = 2131362218;
+			
+			// aapt resource value: 0x7f0a01ab
+			public const int v_transition = 2131362219;
+			
+			// aapt resource value: 0x7f0a01ac
+			public const int v_transition_1 = 2131362220;
+			
+			// aapt resource value: 0x7f0a01ad
+			public const int v_view = 2131362221;
+			
+			// aapt resource value: 0x7f0a01ae
+			public const int v_workforce = 2131362222;
+			
+			// aapt resource value: 0x7f0a01af
+			public const int v_world = 2131362223;
+			
+			static Id()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Id()
+			{
+			}
+		}
+		
+		public partial class Layout
+		{
+			
+			// aapt resource value: 0x7f0c0000
+			public const int Adapter_Decision = 2131492864;
+			
+			// aapt resource value: 0x7f0c0001
+			public const int Adapter_Difficulty = 2131492865;
+			
+			// aapt resource value: 0x7f0c0002
+			public const int Adapter_Ministry = 2131492866;
+			
+			// aapt resource value: 0x7f0c0003
+			public const int Adapter_Objective = 2131492867;
+			
+			// aapt resource value: 0x7f0c0004
+			public const int Adapter_Selection = 2131492868;
+			
+			// aapt resource value: 0x7f0c0005
+			public const int Adapter_Stat = 2131492869;
+			
+			// aapt resource value: 0x7f0c0006
+			public const int Adapter_Stat1 = 2131492870;
+			
+			// aapt resource value: 0x7f0c0007
+			public const int DialogFragment_Achievement = 2131492871;
+			
+			// aapt resource value: 0x7f0c0008
+			public const int Game_Result = 2131492872;
+			
+			// aapt resource value: 0x7f0c0009
+			public const int Layout_Guide = 2131492873;
+			
+			// aapt resource value: 0x7f0c000a
+			public const int Layout_Leaderboard = 2131492874;
+			
+			// aapt resource value: 0x7f0c000b
+			public const int activity_game = 2131492875;
+			
+			// aapt resource value: 0x7f0c000c
+			public const int activity_main = 2131492876;
+			
+			// aapt resource value: 0x7f0c000d
+			public const int adapter_alert = 2131492877;
+			
+			// aapt resource value: 0x7f0c000e
+			public const int adapter_common = 2131492878;
+			
+			// aapt resource value: 0x7f0c000f
+			public const int adapter_custom_objective = 2131492879;
+			
+			// aapt resource value: 0x7f0c0010
+			public const int adapter_guide = 2131492880;
+			
+			// aapt resource value: 0x7f0c0011
+			public const int adapter_language = 2131492881;
+			
+			// aapt resource value: 0x7f0c0012
+			public const int adapter_leaderboard = 2131492882;
+			
+			// aapt resource value: 0x7f0c0013
+			public const int adapter_resource = 2131492883;
+			
+			// aapt resource value: 0x7f0c0014
+			public const int adapter_score = 2131492884;
+			
+			// aapt resource value: 0x7f0c0015
+			public const int adapter_selection = 2131492885;
+			
+			// aapt resource value: 0x7f0c0016
+			public const int adapter_state_action = 2131492886;
+			
+			// aapt resource value: 0x7f0c0017
+			public const int adapter_state_req = 2131492887;
+			
+			// aapt resource value: 0x7f0c0018
+			public const int dialog_action = 2131492888;
+			
+			// aapt resource value: 0x7f0c0019
+			public const int dialog_create_leader = 2131492889;
+			
+			// aapt resource value: 0x7f0c001a
+			public const int dialog_credits = 2131492890;
+			
+			// aapt resource value: 0x7f0c001b
+			public const int dialog_custom_game = 2131492891;
+			
+			// aapt resource value: 0x7f0c001c
+			public const int dialog_election = 2131492892;
+			
+			// aapt resource value: 0x7f0c001d
+			public const int dialog_highscores = 2131492893;
+			
+			// aapt resource value: 0x7f0c001e
+			public const int dialog_language = 2131492894;
+			
+			// aapt resource value: 0x7f0c001f
+			public const int dialog_new_game = 2131492895;
+			
+			// aapt resource value: 0x7f0c0020
+			public const int dialog_objective = 2131492896;
+			
+			// aapt resource value: 0x7f0c0021
+			public const int dialog_trait = 2131492897;
+			
+			// aapt resource value: 0x7f0c0022
+			public const int fragment_bottom_panel = 2131492898;
+			
+			// aapt resource value: 0x7f0c0023
+			public const int fragment_country = 2131492899;
+			
+			// aapt resource value: 0x7f0c0024
+			public const int fragment_daychange = 2131492900;
+			
+			// aapt resource value: 0x7f0c0025
+			public const int fragment_disease = 2131492901;
+			
+			// aapt resource value: 0x7f0c0026
+			public const int fragment_graph = 2131492902;
+			
+			// aapt resource value: 0x7f0c0027
+			public const int fragment_left_panel = 2131492903;
+			
+			// aapt resource value: 0x7f0c0028
+			public const int fragment_ministry = 2131492904;
+			
+			// aapt resource value: 0x7f0c0029
+			public const int fragment_resign = 2131492905;
+			
+			// aapt resource value: 0x7f0c002a
+			public const int fragment_right_panel = 2131492906;
+			
+			// aapt resource value: 0x7f0c002b
+			public const int fragment_settings = 2131492907;
+			
+			// aapt resource value: 0x7f0c002c
+			public const int fragment_upgrade = 2131492908;
+			
+			// aapt resource value: 0x7f0c002d
+			public const int layout_achieve = 2131492909;
+			
+			// aapt resource value: 0x7f0c002e
+			public const int layout_confirmation = 2131492910;
+			
+			// aapt resource value: 0x7f0c002f
+			public const int layout_event = 2131492911;
+			
+			// aapt resource value: 0x7f0c0030
+			public const int layout_index_counter = 2131492912;
+			
+			// aapt resource value: 0x7f0c0031
+			public const int layout_pandemic_stat = 2131492913;
+			
+			// aapt resource value: 0x7f0c0032
+			public const int layout_parliament = 2131492914;
+			
+			// aapt resource value: 0x7f0c0033
+			public const int layout_selection_score = 2131492915;
+			
+			// aapt resource value: 0x7f0c0034
+			public const int layout_stage = 2131492916;
+			
+			// aapt resource value: 0x7f0c0035
+			public const int layout_unlocker = 2131492917;
+			
+			// aapt resource value: 0x7f0c0036
+			public const int layout_world = 2131492918;
+			
+			// aapt resource value: 0x7f0c0037
+			public const int page_state = 2131492919;
+			
+			// aapt resource value: 0x7f0c0038
+			public const int r_list_factor = 2131492920;
+			
+			static Layout()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Layout()
+			{
+			}
+		}
+		
+		public partial class Raw
+		{
+			
+			// aapt resource value: 0x7f0e0000
+			public const int Background = 2131623936;
+			
+			// aapt resource value: 0x7f0e0001
+			public const int Background_Music_1 = 2131623937;
+			
+			// aapt resource value: 0x7f0e0002
+			public const int Background_Music_3 = 2131623938;
+			
+			// aapt resource value: 0x7f0e0003
+			public const int Background_Music_4 = 2131623939;
+			
+			// aapt resource value: 0x7f0e0004
+			public const int Background_Music_5 = 2131623940;
+			
+			// aapt resource value: 0x7f0e0005
+			public const int click = 2131623941;
+			
+			// aapt resource value: 0x7f0e0006
+			public const int gameEvent = 2131623942;
+			
+			// aapt resource value: 0x7f0e0007
+			public const int keyboard = 2131623943;
+			
+			// aapt resource value: 0x7f0e0008
+			public const int map_style = 2131623944;
+			
+			// aapt resource value: 0x7f0e0009
+			public const int newsAlarm = 2131623945;
+			
+			// aapt resource value: 0x7f0e000a
+			public const int ringing = 2131623946;
+			
+			static Raw()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Raw()
+			{
+			}
+		}
+		
+		public partial class Style
+		{
+			
+			// aapt resource value: 0x7f100000
+			public const int AppTheme_NoActionBar = 2131755008;
+			
+			// aapt resource value: 0x7f100001
+			public const int DialogAnimation = 2131755009;
+			
+			// aapt resource value: 0x7f100002
+			public const int DialogAnimationStill = 2131755010;
+			
+			// aapt resource value: 0x7f100003
+			public const int DialogTheme_NoActionBar = 2131755011;
+			
+			// aapt resource value: 0x7f100004
+			public const int MenuAnimation = 2131755012;
+			
+			// aapt resource value: 0x7f100005
+			public const int animation_dialog = 2131755013;
+			
+			static Style()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Style()
+			{
+			}
+		}
 	}
 }
 #pragma warning restore 1591
