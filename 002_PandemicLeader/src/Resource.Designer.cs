@@ -487,12 +487,247 @@ namespace Pandemic_Leader
 			// aapt resource value: 0x7f03004c
 			public const int upgrade_text = 2130903116;
 			
+			// Names the code uses for the arrays above
+			public const int achievements_descriptions = achievement_detail;
+			public const int achievements_names = achievement_title;
+			public const int action_names = state_action;
+			public const int Challenge_Country = country_name;
+			public const int country_entries = country_name;
+			public const int country_leader_entries = country_leader;
+			public const int custom_addon_requirements = objective_requirement_type;
+			public const int Difficulty = difficulty_name;
+			public const int difficulty_entries = difficulty_name;
+			public const int empty_array_string = objective_requirement_type;
+			public const int file_initial_meeting_status = ministry_meeting_details;
+			public const int game_actions_title = state_action;
+			public const int game_country_resources = country_resource_name;
+			public const int game_decisions_detail = decision_detail;
+			public const int game_decisions_titles = decision_title;
+			public const int game_default = random_text;
+			public const int game_events_details = event_detail;
+			public const int game_events_titles = event_title;
+			public const int game_factec_titles = factor_title;
+			public const int game_factor_details = factor_details;
+			public const int game_settings_actions = alert_action;
+			public const int game_settings_country_initial_detail = country_initial_detail;
+			public const int game_settings_country_initial_title = country_initial_name;
+			public const int game_settings_country_production_detail = country_production_detail;
+			public const int game_settings_country_production_title = country_production_name;
+			public const int game_settings_country_resource_title = country_stock_name;
+			public const int game_settings_country_stats_detail = country_stat_detail;
+			public const int game_settings_country_stats_title = country_stat;
+			public const int game_settings_country_stock_detail = country_stock_detail;
+			public const int game_settings_custom_detail = pandemic_char_detail;
+			public const int game_settings_custom_title = pandemic_char_name;
+			public const int game_settings_setup_difficulty = difficulty_title;
+			public const int game_settings_setup_objectives = objective_title;
+			public const int game_settings_setup_objectives_detail = objective_description;
+			public const int game_settings_titles = alert_title;
+			public const int game_start_custom_selection = selection_name;
+			public const int game_stats_high = country_stat_high;
+			public const int game_stats_low = country_stat_low;
+			public const int impact_effects = decision_impact;
+			public const int Impact_Factor = country_stat;
+			public const int info_pandemic = pandemic_name;
+			public const int lay_list = selection_title;
+			public const int ministry_detail = ministry_details;
+			public const int ministry_full_name = ministry_names_full;
+			public const int ministry_name = ministry_names;
+			public const int pandemic_entries = pandemic_name;
+			public const int reasons = result_body;
+			public const int results = result_title;
+			public const int selection_types = upgrade_change_1;
+			public const int selection_units = upgrade_change_2;
+			public const int Stage_Updates = stage_updates;
+			public const int state_actions = state_action;
+			public const int state_infection = transmission_stage;
+			public const int subhub_action = action_stage;
+			public const int subhub_cure = medical_stage;
+			public const int subhub_infection = transmission_stage;
+			public const int text_country_desc = country_resource_name;
+			public const int text_country_stat_high = country_stat_high;
+			public const int text_country_stat_low = country_stat_low;
+			public const int text_country_stat_terms = country_stat_detail;
+			public const int text_country_stats = country_stat;
+			public const int text_decision_details = decision_detail;
+			public const int text_decision_terms = country_difficulty_description;
+			public const int text_decisions = decision_title;
+			public const int text_event_details = event_detail;
+			public const int text_events = event_title;
+			public const int text_factor_desc = factor_details;
+			public const int text_factors = factor_title;
+			public const int text_message_details = alert_action;
+			public const int text_messages = alert_title;
+			public const int text_ministries = ministry_names_full;
+			public const int text_ministry_desc = ministry_details;
+			public const int text_ministry_sign = ministry_names;
+			public const int text_objective_details = objective_description;
+			public const int text_objectives = objective_title;
+			public const int text_pandemic_desc = pandemic_detail;
+			public const int text_state_action_desc = state_action;
+			public const int text_traits = trait_title;
+			public const int text_traits_description = trait_detail;
+			public const int text_tutorials = tutorial_text;
+			public const int trait_levels_detail = unlock_level;
+			public const int upgrade_levels = upgrade_text;
+			
 			static Array()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
 			
 			private Array()
+			{
+			}
+		}
+		
+		public partial class String
+		{
+			
+			// aapt resource value: 0x7f0f0000
+			public const int action_disabled = 2131689472;
+			
+			// aapt resource value: 0x7f0f0001
+			public const int ad_unavailable = 2131689473;
+			
+			// aapt resource value: 0x7f0f0002
+			public const int check_justice_pop = 2131689474;
+			
+			// aapt resource value: 0x7f0f0003
+			public const int check_justice_work = 2131689475;
+			
+			// aapt resource value: 0x7f0f0004
+			public const int dialog_resource_event_intro = 2131689476;
+			
+			// aapt resource value: 0x7f0f0005
+			public const int dialog_supply_request_lost_detail = 2131689477;
+			
+			// aapt resource value: 0x7f0f0006
+			public const int dialog_supply_request_lost_title = 2131689478;
+			
+			// aapt resource value: 0x7f0f0007
+			public const int dialog_trade_deal_lost_detail = 2131689479;
+			
+			// aapt resource value: 0x7f0f0008
+			public const int dialog_trade_deal_lost_title = 2131689480;
+			
+			// aapt resource value: 0x7f0f0009
+			public const int election_lose = 2131689481;
+			
+			// aapt resource value: 0x7f0f000a
+			public const int election_projection = 2131689482;
+			
+			// aapt resource value: 0x7f0f000b
+			public const int election_reported = 2131689483;
+			
+			// aapt resource value: 0x7f0f000c
+			public const int election_unsure = 2131689484;
+			
+			// aapt resource value: 0x7f0f000d
+			public const int election_win = 2131689485;
+			
+			// aapt resource value: 0x7f0f000e
+			public const int event_ministries_news = 2131689486;
+			
+			// aapt resource value: 0x7f0f000f
+			public const int events_complete = 2131689487;
+			
+			// aapt resource value: 0x7f0f0010
+			public const int general_usage = 2131689488;
+			
+			// aapt resource value: 0x7f0f0011
+			public const int hs_success = 2131689489;
+			
+			// aapt resource value: 0x7f0f0012
+			public const int l_days = 2131689490;
+			
+			// aapt resource value: 0x7f0f0013
+			public const int l_dead = 2131689491;
+			
+			// aapt resource value: 0x7f0f0014
+			public const int l_infected = 2131689492;
+			
+			// aapt resource value: 0x7f0f0015
+			public const int l_recovered = 2131689493;
+			
+			// aapt resource value: 0x7f0f0016
+			public const int ministry_supply = 2131689494;
+			
+			// aapt resource value: 0x7f0f0017
+			public const int next_reward = 2131689495;
+			
+			// aapt resource value: 0x7f0f0018
+			public const int notification_decision_complete = 2131689496;
+			
+			// aapt resource value: 0x7f0f0019
+			public const int notification_event_usage_change = 2131689497;
+			
+			// aapt resource value: 0x7f0f001a
+			public const int notification_ministry_new_meeting = 2131689498;
+			
+			// aapt resource value: 0x7f0f001b
+			public const int notification_new_state_decision = 2131689499;
+			
+			// aapt resource value: 0x7f0f001c
+			public const int notification_new_trade_deal = 2131689500;
+			
+			// aapt resource value: 0x7f0f001d
+			public const int points = 2131689501;
+			
+			// aapt resource value: 0x7f0f001e
+			public const int screen_decision_cash = 2131689502;
+			
+			// aapt resource value: 0x7f0f001f
+			public const int screen_decision_support = 2131689503;
+			
+			// aapt resource value: 0x7f0f0020
+			public const int screen_decision_workforce = 2131689504;
+			
+			// aapt resource value: 0x7f0f0021
+			public const int screen_parameter_decision_counter_3 = 2131689505;
+			
+			// aapt resource value: 0x7f0f0022
+			public const int screen_parameter_decision_failed = 2131689506;
+			
+			// aapt resource value: 0x7f0f0023
+			public const int start_country_locked = 2131689507;
+			
+			// aapt resource value: 0x7f0f0024
+			public const int start_not_available = 2131689508;
+			
+			// aapt resource value: 0x7f0f0025
+			public const int start_unlocked = 2131689509;
+			
+			// aapt resource value: 0x7f0f0026
+			public const int text_comm_welcome = 2131689510;
+			
+			// aapt resource value: 0x7f0f0027
+			public const int text_error_database = 2131689511;
+			
+			// aapt resource value: 0x7f0f0028
+			public const int text_error_username = 2131689512;
+			
+			// aapt resource value: 0x7f0f0029
+			public const int text_locked_customgame = 2131689513;
+			
+			// aapt resource value: 0x7f0f002a
+			public const int trait_bolster = 2131689514;
+			
+			// aapt resource value: 0x7f0f002b
+			public const int trait_break = 2131689515;
+			
+			// aapt resource value: 0x7f0f002c
+			public const int trait_info_unlock = 2131689516;
+			
+			// aapt resource value: 0x7f0f002d
+			public const int trait_info_upgrade = 2131689517;
+			
+			static String()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private String()
 			{
 			}
 		}
