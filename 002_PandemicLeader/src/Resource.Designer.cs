@@ -487,12 +487,247 @@ namespace Pandemic_Leader
 			// aapt resource value: 0x7f03004c
 			public const int upgrade_text = 2130903116;
 			
+			// Names the code uses for the arrays above
+			public const int achievements_descriptions = achievement_detail;
+			public const int achievements_names = achievement_title;
+			public const int action_names = state_action;
+			public const int Challenge_Country = country_name;
+			public const int country_entries = country_name;
+			public const int country_leader_entries = country_leader;
+			public const int custom_addon_requirements = objective_requirement_type;
+			public const int Difficulty = difficulty_name;
+			public const int difficulty_entries = difficulty_name;
+			public const int empty_array_string = objective_requirement_type;
+			public const int file_initial_meeting_status = ministry_meeting_details;
+			public const int game_actions_title = state_action;
+			public const int game_country_resources = country_resource_name;
+			public const int game_decisions_detail = decision_detail;
+			public const int game_decisions_titles = decision_title;
+			public const int game_default = random_text;
+			public const int game_events_details = event_detail;
+			public const int game_events_titles = event_title;
+			public const int game_factec_titles = factor_title;
+			public const int game_factor_details = factor_details;
+			public const int game_settings_actions = alert_action;
+			public const int game_settings_country_initial_detail = country_initial_detail;
+			public const int game_settings_country_initial_title = country_initial_name;
+			public const int game_settings_country_production_detail = country_production_detail;
+			public const int game_settings_country_production_title = country_production_name;
+			public const int game_settings_country_resource_title = country_stock_name;
+			public const int game_settings_country_stats_detail = country_stat_detail;
+			public const int game_settings_country_stats_title = country_stat;
+			public const int game_settings_country_stock_detail = country_stock_detail;
+			public const int game_settings_custom_detail = pandemic_char_detail;
+			public const int game_settings_custom_title = pandemic_char_name;
+			public const int game_settings_setup_difficulty = difficulty_title;
+			public const int game_settings_setup_objectives = objective_title;
+			public const int game_settings_setup_objectives_detail = objective_description;
+			public const int game_settings_titles = alert_title;
+			public const int game_start_custom_selection = selection_name;
+			public const int game_stats_high = country_stat_high;
+			public const int game_stats_low = country_stat_low;
+			public const int impact_effects = decision_impact;
+			public const int Impact_Factor = country_stat;
+			public const int info_pandemic = pandemic_name;
+			public const int lay_list = selection_title;
+			public const int ministry_detail = ministry_details;
+			public const int ministry_full_name = ministry_names_full;
+			public const int ministry_name = ministry_names;
+			public const int pandemic_entries = pandemic_name;
+			public const int reasons = result_body;
+			public const int results = result_title;
+			public const int selection_types = upgrade_change_1;
+			public const int selection_units = upgrade_change_2;
+			public const int Stage_Updates = stage_updates;
+			public const int state_actions = state_action;
+			public const int state_infection = transmission_stage;
+			public const int subhub_action = action_stage;
+			public const int subhub_cure = medical_stage;
+			public const int subhub_infection = transmission_stage;
+			public const int text_country_desc = country_resource_name;
+			public const int text_country_stat_high = country_stat_high;
+			public const int text_country_stat_low = country_stat_low;
+			public const int text_country_stat_terms = country_stat_detail;
+			public const int text_country_stats = country_stat;
+			public const int text_decision_details = decision_detail;
+			public const int text_decision_terms = country_difficulty_description;
+			public const int text_decisions = decision_title;
+			public const int text_event_details = event_detail;
+			public const int text_events = event_title;
+			public const int text_factor_desc = factor_details;
+			public const int text_factors = factor_title;
+			public const int text_message_details = alert_action;
+			public const int text_messages = alert_title;
+			public const int text_ministries = ministry_names_full;
+			public const int text_ministry_desc = ministry_details;
+			public const int text_ministry_sign = ministry_names;
+			public const int text_objective_details = objective_description;
+			public const int text_objectives = objective_title;
+			public const int text_pandemic_desc = pandemic_detail;
+			public const int text_state_action_desc = state_action;
+			public const int text_traits = trait_title;
+			public const int text_traits_description = trait_detail;
+			public const int text_tutorials = tutorial_text;
+			public const int trait_levels_detail = unlock_level;
+			public const int upgrade_levels = upgrade_text;
+			
 			static Array()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
 			
 			private Array()
+			{
+			}
+		}
+		
+		public partial class String
+		{
+			
+			// aapt resource value: 0x7f0f0000
+			public const int action_disabled = 2131689472;
+			
+			// aapt resource value: 0x7f0f0001
+			public const int ad_unavailable = 2131689473;
+			
+			// aapt resource value: 0x7f0f0002
+			public const int check_justice_pop = 2131689474;
+			
+			// aapt resource value: 0x7f0f0003
+			public const int check_justice_work = 2131689475;
+			
+			// aapt resource value: 0x7f0f0004
+			public const int dialog_resource_event_intro = 2131689476;
+			
+			// aapt resource value: 0x7f0f0005
+			public const int dialog_supply_request_lost_detail = 2131689477;
+			
+			// aapt resource value: 0x7f0f0006
+			public const int dialog_supply_request_lost_title = 2131689478;
+			
+			// aapt resource value: 0x7f0f0007
+			public const int dialog_trade_deal_lost_detail = 2131689479;
+			
+			// aapt resource value: 0x7f0f0008
+			public const int dialog_trade_deal_lost_title = 2131689480;
+			
+			// aapt resource value: 0x7f0f0009
+			public const int election_lose = 2131689481;
+			
+			// aapt resource value: 0x7f0f000a
+			public const int election_projection = 2131689482;
+			
+			// aapt resource value: 0x7f0f000b
+			public const int election_reported = 2131689483;
+			
+			// aapt resource value: 0x7f0f000c
+			public const int election_unsure = 2131689484;
+			
+			// aapt resource value: 0x7f0f000d
+			public const int election_win = 2131689485;
+			
+			// aapt resource value: 0x7f0f000e
+			public const int event_ministries_news = 2131689486;
+			
+			// aapt resource value: 0x7f0f000f
+			public const int events_complete = 2131689487;
+			
+			// aapt resource value: 0x7f0f0010
+			public const int general_usage = 2131689488;
+			
+			// aapt resource value: 0x7f0f0011
+			public const int hs_success = 2131689489;
+			
+			// aapt resource value: 0x7f0f0012
+			public const int l_days = 2131689490;
+			
+			// aapt resource value: 0x7f0f0013
+			public const int l_dead = 2131689491;
+			
+			// aapt resource value: 0x7f0f0014
+			public const int l_infected = 2131689492;
+			
+			// aapt resource value: 0x7f0f0015
+			public const int l_recovered = 2131689493;
+			
+			// aapt resource value: 0x7f0f0016
+			public const int ministry_supply = 2131689494;
+			
+			// aapt resource value: 0x7f0f0017
+			public const int next_reward = 2131689495;
+			
+			// aapt resource value: 0x7f0f0018
+			public const int notification_decision_complete = 2131689496;
+			
+			// aapt resource value: 0x7f0f0019
+			public const int notification_event_usage_change = 2131689497;
+			
+			// aapt resource value: 0x7f0f001a
+			public const int notification_ministry_new_meeting = 2131689498;
+			
+			// aapt resource value: 0x7f0f001b
+			public const int notification_new_state_decision = 2131689499;
+			
+			// aapt resource value: 0x7f0f001c
+			public const int notification_new_trade_deal = 2131689500;
+			
+			// aapt resource value: 0x7f0f001d
+			public const int points = 2131689501;
+			
+			// aapt resource value: 0x7f0f001e
+			public const int screen_decision_cash = 2131689502;
+			
+			// aapt resource value: 0x7f0f001f
+			public const int screen_decision_support = 2131689503;
+			
+			// aapt resource value: 0x7f0f0020
+			public const int screen_decision_workforce = 2131689504;
+			
+			// aapt resource value: 0x7f0f0021
+			public const int screen_parameter_decision_counter_3 = 2131689505;
+			
+			// aapt resource value: 0x7f0f0022
+			public const int screen_parameter_decision_failed = 2131689506;
+			
+			// aapt resource value: 0x7f0f0023
+			public const int start_country_locked = 2131689507;
+			
+			// aapt resource value: 0x7f0f0024
+			public const int start_not_available = 2131689508;
+			
+			// aapt resource value: 0x7f0f0025
+			public const int start_unlocked = 2131689509;
+			
+			// aapt resource value: 0x7f0f0026
+			public const int text_comm_welcome = 2131689510;
+			
+			// aapt resource value: 0x7f0f0027
+			public const int text_error_database = 2131689511;
+			
+			// aapt resource value: 0x7f0f0028
+			public const int text_error_username = 2131689512;
+			
+			// aapt resource value: 0x7f0f0029
+			public const int text_locked_customgame = 2131689513;
+			
+			// aapt resource value: 0x7f0f002a
+			public const int trait_bolster = 2131689514;
+			
+			// aapt resource value: 0x7f0f002b
+			public const int trait_break = 2131689515;
+			
+			// aapt resource value: 0x7f0f002c
+			public const int trait_info_unlock = 2131689516;
+			
+			// aapt resource value: 0x7f0f002d
+			public const int trait_info_upgrade = 2131689517;
+			
+			static String()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private String()
 			{
 			}
 		}
@@ -504,220 +739,418 @@ namespace Pandemic_Leader
 			public const int Scenario_Mini = 2131230720;
 			
 			// aapt resource value: 0x7f080001
-			public const int adphorns = 2131230721;
+			public const int action_0 = 2131230721;
 			
 			// aapt resource value: 0x7f080002
-			public const int adresource = 2131230722;
+			public const int action_1 = 2131230722;
 			
 			// aapt resource value: 0x7f080003
-			public const int adstate = 2131230723;
+			public const int action_2 = 2131230723;
 			
 			// aapt resource value: 0x7f080004
-			public const int anim_frames = 2131230724;
+			public const int action_3 = 2131230724;
 			
 			// aapt resource value: 0x7f080005
-			public const int background_searchview = 2131230725;
+			public const int action_4 = 2131230725;
 			
 			// aapt resource value: 0x7f080006
-			public const int bg_min_1 = 2131230726;
+			public const int action_5 = 2131230726;
 			
 			// aapt resource value: 0x7f080007
-			public const int bg_min_2 = 2131230727;
+			public const int action_6 = 2131230727;
 			
 			// aapt resource value: 0x7f080008
-			public const int bg_min_3 = 2131230728;
+			public const int adphorns = 2131230728;
 			
 			// aapt resource value: 0x7f080009
-			public const int bg_min_4 = 2131230729;
+			public const int adresource = 2131230729;
 			
 			// aapt resource value: 0x7f08000a
-			public const int bg_min_5 = 2131230730;
+			public const int adstate = 2131230730;
 			
 			// aapt resource value: 0x7f08000b
-			public const int bg_mission = 2131230731;
+			public const int anim_frames = 2131230731;
 			
 			// aapt resource value: 0x7f08000c
-			public const int bg_mission_complete = 2131230732;
+			public const int background_searchview = 2131230732;
 			
 			// aapt resource value: 0x7f08000d
-			public const int bg_report = 2131230733;
+			public const int bg_min_1 = 2131230733;
 			
 			// aapt resource value: 0x7f08000e
-			public const int bg_report_Alarm = 2131230734;
+			public const int bg_min_2 = 2131230734;
 			
 			// aapt resource value: 0x7f08000f
-			public const int bg_report_alert = 2131230735;
+			public const int bg_min_3 = 2131230735;
 			
 			// aapt resource value: 0x7f080010
-			public const int button_down = 2131230736;
+			public const int bg_min_4 = 2131230736;
 			
 			// aapt resource value: 0x7f080011
-			public const int button_up = 2131230737;
+			public const int bg_min_5 = 2131230737;
 			
 			// aapt resource value: 0x7f080012
-			public const int country_earth = 2131230738;
+			public const int bg_mission = 2131230738;
 			
 			// aapt resource value: 0x7f080013
-			public const int event_assault = 2131230739;
+			public const int bg_mission_complete = 2131230739;
 			
 			// aapt resource value: 0x7f080014
-			public const int event_banana = 2131230740;
+			public const int bg_report = 2131230740;
 			
 			// aapt resource value: 0x7f080015
-			public const int event_boat_to_transport = 2131230741;
+			public const int bg_report_Alarm = 2131230741;
 			
 			// aapt resource value: 0x7f080016
-			public const int event_carry = 2131230742;
+			public const int bg_report_alert = 2131230742;
 			
 			// aapt resource value: 0x7f080017
-			public const int event_display_polya = 2131230743;
+			public const int button_down = 2131230743;
 			
 			// aapt resource value: 0x7f080018
-			public const int event_grave = 2131230744;
+			public const int button_up = 2131230744;
 			
 			// aapt resource value: 0x7f080019
-			public const int event_kit = 2131230745;
+			public const int country_earth = 2131230745;
 			
 			// aapt resource value: 0x7f08001a
-			public const int event_label_group = 2131230746;
+			public const int event_assault = 2131230746;
 			
 			// aapt resource value: 0x7f08001b
-			public const int event_laboratory_hazmat = 2131230747;
+			public const int event_banana = 2131230747;
 			
 			// aapt resource value: 0x7f08001c
-			public const int event_local_business = 2131230748;
+			public const int event_boat_to_transport = 2131230748;
 			
 			// aapt resource value: 0x7f08001d
-			public const int event_panic = 2131230749;
+			public const int event_carry = 2131230749;
 			
 			// aapt resource value: 0x7f08001e
-			public const int event_police = 2131230750;
+			public const int event_display_polya = 2131230750;
 			
 			// aapt resource value: 0x7f08001f
-			public const int event_shock_wave = 2131230751;
+			public const int event_grave = 2131230751;
 			
 			// aapt resource value: 0x7f080020
-			public const int i_adapter_decision_diplomatic = 2131230752;
+			public const int event_kit = 2131230752;
 			
 			// aapt resource value: 0x7f080021
-			public const int i_adapter_decision_domestic = 2131230753;
+			public const int event_label_group = 2131230753;
 			
 			// aapt resource value: 0x7f080022
-			public const int i_adapter_decision_foreign = 2131230754;
+			public const int event_laboratory_hazmat = 2131230754;
 			
 			// aapt resource value: 0x7f080023
-			public const int i_adapter_decision_minus = 2131230755;
+			public const int event_local_business = 2131230755;
 			
 			// aapt resource value: 0x7f080024
-			public const int i_adapter_decision_plus = 2131230756;
+			public const int event_panic = 2131230756;
 			
 			// aapt resource value: 0x7f080025
-			public const int i_adapter_decision_reform = 2131230757;
+			public const int event_police = 2131230757;
 			
 			// aapt resource value: 0x7f080026
-			public const int i_adapter_decision_research = 2131230758;
+			public const int event_shock_wave = 2131230758;
 			
 			// aapt resource value: 0x7f080027
-			public const int i_adapter_decision_strategic = 2131230759;
+			public const int factor_awareness = 2131230759;
 			
 			// aapt resource value: 0x7f080028
-			public const int i_adapter_objective_complete = 2131230760;
+			public const int factor_beds = 2131230760;
 			
 			// aapt resource value: 0x7f080029
-			public const int i_adapter_objective_failed = 2131230761;
+			public const int factor_resistance = 2131230761;
 			
 			// aapt resource value: 0x7f08002a
-			public const int i_adapter_stat_negative_bg = 2131230762;
+			public const int factor_screening = 2131230762;
 			
 			// aapt resource value: 0x7f08002b
-			public const int i_adapter_stat_neutral_bg = 2131230763;
+			public const int flag_0 = 2131230763;
 			
 			// aapt resource value: 0x7f08002c
-			public const int i_adapter_stat_positive_bg = 2131230764;
+			public const int flag_1 = 2131230764;
 			
 			// aapt resource value: 0x7f08002d
-			public const int i_progress_seekbar_negative_double = 2131230765;
+			public const int flag_2 = 2131230765;
 			
 			// aapt resource value: 0x7f08002e
-			public const int i_progress_seekbar_neutral_double = 2131230766;
+			public const int flag_3 = 2131230766;
 			
 			// aapt resource value: 0x7f08002f
-			public const int i_progress_seekbar_positive_double = 2131230767;
+			public const int flag_4 = 2131230767;
 			
 			// aapt resource value: 0x7f080030
-			public const int icon_chevrons_down = 2131230768;
+			public const int flag_5 = 2131230768;
 			
 			// aapt resource value: 0x7f080031
-			public const int icon_chevrons_up = 2131230769;
+			public const int i_adapter_decision_diplomatic = 2131230769;
 			
 			// aapt resource value: 0x7f080032
-			public const int icon_circle_blue = 2131230770;
+			public const int i_adapter_decision_domestic = 2131230770;
 			
 			// aapt resource value: 0x7f080033
-			public const int icon_hexagon_green = 2131230771;
+			public const int i_adapter_decision_foreign = 2131230771;
 			
 			// aapt resource value: 0x7f080034
-			public const int icon_inverted_triangle = 2131230772;
+			public const int i_adapter_decision_minus = 2131230772;
 			
 			// aapt resource value: 0x7f080035
-			public const int icon_minus_orange = 2131230773;
+			public const int i_adapter_decision_plus = 2131230773;
 			
 			// aapt resource value: 0x7f080036
-			public const int icon_plus_green = 2131230774;
+			public const int i_adapter_decision_reform = 2131230774;
 			
 			// aapt resource value: 0x7f080037
-			public const int icon_polygon_light_blue = 2131230775;
+			public const int i_adapter_decision_research = 2131230775;
 			
 			// aapt resource value: 0x7f080038
-			public const int icon_polygon_orange = 2131230776;
+			public const int i_adapter_decision_strategic = 2131230776;
 			
 			// aapt resource value: 0x7f080039
-			public const int icon_star = 2131230777;
+			public const int i_adapter_objective_complete = 2131230777;
 			
 			// aapt resource value: 0x7f08003a
-			public const int music_off = 2131230778;
+			public const int i_adapter_objective_failed = 2131230778;
 			
 			// aapt resource value: 0x7f08003b
-			public const int music_on = 2131230779;
+			public const int i_adapter_stat_negative_bg = 2131230779;
 			
 			// aapt resource value: 0x7f08003c
-			public const int quartz_gold = 2131230780;
+			public const int i_adapter_stat_neutral_bg = 2131230780;
 			
 			// aapt resource value: 0x7f08003d
-			public const int quartz_red = 2131230781;
+			public const int i_adapter_stat_positive_bg = 2131230781;
 			
 			// aapt resource value: 0x7f08003e
-			public const int ripple_background = 2131230782;
+			public const int i_progress_seekbar_negative_double = 2131230782;
 			
 			// aapt resource value: 0x7f08003f
-			public const int ripple_transparent = 2131230783;
+			public const int i_progress_seekbar_neutral_double = 2131230783;
 			
 			// aapt resource value: 0x7f080040
-			public const int rt_white = 2131230784;
+			public const int i_progress_seekbar_positive_double = 2131230784;
 			
 			// aapt resource value: 0x7f080041
-			public const int rt_yellowfat = 2131230785;
+			public const int icon_chevrons_down = 2131230785;
 			
 			// aapt resource value: 0x7f080042
-			public const int selected = 2131230786;
+			public const int icon_chevrons_up = 2131230786;
 			
 			// aapt resource value: 0x7f080043
-			public const int soundfx_off = 2131230787;
+			public const int icon_circle_blue = 2131230787;
 			
 			// aapt resource value: 0x7f080044
-			public const int soundfx_on = 2131230788;
+			public const int icon_hexagon_green = 2131230788;
 			
 			// aapt resource value: 0x7f080045
-			public const int st_gem_blue = 2131230789;
+			public const int icon_inverted_triangle = 2131230789;
 			
 			// aapt resource value: 0x7f080046
-			public const int st_gem_green = 2131230790;
+			public const int icon_minus_orange = 2131230790;
 			
 			// aapt resource value: 0x7f080047
-			public const int st_gem_pink = 2131230791;
+			public const int icon_plus_green = 2131230791;
 			
 			// aapt resource value: 0x7f080048
-			public const int waning_crescent = 2131230792;
+			public const int icon_polygon_light_blue = 2131230792;
+			
+			// aapt resource value: 0x7f080049
+			public const int icon_polygon_orange = 2131230793;
+			
+			// aapt resource value: 0x7f08004a
+			public const int icon_star = 2131230794;
+			
+			// aapt resource value: 0x7f08004b
+			public const int marker_0 = 2131230795;
+			
+			// aapt resource value: 0x7f08004c
+			public const int marker_1 = 2131230796;
+			
+			// aapt resource value: 0x7f08004d
+			public const int marker_10 = 2131230797;
+			
+			// aapt resource value: 0x7f08004e
+			public const int marker_11 = 2131230798;
+			
+			// aapt resource value: 0x7f08004f
+			public const int marker_12 = 2131230799;
+			
+			// aapt resource value: 0x7f080050
+			public const int marker_13 = 2131230800;
+			
+			// aapt resource value: 0x7f080051
+			public const int marker_14 = 2131230801;
+			
+			// aapt resource value: 0x7f080052
+			public const int marker_15 = 2131230802;
+			
+			// aapt resource value: 0x7f080053
+			public const int marker_2 = 2131230803;
+			
+			// aapt resource value: 0x7f080054
+			public const int marker_3 = 2131230804;
+			
+			// aapt resource value: 0x7f080055
+			public const int marker_4 = 2131230805;
+			
+			// aapt resource value: 0x7f080056
+			public const int marker_5 = 2131230806;
+			
+			// aapt resource value: 0x7f080057
+			public const int marker_6 = 2131230807;
+			
+			// aapt resource value: 0x7f080058
+			public const int marker_7 = 2131230808;
+			
+			// aapt resource value: 0x7f080059
+			public const int marker_8 = 2131230809;
+			
+			// aapt resource value: 0x7f08005a
+			public const int marker_9 = 2131230810;
+			
+			// aapt resource value: 0x7f08005b
+			public const int ministry_0 = 2131230811;
+			
+			// aapt resource value: 0x7f08005c
+			public const int ministry_1 = 2131230812;
+			
+			// aapt resource value: 0x7f08005d
+			public const int ministry_2 = 2131230813;
+			
+			// aapt resource value: 0x7f08005e
+			public const int ministry_3 = 2131230814;
+			
+			// aapt resource value: 0x7f08005f
+			public const int ministry_4 = 2131230815;
+			
+			// aapt resource value: 0x7f080060
+			public const int ministry_5 = 2131230816;
+			
+			// aapt resource value: 0x7f080061
+			public const int ministry_6 = 2131230817;
+			
+			// aapt resource value: 0x7f080062
+			public const int ministry_7 = 2131230818;
+			
+			// aapt resource value: 0x7f080063
+			public const int ministry_8 = 2131230819;
+			
+			// aapt resource value: 0x7f080064
+			public const int music_off = 2131230820;
+			
+			// aapt resource value: 0x7f080065
+			public const int music_on = 2131230821;
+			
+			// aapt resource value: 0x7f080066
+			public const int pandemic_0 = 2131230822;
+			
+			// aapt resource value: 0x7f080067
+			public const int pandemic_1 = 2131230823;
+			
+			// aapt resource value: 0x7f080068
+			public const int pandemic_2 = 2131230824;
+			
+			// aapt resource value: 0x7f080069
+			public const int pandemic_3 = 2131230825;
+			
+			// aapt resource value: 0x7f08006a
+			public const int pandemic_4 = 2131230826;
+			
+			// aapt resource value: 0x7f08006b
+			public const int pandemic_5 = 2131230827;
+			
+			// aapt resource value: 0x7f08006c
+			public const int quartz_gold = 2131230828;
+			
+			// aapt resource value: 0x7f08006d
+			public const int quartz_red = 2131230829;
+			
+			// aapt resource value: 0x7f08006e
+			public const int rank_0 = 2131230830;
+			
+			// aapt resource value: 0x7f08006f
+			public const int rank_1 = 2131230831;
+			
+			// aapt resource value: 0x7f080070
+			public const int rank_2 = 2131230832;
+			
+			// aapt resource value: 0x7f080071
+			public const int rank_3 = 2131230833;
+			
+			// aapt resource value: 0x7f080072
+			public const int rank_4 = 2131230834;
+			
+			// aapt resource value: 0x7f080073
+			public const int rank_5 = 2131230835;
+			
+			// aapt resource value: 0x7f080074
+			public const int rank_6 = 2131230836;
+			
+			// aapt resource value: 0x7f080075
+			public const int rank_7 = 2131230837;
+			
+			// aapt resource value: 0x7f080076
+			public const int rank_8 = 2131230838;
+			
+			// aapt resource value: 0x7f080077
+			public const int rank_9 = 2131230839;
+			
+			// aapt resource value: 0x7f080078
+			public const int resource_cash = 2131230840;
+			
+			// aapt resource value: 0x7f080079
+			public const int resource_cures = 2131230841;
+			
+			// aapt resource value: 0x7f08007a
+			public const int resource_masks = 2131230842;
+			
+			// aapt resource value: 0x7f08007b
+			public const int resource_medicines = 2131230843;
+			
+			// aapt resource value: 0x7f08007c
+			public const int resource_test_kits = 2131230844;
+			
+			// aapt resource value: 0x7f08007d
+			public const int resource_vaccines = 2131230845;
+			
+			// aapt resource value: 0x7f08007e
+			public const int resource_ventilators = 2131230846;
+			
+			// aapt resource value: 0x7f08007f
+			public const int resource_workforce = 2131230847;
+			
+			// aapt resource value: 0x7f080080
+			public const int ripple_background = 2131230848;
+			
+			// aapt resource value: 0x7f080081
+			public const int ripple_transparent = 2131230849;
+			
+			// aapt resource value: 0x7f080082
+			public const int rt_white = 2131230850;
+			
+			// aapt resource value: 0x7f080083
+			public const int rt_yellowfat = 2131230851;
+			
+			// aapt resource value: 0x7f080084
+			public const int selected = 2131230852;
+			
+			// aapt resource value: 0x7f080085
+			public const int soundfx_off = 2131230853;
+			
+			// aapt resource value: 0x7f080086
+			public const int soundfx_on = 2131230854;
+			
+			// aapt resource value: 0x7f080087
+			public const int st_gem_blue = 2131230855;
+			
+			// aapt resource value: 0x7f080088
+			public const int st_gem_green = 2131230856;
+			
+			// aapt resource value: 0x7f080089
+			public const int st_gem_pink = 2131230857;
+			
+			// aapt resource value: 0x7f08008a
+			public const int waning_crescent = 2131230858;
 			
 			static Drawable()
 			{
