@@ -43,7 +43,7 @@ static string Run(string line)
 		case "screen": return Host.Screen();
 		case "tap" when w.Length == 2: done = Host.Tap(w[1]); break;
 		case "tap" when w.Length >= 3: done = Host.TapRow(w[1], int.Parse(w[2]), w.Length > 3 ? w[3] : null); break;
-		case "type" when w.Length >= 2: done = Host.Type(w[1], line.Substring(line.IndexOf(w[1]) + w[1].Length).Trim()); break;
+		case "type" when w.Length >= 2: done = Host.Type(w[1], line.Substring(line.IndexOf(w[1], w[0].Length) + w[1].Length).Trim()); break;
 		case "seek" when w.Length == 3: done = Host.Seek(w[1], int.Parse(w[2])); break;
 		case "scroll" when w.Length == 3: done = Host.Scroll(w[1], int.Parse(w[2])); break;
 		case "back": Host.Back(); break;

@@ -13,6 +13,10 @@ namespace Android.Views.Animations
 
 	public class AccelerateInterpolator : Java.Lang.Object, IInterpolator { }
 
+	public class DecelerateInterpolator : Java.Lang.Object, IInterpolator { }
+
+	public class LinearInterpolator : Java.Lang.Object, IInterpolator { }
+
 	public abstract class Animation : Java.Lang.Object
 	{
 		public const int Infinite = -1;
@@ -107,5 +111,45 @@ namespace Android.Views.Animations
 	public class ScaleAnimation : Animation
 	{
 		public ScaleAnimation(float fromX, float toX, float fromY, float toY, Dimension pivotXType, float pivotXValue, Dimension pivotYType, float pivotYValue) { }
+	}
+
+	public class AlphaAnimation : Animation
+	{
+		public AlphaAnimation(float fromAlpha, float toAlpha) { }
+	}
+
+	public class TranslateAnimation : Animation
+	{
+		public TranslateAnimation(float fromXDelta, float toXDelta, float fromYDelta, float toYDelta) { }
+	}
+
+	public class RotateAnimation : Animation
+	{
+		public RotateAnimation(float fromDegrees, float toDegrees) { }
+
+		public RotateAnimation(float fromDegrees, float toDegrees, Dimension pivotXType, float pivotXValue, Dimension pivotYType, float pivotYValue) { }
+	}
+
+	public class AnimationSet : Animation
+	{
+		public AnimationSet(bool shareInterpolator) { }
+	}
+
+	public static class AnimationUtils
+	{
+		/// <summary>The animation of anim/&lt;name&gt;.xml, as a set lasting as long as its longest part (startOffset + duration).</summary>
+		public static Animation LoadAnimation(Android.Content.Context context, int id)
+		{
+			var root = StandIn.Res.Xml(id, "anim");
+			long Attr(System.Xml.Linq.XElement e, string name) => long.TryParse((string)e.Attribute(StandIn.Res.Android(name)), out long v) ? v : 0;
+			long length = 0;
+			foreach (var e in root.DescendantsAndSelf()) length = Math.Max(length, Attr(e, "startOffset") + Attr(e, "duration"));
+			return new AnimationSet(true)
+			{
+				Duration = length,
+				RepeatCount = (int)Attr(root, "repeatCount"),
+				FillAfter = (string)root.Attribute(StandIn.Res.Android("fillAfter")) == "true",
+			};
+		}
 	}
 }
