@@ -9,9 +9,17 @@ using System.Threading;
 using StandIn;
 
 var app = typeof(Pandemic_Leader.Resource).Assembly;
-if (Host.Start(app) == null)
+try
 {
-	Console.WriteLine($"No launcher: {app.GetName().Name} has no activity marked [Activity(MainLauncher = true)].");
+	if (Host.Start(app) == null)
+	{
+		Console.WriteLine($"No launcher: {app.GetName().Name} has no activity marked [Activity(MainLauncher = true)].");
+		return 1;
+	}
+}
+catch (Exception e)
+{
+	Console.WriteLine("app crashed while starting: " + e);
 	return 1;
 }
 

@@ -95,23 +95,27 @@ namespace StandIn
 
 		public static bool TapRow(string listId, int row, string childId = null) => Tap(Row(listId, row, childId));
 
-		/// <summary>Types text into an EditText on screen (it raises its text events).</summary>
-		public static bool Type(string id, string text)
+		/// <summary>Types text into an EditText on screen that takes focus (it raises its text events).</summary>
+		public static bool Type(View view, string text)
 		{
-			if (!(Find(id) is EditText edit) || !OnScreen(edit) || !edit.Enabled) return false;
+			if (!(view is EditText edit) || !OnScreen(edit) || !edit.Enabled || !edit.FocusableInTouchMode) return false;
 			edit.Text = text;
 			MainLoop.RunUntilIdle();
 			return true;
 		}
 
+		public static bool Type(string id, string text) => Type(Find(id), text);
+
 		/// <summary>Drags a SeekBar on screen to a value (ProgressChanged with FromUser).</summary>
-		public static bool Seek(string id, int value)
+		public static bool Seek(View view, int value)
 		{
-			if (!(Find(id) is SeekBar bar) || !OnScreen(bar) || !bar.Enabled) return false;
+			if (!(view is SeekBar bar) || !OnScreen(bar) || !bar.Enabled) return false;
 			bar.SetProgress(value, true);
 			MainLoop.RunUntilIdle();
 			return true;
 		}
+
+		public static bool Seek(string id, int value) => Seek(Find(id), value);
 
 		/// <summary>Swipes a list on screen to rest on a row (the scroll listeners hear of it on the loop).</summary>
 		public static bool Scroll(string listId, int row)

@@ -65,6 +65,7 @@ namespace StandIn
 			if (!ids.TryGetValue(type, out table)) ids[type] = table = new Dictionary<string, int>();
 			table[name] = id = synthetic--;
 			names[id] = new List<string> { name };
+			types[id] = type;
 			return id;
 		}
 

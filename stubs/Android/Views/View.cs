@@ -31,9 +31,29 @@ namespace Android.Views
 
 		public bool Clickable { get; set; }
 
-		public bool Focusable { get; set; }
+		bool focusable, focusableInTouchMode;
 
-		public bool FocusableInTouchMode { get; set; }
+		/// <summary>Clearing it clears FocusableInTouchMode too, as on Android.</summary>
+		public bool Focusable
+		{
+			get => focusable;
+			set
+			{
+				focusable = value;
+				if (!value) focusableInTouchMode = false;
+			}
+		}
+
+		/// <summary>Setting it makes the view focusable too, as on Android.</summary>
+		public bool FocusableInTouchMode
+		{
+			get => focusableInTouchMode;
+			set
+			{
+				focusableInTouchMode = value;
+				if (value) focusable = true;
+			}
+		}
 
 		public float Alpha { get; set; } = 1;
 

@@ -83,12 +83,12 @@ namespace Android.Widget
 
 	public class Button : TextView
 	{
-		public Button(Context context) : base(context) { }
+		public Button(Context context) : base(context) { Clickable = true; }
 	}
 
 	public class EditText : TextView
 	{
-		public EditText(Context context) : base(context) { Focusable = FocusableInTouchMode = true; }
+		public EditText(Context context) : base(context) { FocusableInTouchMode = true; }
 	}
 
 	public class CompoundButton : Button

@@ -29,8 +29,14 @@ namespace Android.Content.Res
 
 		public string[] GetStringArray(int id) => StandIn.Res.Array(id);
 
-		/// <summary>The id of a named resource of a type ("array", "drawable" ...), 0 when there is none.</summary>
-		public int GetIdentifier(string name, string defType, string defPackage) => StandIn.Res.Id(defType, name);
+		/// <summary>The id of a named resource of a type ("array", "drawable" ...), 0 when there is none. A resource
+		/// the files hold but the Resource class lacks gets an id of its own, as aapt gives every resource one.</summary>
+		public int GetIdentifier(string name, string defType, string defPackage)
+		{
+			int id = StandIn.Res.Id(defType, name);
+			bool exists = StandIn.Res.Value(defType, name) != null || StandIn.Res.File(defType, name) != null;
+			return id == 0 && exists ? StandIn.Res.Id(defType, name, true) : id;
+		}
 
 		public class NotFoundException : Exception
 		{
