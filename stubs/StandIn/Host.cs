@@ -66,14 +66,18 @@ namespace StandIn
 
 		public static T Find<T>(string id) where T : View => Find(id) as T;
 
-		/// <summary>Taps a view: the view itself if it handles taps, else the nearest parent that does. Raises
-		/// Click only on a view on screen and enabled; tells whether it did.</summary>
+		/// <summary>Taps a view: the view itself if it handles taps, else the nearest parent that does (a list
+		/// keeps the taps its rows leave). Raises Click only on a view on screen and enabled; tells whether it did.</summary>
 		public static bool Tap(View view)
 		{
 			if (view == null || !OnScreen(view)) return false;
 			for (var v = view; v != null; v = v.Parent)
 			{
-				if (!v.HasClick && !v.Clickable && !(v is CompoundButton)) continue;
+				if (!v.HasClick && !v.Clickable && !(v is CompoundButton))
+				{
+					if (v is RecyclerView) return false;
+					continue;
+				}
 				if (!v.Enabled) return false;
 				v.PerformClick();
 				MainLoop.RunUntilIdle();

@@ -64,6 +64,8 @@ namespace AndroidX.Fragment.App
 
 		public ILifecycleOwner ViewLifecycleOwner => viewOwner ?? throw new InvalidOperationException("Can't access the Fragment View's LifecycleOwner when getView() is null");
 
+		public void StartActivity(Intent intent) => (Activity ?? throw new InvalidOperationException($"Fragment {this} not attached to Activity")).StartActivity(intent);
+
 		public virtual void OnAttach(Context context) { }
 		public virtual void OnCreate(Bundle savedInstanceState) { }
 		public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
@@ -247,8 +249,7 @@ namespace AndroidX.Fragment.App
 
 		internal void Dispatch(int state)
 		{
-			foreach (var f in added.ToList())
-				f.MoveTo(f.frame != null ? Math.Max(Math.Min(state, 4), state == 0 ? 0 : 2) : state);
+			foreach (var f in added.ToList()) f.MoveTo(state);
 		}
 
 		internal ViewGroup Container(int id, Fragment f) =>
