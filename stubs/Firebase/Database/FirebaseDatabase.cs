@@ -102,10 +102,10 @@ namespace Firebase.Database
 			if (value is HashMap map)
 			{
 				var obj = new JsonObject();
-				foreach (Java.Lang.Object key in map.KeySet())
+				foreach (var entry in map.Entries)
 				{
-					var child = ToJson(map.Get(key));
-					if (child != null) obj[key.ToString()] = child;
+					var child = ToJson(entry.Value);
+					if (child != null) obj[entry.Key.ToString()] = child;
 				}
 				return obj.Count == 0 ? null : obj;
 			}
