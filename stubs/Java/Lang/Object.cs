@@ -1,31 +1,43 @@
 // Stand-in for Mono.Android's Java.Lang.Object: the base of every Java peer (views, activities,
-// listeners, bound classes). A plain object here; its Handle names it in the stand-in JNI runtime.
+// listeners, bound classes). Its Handle is a global reference in the stand-in Java VM
+// (StandIn.Jvm): to the object itself when it acts as its own Java object (made with the
+// parameterless constructor, registered on first use), or to the Java-side object it wraps.
 using System;
+using System.Reflection;
 using Android.Runtime;
 using Java.Interop;
+using StandIn;
 
 namespace Java.Lang
 {
 	public partial class Object : IJavaObject, IJavaPeerable, IDisposable
 	{
-		static long next_handle;
+		IntPtr handle;
+		bool self_peer;
 
 		/// <summary>A value carried by a boxed Java value (java.lang.String, Integer, Long, Double, Boolean).</summary>
 		internal object boxed;
 
 		public Object()
 		{
-			Handle = new IntPtr(System.Threading.Interlocked.Increment(ref next_handle));
+			self_peer = true;
 		}
 
 		public Object(IntPtr handle, JniHandleOwnership transfer)
 		{
-			Handle = handle;
+			SetHandle(handle, transfer);
 		}
 
 		internal Object(object value) : this() { boxed = value; }
 
-		public IntPtr Handle { get; private set; }
+		public IntPtr Handle
+		{
+			get
+			{
+				if (handle == IntPtr.Zero && self_peer) handle = Jvm.NewRef(this);
+				return handle;
+			}
+		}
 
 		public virtual JniPeerMembers JniPeerMembers => null;
 
@@ -33,11 +45,54 @@ namespace Java.Lang
 
 		protected virtual Type ThresholdType => GetType();
 
-		protected void SetHandle(IntPtr value, JniHandleOwnership transfer) { Handle = value; }
+		/// <summary>Takes a reference as this peer's handle (a global one of its own), and records this peer for its Java object.</summary>
+		protected void SetHandle(IntPtr value, JniHandleOwnership transfer)
+		{
+			if (value == IntPtr.Zero) return;
+			var target = Jvm.Deref(value);
+			handle = transfer == JniHandleOwnership.TransferGlobalRef ? value : Jvm.NewRef(target);
+			if (transfer == JniHandleOwnership.TransferLocalRef) Jvm.DeleteRef(value);
+			Jvm.SetPeer(target, this);
+		}
+
+		public static T GetObject<T>(IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => (T) GetObject(handle, transfer, typeof(T));
+
+		public static T GetObject<T>(IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => (T) GetObject(handle, transfer, typeof(T));
+
+		/// <summary>The managed peer of a reference: the object itself or its wrapper when it fits the type, else a new wrapper
+		/// (the invoker named in an interface's [Register], or the managed class bound to the object's Java class).</summary>
+		public static IJavaObject GetObject(IntPtr handle, JniHandleOwnership transfer, Type type)
+		{
+			if (handle == IntPtr.Zero) return null;
+			var target = Jvm.Deref(handle);
+			var peer = Jvm.PeerOf(target);
+			if (peer != null && type.IsInstanceOfType(peer))
+			{
+				if (transfer == JniHandleOwnership.TransferLocalRef) Jvm.DeleteRef(handle);
+				return peer;
+			}
+			var make = type.IsInterface ? Jvm.InvokerOf(type) : Jvm.BoundClass(Jvm.ClassOf(target), type);
+			try
+			{
+				return (IJavaObject) Activator.CreateInstance(make, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { handle, transfer }, null);
+			}
+			catch (TargetInvocationException e)
+			{
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+				throw;
+			}
+		}
 
 		public void Dispose()
 		{
 			Dispose(true);
+			if (handle != IntPtr.Zero)
+			{
+				Jvm.RemovePeer(Jvm.Deref(handle), this);
+				Jvm.DeleteRef(handle);
+			}
+			handle = IntPtr.Zero;
+			self_peer = false;
 			GC.SuppressFinalize(this);
 		}
 
