@@ -79,6 +79,8 @@ namespace Java.Interop
 
 		public void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Invoke(encodedMember, self, parameters);
 
+		public bool InvokeVirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => (bool) Invoke(encodedMember, self, parameters);
+
 		public JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) =>
 			JniPeerMembers.Local(Invoke(encodedMember, self, parameters));
 

@@ -119,7 +119,7 @@ namespace Com.Facebook.Ads.Internal.Api
 		static IntPtr n_Render_Landroid_content_Context_Lcom_facebook_ads_NativeBannerAd_Lcom_facebook_ads_NativeBannerAdView_Type_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, IntPtr native_p2)
 		{
 			var __this = Java.Lang.Object.GetObject<INativeBannerAdViewApi> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			var p0 = Java.Lang.Object.GetObject<Context> (native_p0, JniHandleOwnership.DoNotTransfer);
+			var p0 = Java.Lang.Object.GetObject<global::Android.Content.Context> (native_p0, JniHandleOwnership.DoNotTransfer);
 			var p1 = Java.Lang.Object.GetObject<NativeBannerAd> (native_p1, JniHandleOwnership.DoNotTransfer);
 			var p2 = Java.Lang.Object.GetObject<NativeBannerAdView.Type> (native_p2, JniHandleOwnership.DoNotTransfer);
 			IntPtr __ret = JNIEnv.ToLocalJniHandle (__this.Render (p0, p1, p2));
@@ -132,7 +132,7 @@ namespace Com.Facebook.Ads.Internal.Api
 		/// </summary>
 		IntPtr id_render_Landroid_content_Context_Lcom_facebook_ads_NativeBannerAd_Lcom_facebook_ads_NativeBannerAdView_Type_;
 
-		public unsafe View Render (Context p0, NativeBannerAd p1, NativeBannerAdView.Type p2)
+		public unsafe View Render (global::Android.Content.Context p0, NativeBannerAd p1, NativeBannerAdView.Type p2)
 		{
 			// The signature string must match the Java method exactly, or GetMethodID fails.
 			if (id_render_Landroid_content_Context_Lcom_facebook_ads_NativeBannerAd_Lcom_facebook_ads_NativeBannerAdView_Type_ == IntPtr.Zero)
@@ -164,7 +164,7 @@ namespace Com.Facebook.Ads.Internal.Api
 		static IntPtr n_Render_Landroid_content_Context_Lcom_facebook_ads_NativeBannerAd_Lcom_facebook_ads_NativeBannerAdView_Type_Lcom_facebook_ads_NativeAdViewAttributes_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, IntPtr native_p2, IntPtr native_p3)
 		{
 			var __this = Java.Lang.Object.GetObject<INativeBannerAdViewApi> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			var p0 = Java.Lang.Object.GetObject<Context> (native_p0, JniHandleOwnership.DoNotTransfer);
+			var p0 = Java.Lang.Object.GetObject<global::Android.Content.Context> (native_p0, JniHandleOwnership.DoNotTransfer);
 			var p1 = Java.Lang.Object.GetObject<NativeBannerAd> (native_p1, JniHandleOwnership.DoNotTransfer);
 			var p2 = Java.Lang.Object.GetObject<NativeBannerAdView.Type> (native_p2, JniHandleOwnership.DoNotTransfer);
 			var p3 = Java.Lang.Object.GetObject<NativeAdViewAttributes> (native_p3, JniHandleOwnership.DoNotTransfer);
@@ -178,7 +178,7 @@ namespace Com.Facebook.Ads.Internal.Api
 		/// Same null handling and ownership as the three-argument Render, with a fourth slot for
 		/// the view attributes.
 		/// </summary>
-		public unsafe View Render (Context p0, NativeBannerAd p1, NativeBannerAdView.Type p2, NativeAdViewAttributes p3)
+		public unsafe View Render (global::Android.Content.Context p0, NativeBannerAd p1, NativeBannerAdView.Type p2, NativeAdViewAttributes p3)
 		{
 			if (id_render_Landroid_content_Context_Lcom_facebook_ads_NativeBannerAd_Lcom_facebook_ads_NativeBannerAdView_Type_Lcom_facebook_ads_NativeAdViewAttributes_ == IntPtr.Zero)
 				id_render_Landroid_content_Context_Lcom_facebook_ads_NativeBannerAd_Lcom_facebook_ads_NativeBannerAdView_Type_Lcom_facebook_ads_NativeAdViewAttributes_ = JNIEnv.GetMethodID (class_ref, "render", "(Landroid/content/Context;Lcom/facebook/ads/NativeBannerAd;Lcom/facebook/ads/NativeBannerAdView$Type;Lcom/facebook/ads/NativeAdViewAttributes;)Landroid/view/View;");

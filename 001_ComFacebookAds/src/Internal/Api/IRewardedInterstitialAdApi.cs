@@ -8,7 +8,7 @@ namespace Com.Facebook.Ads.Internal.Api
 	/// well.
 	/// </summary>
 	[Register ("com/facebook/ads/internal/api/RewardedInterstitialAdApi", "", "Com.Facebook.Ads.Internal.Api.IRewardedInterstitialAdApiInvoker")]
-	public interface IRewardedInterstitialAdApi : global::Com.Facebook.Ads.Internal.Api.IFullScreenAd, global::Com.Facebook.Ads.Internal.Api.IAd, IJavaObject, global::Java.Interop.IJavaPeerable, IDisposable
+	public interface IRewardedInterstitialAdApi : global::Com.Facebook.Ads.IFullScreenAd, global::Com.Facebook.Ads.IAd, IJavaObject, global::Java.Interop.IJavaPeerable, IDisposable
 	{
 		/// <summary>
 		/// Returns a builder for the load config passed to

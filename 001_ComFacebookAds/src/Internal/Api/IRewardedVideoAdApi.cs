@@ -8,7 +8,7 @@ namespace Com.Facebook.Ads.Internal.Api
 	/// RewardedVideoAd types, so the two cannot be swapped.
 	/// </summary>
 	[Register ("com/facebook/ads/internal/api/RewardedVideoAdApi", "", "Com.Facebook.Ads.Internal.Api.IRewardedVideoAdApiInvoker")]
-	public interface IRewardedVideoAdApi : global::Com.Facebook.Ads.Internal.Api.IFullScreenAd, global::Com.Facebook.Ads.Internal.Api.IAd, IJavaObject, global::Java.Interop.IJavaPeerable, IDisposable
+	public interface IRewardedVideoAdApi : global::Com.Facebook.Ads.IFullScreenAd, global::Com.Facebook.Ads.IAd, IJavaObject, global::Java.Interop.IJavaPeerable, IDisposable
 	{
 		/// <summary>
 		/// The builder's Java type is RewardedVideoAd$RewardedVideoAdLoadConfigBuilder; the managed
