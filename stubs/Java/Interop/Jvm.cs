@@ -175,9 +175,10 @@ namespace StandIn
 				{
 					bound = new Dictionary<string, List<Type>>();
 					bound_assemblies = assemblies.Length;
+					// Bound types live in the stand-ins and in assemblies built against them.
 					foreach (var a in assemblies)
 					{
-						if (a.IsDynamic) continue;
+						if (a.IsDynamic || (a != typeof(Jvm).Assembly && !a.GetReferencedAssemblies().Any(n => n.Name == typeof(Jvm).Assembly.GetName().Name))) continue;
 						Type[] types;
 						try { types = a.GetTypes(); }
 						catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
