@@ -36,12 +36,12 @@ public class BindingTests
 		return new Activity();
 	}
 
-	/// <summary>A Java-side object of a class made here, implementing the given interfaces; each call is recorded by name.</summary>
-	static IntPtr JavaObjectRecording(List<string> calls, string[] methods, params string[] interfaces)
+	/// <summary>A Java-side object of a class made here, implementing the given interfaces; each call is recorded with its arguments.</summary>
+	static IntPtr JavaObjectRecording(List<object> calls, string[] methods, params string[] interfaces)
 	{
 		var c = Jvm.DefineClass("test/Recording" + Guid.NewGuid().ToString("N"), null, interfaces);
 		foreach (var m in methods)
-			c.On(m, (self, args) => { calls.Add(m.Substring(0, m.IndexOf('(')) + (args.Length > 0 ? ":" + args[0] : "")); return null; });
+			c.On(m, (self, args) => { calls.Add(m.Substring(0, m.IndexOf('('))); calls.AddRange(args); return null; });
 		return Jvm.NewRef(new JavaObject(c));
 	}
 
@@ -103,7 +103,7 @@ public class BindingTests
 	{
 		MainLoop.Reset();
 		var context = Device();
-		var calls = new List<string>();
+		var calls = new List<object>();
 		var handle = JavaObjectRecording(calls,
 			new[] { "onAdLoaded(Lcom/facebook/ads/Ad;)V", "onRewardedInterstitialCompleted()V", "onRewardedInterstitialActivityDestroyed()V", "onRewardServerSuccess()V" },
 			"com/facebook/ads/S2SRewardedInterstitialAdExtendedListener");
@@ -114,7 +114,7 @@ public class BindingTests
 		Java.Lang.Object.GetObject<IRewardedInterstitialAdExtendedListener>(handle, JniHandleOwnership.DoNotTransfer).OnRewardedInterstitialActivityDestroyed();
 		Java.Lang.Object.GetObject<IS2SRewardedInterstitialAdExtendedListener>(handle, JniHandleOwnership.TransferLocalRef).OnRewardServerSuccess();
 
-		Assert.Equal(new[] { "onAdLoaded:" + Jvm.Deref(ad.Handle), "onRewardedInterstitialCompleted", "onRewardedInterstitialActivityDestroyed", "onRewardServerSuccess" }, calls);
+		Assert.Equal(new[] { "onAdLoaded", Jvm.Deref(ad.Handle), "onRewardedInterstitialCompleted", "onRewardedInterstitialActivityDestroyed", "onRewardServerSuccess" }, calls);
 	}
 
 	[Fact]
@@ -143,7 +143,7 @@ public class BindingTests
 	public void Invoker_RefusesAJavaObjectThatDoesNotImplementItsInterface()
 	{
 		MainLoop.Reset();
-		var handle = JavaObjectRecording(new List<string>(), new string[0], "com/facebook/ads/AdListener");
+		var handle = JavaObjectRecording(new List<object>(), new string[0], "com/facebook/ads/AdListener");
 
 		Assert.Throws<InvalidCastException>(() => Java.Lang.Object.GetObject<IInterstitialAdListener>(handle, JniHandleOwnership.DoNotTransfer));
 	}

@@ -243,7 +243,7 @@ namespace StandIn
 			return body(target, args);
 		}
 
-		public static object InvokeStatic(JavaClass c, string name, string signature, params object[] args)
+		internal static object InvokeStatic(JavaClass c, string name, string signature, params object[] args)
 		{
 			var body = c.Find(name + signature) ?? throw new MissingMethodException(c.Name, name + signature);
 			return body(null, args);
