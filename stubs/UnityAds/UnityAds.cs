@@ -20,7 +20,7 @@ namespace Com.Unity3d.Ads
 	{
 		public enum FinishState { Error, Skipped, Completed }
 
-		public enum UnityAdsError { NotInitialized, InitializeFailed, InvalidArgument, ShowError }
+		public enum UnityAdsError { NotInitialized, InvalidArgument, ShowError }
 
 		static readonly List<IUnityAdsListener> listeners = new List<IUnityAdsListener>();
 		static bool initialized;
