@@ -30,7 +30,7 @@ using Object = Java.Lang.Object;
 
 namespace Pandemic_Leader
 {
-    [Activity(Theme = "@style/AppTheme.NoActionBar", ScreenOrientation = ScreenOrientation.Portrait, MainLauncher = false)]
+    [Activity(Theme = "@style/AppTheme.NoActionBar", ScreenOrientation = ScreenOrientation.Portrait, MainLauncher = true)]
     public class MainActivity : BaseActivity, DialogFragment_NewGame.ICommunicator, DialogFragment_Confirmation.ICommunicator, DialogFragment_HighScores.ICommunicator, DialogFragment_Achievement.ICommunicator, DialogFragment_Credits.ICommunicator, DialogFragment_Player.ICommunicator, DialogFragment_CustomGame.ICommunicator, DialogFragment_Leaderboard.ICommunicator, DialogFragment_Trait.ICommunicator, DialogFragment_Upgrade.ICommunicator, DialogFragment_Language.ICommunicator
     {
         /// <summary>
