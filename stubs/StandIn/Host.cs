@@ -13,6 +13,8 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.DrawerLayout.Widget;
 using AndroidX.RecyclerView.Widget;
+using OxyPlot.Series;
+using OxyPlot.Xamarin.Android;
 
 namespace StandIn
 {
@@ -55,11 +57,12 @@ namespace StandIn
 			return true;
 		}
 
-		/// <summary>The view with an id name: the first on screen (dialogs first), else the first anywhere; null when none.</summary>
+		/// <summary>The view with an id name: the first on screen (dialogs first), else the first anywhere; null when none.
+		/// A name that is no id finds the view on screen tagged with it (a map marker).</summary>
 		public static View Find(string id)
 		{
 			int n = Res.Id("id", id);
-			if (n == 0) return null;
+			if (n == 0) return Roots().Select(r => r.Find(v => v.Tag?.ToString() == id && OnScreen(v))).FirstOrDefault(v => v != null);
 			return Roots().Select(r => r.Find(v => v.Id == n && OnScreen(v))).FirstOrDefault(v => v != null)
 				?? Roots().Select(r => r.FindViewById(n)).FirstOrDefault(v => v != null);
 		}
@@ -189,7 +192,7 @@ namespace StandIn
 		{
 			string name = view.Id != 0 ? Res.Name(view.Id) : null;
 			var text = (view as TextView)?.Text;
-			if (name == null && string.IsNullOrEmpty(text) && !(view is RecyclerView)) return null;
+			if (name == null && string.IsNullOrEmpty(text) && !(view is RecyclerView) && view.Tag == null) return null;
 			var parts = new List<string> { name ?? "-", view.GetType().Name };
 			if (!string.IsNullOrEmpty(text)) parts.Add(Quote(text));
 			if (view is CompoundButton c) parts.Add(c.Checked ? "checked" : "unchecked");
@@ -197,6 +200,10 @@ namespace StandIn
 			if (view is ImageView image && image.Drawable?.ResourceId > 0) parts.Add("image=" + Res.Name(image.Drawable.ResourceId));
 			if (view is VideoView video) parts.Add(video.IsPlaying ? "playing" : "stopped");
 			if (view is RecyclerView rows) parts.Add($"rows={rows.ChildCount}");
+			if (view.Tag != null) parts.Add("tag=" + Quote(view.Tag.ToString()));
+			if (view is PlotView plot && plot.Model != null)
+				foreach (var series in plot.Model.Series.OfType<DataPointSeries>())
+					parts.Add($"{Quote(series.Title)}: {series.Points.Count} points" + (series.Points.Count > 0 ? FormattableString.Invariant($", last ({series.Points[^1].X}, {series.Points[^1].Y})") : ""));
 			if (!view.Enabled) parts.Add("disabled");
 			if (view.Alpha < 1) parts.Add("alpha=" + view.Alpha.ToString("0.##", CultureInfo.InvariantCulture));
 			return string.Join(" ", parts);

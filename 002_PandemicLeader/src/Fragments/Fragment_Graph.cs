@@ -266,9 +266,9 @@ namespace Pandemic_Leader.Fragments
             series_recovered.Title = Resources.GetString(Resource.String.l_recovered);
             series_dead.Title = Resources.GetString(Resource.String.l_dead);
 
-            series_infected.Smooth = false;
-            series_recovered.Smooth = false;
-            series_dead.Smooth = false;
+            series_infected.InterpolationAlgorithm = null;
+            series_recovered.InterpolationAlgorithm = null;
+            series_dead.InterpolationAlgorithm = null;
 
             series_infected.Color = OxyColors.Red;
             series_recovered.Color = OxyColors.Green;
