@@ -54,9 +54,49 @@ namespace Pandemic_Leader
 				rewardedAd.LoadAd(rewardedAd.BuildLoadAdConfig().WithAdListener(new FB_Ads.R_Listener(this)).Build());
 			}
 
-			// The game loop runs on a thread-pool thread, not the UI thread, and this method does
+			// The game loop starts where play may resume (see Resume_Game), and this method does
 			// not wait for it.
-			Task.Run(Update_Game);
+			Resume_Game();
+		}
+
+		/// <summary>
+		/// Shows the rewarded ad of the ad SDK, or the second service's when the first has none loaded.
+		/// </summary>
+		public void Show_Reward_Ad()
+		{
+			if (rewardedAd.IsAdLoaded) rewardedAd.Show();
+			else UnityAds.Show(this, rewarded_id);
+		}
+
+		/// <summary>
+		/// A joined meeting (index: its ministry) is held over an interstitial ad and counted once it closes.
+		/// </summary>
+		public void Show_Interstitial_Ad(int index)
+		{
+			if (interstitialAd.IsAdLoaded) interstitialAd.Show();
+			else UnityAds.Show(this, interstitial_id);
+		}
+
+		/// <summary>
+		/// A rewarded ad watched to the end clears the bonus marker and counts the bonus.
+		/// </summary>
+		public void Reward_Bonus()
+		{
+			if (!realm.IsClosed) realm.Write(() => { parameters.Bonus_Indicator = false; parameters.Bonus_Counter++; });
+		}
+
+		public void Reward_Meeting()
+		{
+			if (!realm.IsClosed) realm.Write(() => { parameters.Meeting_Counter++; });
+		}
+
+		/// <summary>
+		/// A second-service ad closed: its placement tells which reward it carries.
+		/// </summary>
+		public void Unity_Ad_Finished(string placement, bool completed)
+		{
+			if (placement == rewarded_id && completed) Reward_Bonus();
+			else if (placement == interstitial_id) Reward_Meeting();
 		}
 
 		/// <summary>

@@ -17,8 +17,6 @@ namespace Pandemic_Leader
 {
     public partial class GameActivity : BaseActivity, DialogFragment_Settings.ICommunicator, Fragment_Disease.ICommunicator, Fragment_Ministry.ICommunicator, Fragment_Decision.ICommunicator, Fragment_Country.ICommunicator, Fragment_DayChange.ICommunicator, DialogFragment_Result.ICommunicator, DialogFragment_Objective.ICommunicator, Fragment_Graph.ICommunicator, DialogFragment_Resign.ICommunicator, Fragment_LeftPanel.ICommunicator, Fragment_RightPanel.ICommunicator, DialogFragment_Counter.ICommunicator, DialogFragment_Meeting.ICommunicator, DialogFragment_Guide.ICommunicator, Fragment_BottomPanel.ICommunicator, Fragment_State.ICommunicator, DialogFragment_Action.ICommunicator, DialogFragment_Election.ICommunicator
     {
-        private int result;
-
         private bool Get_EventStage(Event c) => c.Stage_Infection == game_stage.Infection;
         private bool Get_EventActionStage(Event c) => c.Stage_Action == game_stage.Action;
         private bool Get_EventCureStage(Event c) => c.Stage_Cure == game_stage.Cure;
@@ -33,6 +31,8 @@ namespace Pandemic_Leader
         //BackGround Updater
         public async void Toggle_Update()
         {
+            if (updating) return;
+            updating = true;
             while (game_active)
             {
                 Show_Log("Updating Game");
@@ -40,7 +40,7 @@ namespace Pandemic_Leader
                 // below see a single batch of changes for it.
                 await Realm.GetInstance(r_config).WriteAsync(realm =>
                 {
-                    Update(realm);
+                    Update_Game(realm);
                 });
                 await Task.Delay(timer_tick);
                 // The result is checked after the delay, so a finished game still waits one more
@@ -54,6 +54,7 @@ namespace Pandemic_Leader
                     break;
                 }
             }
+            updating = false;
         }
 
         private void Toggle_Result()
@@ -163,6 +164,27 @@ namespace Pandemic_Leader
                         b_alert.Visibility = count > 0 ? ViewStates.Visible : ViewStates.Gone;
                     }
                 }
+        }
+
+        /// <summary>
+        /// Marks the current tutorial step shown, shows the next one on screen and in the open panels,
+        /// and lets play resume where the tutorial allows it.
+        /// </summary>
+        public void Toggle_Tutorial()
+        {
+            if (tutorials.All(_c => _c.Shown)) return;
+            realm_base.Write(Change_Tutorial);
+            Show_Tutorial();
+            if (SupportFragmentManager.FindFragmentById(Resource.Id.fragment_navigate) is Fragment_Ministry ministry) ministry.Tutorial_Toggle();
+            if (fragment_left.IsAdded) ((Fragment_LeftPanel)fragment_left).Tutorial_Toggle();
+            Resume_Game();
+        }
+
+        private void Show_Tutorial()
+        {
+            int index = tutorials.FindIndex(_c => !_c.Shown);
+            t_tutorial.Text = index == -1 ? "" : tutorials[index].Detail;
+            t_tutorial.Visibility = index == -1 ? ViewStates.Gone : ViewStates.Visible;
         }
 
         //Change Tutorial

@@ -68,6 +68,68 @@ namespace Pandemic_Leader
         private ConstraintSet c_Set = new ConstraintSet();
         private System.Random random = new System.Random();
         private List<Event> events_shown = new List<Event>();
+        // The layout before fast forward moves its button, put back by Toggle_FFW.
+        private ConstraintSet c_Set_main = new ConstraintSet();
+        private Android.Views.Animations.Animation event_animation = new Android.Views.Animations.AlphaAnimation(1, 0) { StartOffset = 2000, Duration = 1000 };
+        private AndroidX.Fragment.App.DialogFragment dialogFragment;
+
+        //Realm
+        private Realm realm, realm_base;
+        private RealmConfigurationBase r_config, r_b_config;
+        private IDisposable token_country, token_ministry, token_event, token_alert;
+        private NotificationCallbackDelegate<Country_Resources> fron_resource => OnResourceChanged;
+        private NotificationCallbackDelegate<Ministry> fron_ministry => OnMinistryChanged;
+        private NotificationCallbackDelegate<Event> fron_event => OnEventChanged;
+        private NotificationCallbackDelegate<Alert> fron_alert => OnAlertChanged;
+
+        //Game Models on the UI thread
+        private Country country;
+        private Parameter parameters;
+        private Stage stage;
+        private Setting settings;
+        private List<Ministry> ministries;
+        private List<Event> events;
+        private List<Alert> alerts;
+        private List<Tutorial> tutorials;
+
+        //Game Models of the tick (Update_Game)
+        private Parameter game_parameters;
+        private Country game_country;
+        private Pandemic game_pandemic;
+        private Stage game_stage;
+        private List<Ministry> game_ministries;
+        private List<Event> game_events;
+        private List<Objective> game_objectives;
+        private List<Decision> game_decisions;
+        private List<Alert> game_alerts;
+        private List<Factor> game_factors;
+        private Event _event;
+
+        //Adapters
+        private Adapter_Ministry adapter_ministry;
+        private Adapter_Event adapter_event;
+        private Adapter_Resources adapter_resource;
+
+        //Views
+        private DrawerLayout drawer;
+        private ConstraintLayout c_layout_main;
+        private RecyclerView recycler_event, recycler_ministry, recycler_resources;
+        private ImageButton b_updates, b_factory, b_stage, b_pandemic, b_alert, b_fast_fwd;
+        private TextView t_datetime, t_finance, t_income, t_popularity, t_decision_count, t_count_events, t_alert_count, t_dialog, t_event, t_tutorial;
+        private ImageView i_marker_events, i_marker_alert, i_marker_bonus;
+        private ProgressBar pb_decisions;
+        private View v_event, v_lighting, v_transition;
+
+        //Game State
+        private int change, timer_tick, showing_update;
+        private bool fast, isCustom, game_active, sound_active, stage_visible, pandemic_visible, isLoaded, block_event, updating;
+
+        //Sound and Ads
+        private SoundPool soundPool;
+        private int streamID_0, streamID_1, streamID_2, streamID_3, streamID_4;
+        private Intent service_intent;
+        private Com.Facebook.Ads.InterstitialAd interstitialAd;
+        private Com.Facebook.Ads.RewardedVideoAd rewardedAd;
 
         /// <summary>
         /// Dispose_Realm only runs its cleanup while this stays at -1; any other value skips
@@ -80,6 +142,126 @@ namespace Pandemic_Leader
         /// when the last pending update runs out, so banners that arrive back to back keep it on
         /// screen instead of hiding it between them.
         /// </summary>
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            // The same databases as MainActivity opens, which prepared them for this game.
+            r_config = new RealmConfiguration("game.realm");
+            r_b_config = new RealmConfiguration("base.realm") { SchemaVersion = schema };
+
+            base.OnCreate(savedInstanceState);
+            SetContentView(Resource.Layout.activity_game);
+
+            drawer = (DrawerLayout)FindViewById(Resource.Id.drawer);
+            c_layout_main = (ConstraintLayout)FindViewById(Resource.Id.c_layout_main);
+            recycler_event = (RecyclerView)FindViewById(Resource.Id.recycler_event);
+            recycler_ministry = (RecyclerView)FindViewById(Resource.Id.recycler_ministry);
+            recycler_resources = (RecyclerView)FindViewById(Resource.Id.recycler_resources);
+            recycler_event.SetLayoutManager(new LinearLayoutManager(this));
+            recycler_ministry.SetLayoutManager(new LinearLayoutManager(this));
+            recycler_resources.SetLayoutManager(new LinearLayoutManager(this));
+
+            b_updates = (ImageButton)FindViewById(Resource.Id.b_updates);
+            b_factory = (ImageButton)FindViewById(Resource.Id.b_factory);
+            b_stage = (ImageButton)FindViewById(Resource.Id.b_stage);
+            b_pandemic = (ImageButton)FindViewById(Resource.Id.b_pandemic);
+            b_alert = (ImageButton)FindViewById(Resource.Id.b_alert);
+            b_fast_fwd = (ImageButton)FindViewById(Resource.Id.b_fast_fwd);
+
+            t_datetime = (TextView)FindViewById(Resource.Id.t_datetime);
+            t_finance = (TextView)FindViewById(Resource.Id.t_finance);
+            t_income = (TextView)FindViewById(Resource.Id.t_income);
+            t_popularity = (TextView)FindViewById(Resource.Id.t_popularity);
+            t_decision_count = (TextView)FindViewById(Resource.Id.t_decision_count);
+            t_count_events = (TextView)FindViewById(Resource.Id.t_count_events);
+            t_alert_count = (TextView)FindViewById(Resource.Id.t_alert_count);
+            t_dialog = (TextView)FindViewById(Resource.Id.t_dialog);
+            t_event = (TextView)FindViewById(Resource.Id.t_event);
+            t_tutorial = (TextView)FindViewById(Resource.Id.t_tutorial);
+
+            i_marker_events = (ImageView)FindViewById(Resource.Id.i_marker_events);
+            i_marker_alert = (ImageView)FindViewById(Resource.Id.i_marker_alert);
+            i_marker_bonus = (ImageView)FindViewById(Resource.Id.i_marker_bonus);
+            pb_decisions = (ProgressBar)FindViewById(Resource.Id.pb_decisions);
+            v_event = FindViewById(Resource.Id.v_event);
+            v_lighting = FindViewById(Resource.Id.v_lighting);
+            v_transition = FindViewById(Resource.Id.v_transition);
+
+            b_updates.Click += Updates_Action;
+            b_factory.Click += Factory_Action;
+            b_stage.Click += Stage_Action;
+            b_pandemic.Click += Disease_Action;
+            b_alert.Click += Bottom_Action;
+            b_fast_fwd.Click += FastForward_Action;
+            FindViewById(Resource.Id.b_election).Click += Election_Action;
+            FindViewById(Resource.Id.b_dashboard).Click += Dashboard_Action;
+            FindViewById(Resource.Id.b_objectives).Click += Settings_Action;
+            FindViewById(Resource.Id.b_guide).Click += Guide_Action;
+            FindViewById(Resource.Id.b_ad).Click += Ad_Action;
+            FindViewById(Resource.Id.b_settings).Click += Setting_Action;
+
+            // The update banner fades in; Animation_End holds it and fades it out again.
+            anim_set.Play(ObjectAnimator.OfFloat(t_dialog, "alpha", 0f, 1f).SetDuration(500));
+            anim_set.AnimationEnd += Animation_End;
+            event_animation.AnimationEnd += delegate
+            {
+                t_event.Visibility = ViewStates.Gone;
+                v_event.Visibility = ViewStates.Gone;
+            };
+            c_Set_main.Clone(c_layout_main);
+
+            service_intent = new Intent(this, typeof(Service_Sound));
+
+            realm = Realm.GetInstance(r_config);
+            realm_base = Realm.GetInstance(r_b_config);
+            timer_tick = realm_base.All<Setting>().First().Speed ? 1250 : 2000;
+            isCustom = realm.All<Parameter>().First().Selection_Country == -1;
+            // Closed here, so the first Initialize_Realm (OnResume) reads the models and binds the lists.
+            realm.Dispose();
+            realm_base.Dispose();
+
+            // The load ends once the screen has resumed.
+            new Handler(Looper.MainLooper).Post(OnLoadComplete);
+        }
+
+        protected override void OnResume()
+        {
+            base.OnResume();
+            Initialize_Realm();
+            // The views show the saved figures before the first tick changes them.
+            Parameters_PropertyChanged(parameters, new PropertyChangedEventArgs(null));
+            Country_PropertyChanged(country, new PropertyChangedEventArgs(null));
+            Show_Tutorial();
+            if (settings.Music) StartService(service_intent);
+            if (isLoaded) Resume_Game();
+        }
+
+        protected override void OnPause()
+        {
+            game_active = false;
+            Close_Dialog();
+            StopService(service_intent);
+            Dispose_Realm();
+            base.OnPause();
+        }
+
+        protected override void OnDestroy()
+        {
+            soundPool?.Release();
+            interstitialAd?.Destroy();
+            rewardedAd?.Destroy();
+            base.OnDestroy();
+        }
+
+        public Realm Get_Realm()
+        {
+            return realm;
+        }
+
+        public Realm Get_Base_Realm()
+        {
+            return realm_base;
+        }
+
         void Animation_End(object o, EventArgs e)
         {
             Show_Log("Animation End: " + showing_update.ToString());
@@ -112,16 +294,16 @@ namespace Pandemic_Leader
 
         void Dashboard_Action(object o, EventArgs e)
         {
-            // FindIndex of the first shown tutorial gives the current tutorial step, or -1 when
-            // none is shown. Reaching this button at step 17 moves the tutorial on.
-            if (tutorials.FindIndex(x => x.Shown == true) == 17) Toggle_Tutorial();            
+            // FindIndex of the first tutorial not yet shown gives the current tutorial step, or -1
+            // when all are shown. Reaching this button at step 17 moves the tutorial on.
+            if (tutorials.FindIndex(x => x.Shown == false) == 17) Toggle_Tutorial();            
             Click(1);
             Show_Dialog_Counter();          
         }
 
         void Settings_Action(object o, EventArgs e)
         {
-            if (tutorials.FindIndex(x => x.Shown == true) == 42) Toggle_Tutorial();
+            if (tutorials.FindIndex(x => x.Shown == false) == 42) Toggle_Tutorial();
             Click(1);
             Show_Dialog_Objective();         
         }
@@ -129,9 +311,9 @@ namespace Pandemic_Leader
         void Disease_Action(object o, EventArgs e)
         {
             // The ternary binds looser than &&. At steps 0–36 other than 32, the panel opens only
-            // when no tutorial is shown, which is always the case at -1. At step 32 or past 36 it
+            // when every tutorial is shown, which is always the case at -1. At step 32 or past 36 it
             // always opens.
-            if (tutorials.FindIndex(x => x.Shown == true) <= 36 && tutorials.FindIndex(x => x.Shown == true) != 32 ? tutorials.All(x => x.Shown == false) : true)
+            if (tutorials.FindIndex(x => x.Shown == false) <= 36 && tutorials.FindIndex(x => x.Shown == false) != 32 ? tutorials.All(x => x.Shown == true) : true)
             {
                 Click(1);
                 pandemic_visible = !pandemic_visible;
@@ -152,7 +334,7 @@ namespace Pandemic_Leader
                 }
             }
             // Checked after the toggle, so step 32 moves on whether or not the panel opened.
-            if (tutorials.FindIndex(x => x.Shown == true) == 32) Toggle_Tutorial();            
+            if (tutorials.FindIndex(x => x.Shown == false) == 32) Toggle_Tutorial();            
         }
 
         void Guide_Action(object o, EventArgs e)
@@ -165,7 +347,7 @@ namespace Pandemic_Leader
         {
             // Fast forward is refused while any tutorial step is showing or while it is already
             // running.
-            if (tutorials.All(x => x.Shown == false) && fast == false)
+            if (tutorials.All(x => x.Shown == true) && fast == false)
             {
                 Close_Fragments();
                 fast = true;
@@ -191,7 +373,7 @@ namespace Pandemic_Leader
 
         void Updates_Action(object o, EventArgs e)
         {
-            if (tutorials.FindIndex(x => x.Shown == true) == 23) Toggle_Tutorial();
+            if (tutorials.FindIndex(x => x.Shown == false) == 23) Toggle_Tutorial();
             Click(1);
             if (events.Where(x => x.Completed == false).Count() > 0)
             {
@@ -237,7 +419,7 @@ namespace Pandemic_Leader
             // Rewarded ads are blocked during the tutorial. Without the bonus flag, an update
             // message is written instead, and that message is shown through
             // Parameters_PropertyChanged.
-            if (tutorials.All(x => x.Shown == false))
+            if (tutorials.All(x => x.Shown == true))
             {
 
                 if (parameters.Bonus_Indicator == true)
@@ -261,7 +443,7 @@ namespace Pandemic_Leader
         void Stage_Action(object o, EventArgs e)
         {
 
-            if (tutorials.FindIndex(x => x.Shown == true) == 30) Toggle_Tutorial();
+            if (tutorials.FindIndex(x => x.Shown == false) == 30) Toggle_Tutorial();
             Click(1);
             AndroidX.Fragment.App.FragmentTransaction fT_stage = SupportFragmentManager.BeginTransaction();
             fT_stage.SetCustomAnimations(Resource.Animation.abc_popup_enter, Resource.Animation.abc_popup_exit);
@@ -322,7 +504,7 @@ namespace Pandemic_Leader
         {         
             // Before tutorial step 7, while the tutorial is active, only the ministry at position
             // 3 can be opened, and opening it moves the tutorial on.
-            if (tutorials.FindIndex(x => x.Shown == true) < 7 && !tutorials.All(x => x.Shown == false))
+            if (tutorials.FindIndex(x => x.Shown == false) < 7 && !tutorials.All(x => x.Shown == true))
             {
                 if (e.Position == 3)
                 {
@@ -440,7 +622,7 @@ namespace Pandemic_Leader
                 pb_decisions.Progress = parameters.Decision_Counter;
                 Toggle_Marker(i_marker_events, t_count_events, parameters.Event_Counter);
                 // The bonus marker stays hidden while any tutorial step is showing.
-                if (tutorials.All(x=> x.Shown == false)) i_marker_bonus.Visibility = parameters.Bonus_Indicator ? ViewStates.Visible : ViewStates.Gone;
+                if (tutorials.All(x=> x.Shown == true)) i_marker_bonus.Visibility = parameters.Bonus_Indicator ? ViewStates.Visible : ViewStates.Gone;
                 // After 15:00 every parameter change darkens the scene a little. The total
                 // darkening depends on how many changes arrive, not on elapsed time.
                 if (parameters.DateTime.Hour > 15) v_lighting.Alpha += .0085f;
@@ -449,23 +631,23 @@ namespace Pandemic_Leader
                     t_dialog.Text = parameters.Update;
                     // Update banners are suppressed during the tutorial and during fast forward,
                     // but the text is still set.
-                    if (tutorials.All(x=> x.Shown == false) & !fast) Show_Update();
+                    if (tutorials.All(x=> x.Shown == true) & !fast) Show_Update();
                 }
                 if (e.PropertyName == "Day_Counter")
                 {                 
                     Show_Night(change);
                 }
                 // Tutorial checks before step 27 happen only at the 18:50 in-game tick.
-                if (tutorials.FindIndex(x=> x.Shown == true) < 27 && !tutorials.All(x=> x.Shown == false) && parameters.DateTime.Hour == 18 && parameters.DateTime.Minute == 50)
+                if (tutorials.FindIndex(x=> x.Shown == false) < 27 && !tutorials.All(x=> x.Shown == true) && parameters.DateTime.Hour == 18 && parameters.DateTime.Minute == 50)
                 {
-                    if (tutorials.FindIndex(x=> x.Shown == true) == 25 && parameters.Decision_Counter == 3)
+                    if (tutorials.FindIndex(x=> x.Shown == false) == 25 && parameters.Decision_Counter == 3)
                     {
                         Show_Log("3 Decisions Completed");                       
                         realm_base.Write(()=> { tutorials[tutorials.FindLastIndex(x => x.Shown == false)].Shown = false; });
                     }
                     // Step 25 moves on when the decision count is not 3. Step 26 moves on when it
                     // is 3.
-                    if (tutorials.FindIndex(x => x.Shown == true) == 25 && parameters.Decision_Counter != 3 || tutorials.FindIndex(x => x.Shown == true) == 26 && parameters.Decision_Counter == 3) Toggle_Tutorial();
+                    if (tutorials.FindIndex(x => x.Shown == false) == 25 && parameters.Decision_Counter != 3 || tutorials.FindIndex(x => x.Shown == false) == 26 && parameters.Decision_Counter == 3) Toggle_Tutorial();
                 }
             }
         }
@@ -525,9 +707,12 @@ namespace Pandemic_Leader
         public void Resume_Game()
         {
             // Play resumes only with no tutorial showing, or at steps 22, 25 and 28, where the
-            // tutorial expects time to run.
-            if (tutorials.All(x => x.Shown == false) || tutorials.FindIndex(x => x.Shown == true) == 22 || tutorials.FindIndex(x => x.Shown == true) == 25 || tutorials.FindIndex(x => x.Shown == true) == 28)
+            // tutorial expects time to run. The loop starts again unless it is still running.
+            if (tutorials.All(x => x.Shown == true) || tutorials.FindIndex(x => x.Shown == false) == 22 || tutorials.FindIndex(x => x.Shown == false) == 25 || tutorials.FindIndex(x => x.Shown == false) == 28)
+            {
                 game_active = true;
+                Toggle_Update();
+            }
         }
 
         public void Resign()
@@ -669,6 +854,224 @@ namespace Pandemic_Leader
         {
             // Falls back to "Guest" when no leader name has been saved.
             return GetSharedPreferences("Player", FileCreationMode.Private).GetString("Leader", "Guest");
+        }
+
+        public void Close_Dialog()
+        {
+            if (dialogFragment != null)
+            {
+                dialogFragment.Dismiss();
+                dialogFragment = null;
+            }
+        }
+
+        /// <summary>
+        /// Shows one dialog at a time: an open one is closed first.
+        /// </summary>
+        private void Show_Dialog(AndroidX.Fragment.App.DialogFragment dialog, string tag, Bundle args = null)
+        {
+            Close_Dialog();
+            dialogFragment = dialog;
+            dialogFragment.Arguments = args;
+            dialogFragment.Show(SupportFragmentManager.BeginTransaction(), tag);
+        }
+
+        /// <summary>
+        /// The game pauses while the settings are open; their Resume button resumes it.
+        /// </summary>
+        public void Show_Dialog_Settings()
+        {
+            game_active = false;
+            Show_Dialog(new DialogFragment_Settings(), "Settings");
+        }
+
+        public void Show_Dialog_Resign()
+        {
+            Show_Dialog(new DialogFragment_Resign(), "Resign");
+        }
+
+        public void Show_Dialog_Guide()
+        {
+            Show_Dialog(new DialogFragment_Guide(), "Guide");
+        }
+
+        public void Show_Dialog_Objective()
+        {
+            Show_Dialog(new DialogFragment_Objective(), "Objective");
+        }
+
+        public void Show_Dialog_Counter()
+        {
+            Bundle args = new Bundle();
+            args.PutInt("Decision_Counter", parameters.Decision_Counter);
+            args.PutInt("Chance", parameters.Variable_Chance);
+            Show_Dialog(new DialogFragment_Counter(), "Counter", args);
+        }
+
+        /// <summary>
+        /// The forecast carries the votes reported so far over all 450 seats; with none reported it
+        /// is an even 225.
+        /// </summary>
+        public void Show_Dialog_Election()
+        {
+            int reported = parameters.Vote_Party + parameters.Vote_Opposition;
+            Bundle args = new Bundle();
+            args.PutInt("Party", parameters.Vote_Party);
+            args.PutInt("Opposition", parameters.Vote_Opposition);
+            args.PutInt("Forecast", reported == 0 ? 225 : parameters.Vote_Party * 450 / reported);
+            Show_Dialog(new DialogFragment_Election(), "Election", args);
+        }
+
+        public void Show_Dialog_Result(int type)
+        {
+            Bundle args = new Bundle();
+            args.PutInt("Type", type);
+            Show_Dialog(new DialogFragment_Result() { Cancelable = false }, "Result", args);
+        }
+
+        /// <summary>
+        /// A new event shows its title over the screen, which fades out after two seconds.
+        /// </summary>
+        public void Show_Dialog_Event(string title)
+        {
+            Click(0);
+            t_event.Text = title;
+            t_event.Visibility = ViewStates.Visible;
+            v_event.Visibility = ViewStates.Visible;
+            t_event.StartAnimation(event_animation);
+        }
+
+        /// <summary>
+        /// Shows t_dialog's text as a banner. A banner already up takes the new text, and its count
+        /// is taken off like that of a finished animation (see Animation_End).
+        /// </summary>
+        public void Show_Update()
+        {
+            if (showing_update++ == 0)
+                anim_set.Start();
+            else
+                Animation_End(anim_set, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// The day's summary. Day_Counter has already moved on, so the summary gets the day that ended.
+        /// </summary>
+        public void Show_Night(int change)
+        {
+            Bundle args = new Bundle();
+            args.PutInt("Day_Counter", parameters.Day_Counter - 1);
+            args.PutInt("Debt", Get_Debt());
+            args.PutInt("Decision_Counter", parameters.Decision_Counter);
+            args.PutInt("Popularity", (int)country.Popularity);
+            args.PutInt("Support", change);
+            args.PutInt("Average", (int)ministries.Average(m => m.Support));
+            args.PutInt("Chance", parameters.Variable_Chance);
+            args.PutInt("Party", parameters.Vote_Party);
+            args.PutInt("Opposition", parameters.Vote_Opposition);
+            day_fragment = new Fragment_DayChange() { Arguments = args };
+            SupportFragmentManager.BeginTransaction().Replace(Resource.Id.fragment_day, day_fragment).CommitNow();
+        }
+
+        /// <summary>
+        /// The next day starts at 09:00 (the day ends at 19:00) with no decisions taken, in daylight
+        /// and at normal pace, and the game loop starts again.
+        /// </summary>
+        public void Show_Day()
+        {
+            SupportFragmentManager.BeginTransaction().Remove(day_fragment).CommitNow();
+            realm.Write(() =>
+            {
+                parameters.Interval_Counter = 0;
+                parameters.Decision_Counter = 0;
+                parameters.DateTime = parameters.DateTime.AddHours(14);
+            });
+            v_lighting.Alpha = 0;
+            Toggle_FFW();
+            Resume_Game();
+        }
+
+        /// <summary>
+        /// Ends fast forward: its button goes back into place and the screen takes input again. It
+        /// writes nothing, as Fragment_Decision calls it inside a write.
+        /// </summary>
+        public void Toggle_FFW()
+        {
+            fast = false;
+            v_transition.Alpha = 0;
+            v_transition.Clickable = false;
+            b_fast_fwd.Elevation = 0;
+            TransitionManager.BeginDelayedTransition(c_layout_main);
+            c_Set_main.ApplyTo(c_layout_main);
+        }
+
+        /// <summary>
+        /// Closes the side panels, drawers and the screens over the game before fast forward.
+        /// </summary>
+        private void Close_Fragments()
+        {
+            if (pandemic_visible) Disease_Action(this, EventArgs.Empty);
+            if (stage_visible) Stage_Action(this, EventArgs.Empty);
+            if (drawer.IsDrawerOpen(GravityCompat.End)) Factory_Action(this, EventArgs.Empty);
+            if (drawer.IsDrawerOpen(GravityCompat.Start))
+            {
+                drawer.CloseDrawer(GravityCompat.Start);
+                Rotate_Button(b_updates, true);
+            }
+            AndroidX.Fragment.App.FragmentTransaction ft = SupportFragmentManager.BeginTransaction();
+            foreach (var fragment in SupportFragmentManager.Fragments) ft.Remove(fragment);
+            ft.CommitNow();
+        }
+
+        public void Close_Alert_Panel()
+        {
+            if (fragment_bottom.IsAdded) SupportFragmentManager.BeginTransaction().Remove(fragment_bottom).CommitNow();
+        }
+
+        /// <summary>
+        /// Positions 0 to 8 open that ministry; 9 the disease, 10 the country, 11 the graph and 12 the states.
+        /// </summary>
+        public void Navigate(int fragment)
+        {
+            AndroidX.Fragment.App.Fragment screen = fragment < 9 ? new Fragment_Ministry() : fragment == 9 ? new Fragment_Disease() : fragment == 10 ? new Fragment_Country() : fragment == 11 ? new Fragment_Graph() : new Fragment_State();
+            Bundle args = new Bundle();
+            args.PutInt("Index", fragment);
+            args.PutInt("Country", parameters.Selection_Country);
+            screen.Arguments = args;
+            SupportFragmentManager.BeginTransaction().Replace(Resource.Id.fragment_navigate, screen).CommitNow();
+        }
+
+        public void Show_Decision(int decision_index, int frag_index)
+        {
+            Bundle args = new Bundle();
+            args.PutInt("Index", decision_index);
+            args.PutInt("Frag_Index", frag_index);
+            fragment_decision = new Fragment_Decision() { Arguments = args };
+            SupportFragmentManager.BeginTransaction().Replace(Resource.Id.fragment_decision, fragment_decision).CommitNow();
+        }
+
+        /// <summary>
+        /// After a decision is applied, the open ministry moves it from its pending list to its status
+        /// list on the coming change, and tutorial step 12 (approve a decision) moves on.
+        /// </summary>
+        public void Execute_Decision(int decision_index, int frag_index)
+        {
+            if (SupportFragmentManager.FindFragmentById(Resource.Id.fragment_navigate) is Fragment_Ministry ministry) ministry.change_state = 1;
+            if (tutorials.FindIndex(x => x.Shown == false) == 12) Toggle_Tutorial();
+        }
+
+        /// <summary>
+        /// Turns a panel's button half a turn, one way or back.
+        /// </summary>
+        private void Rotate_Button(View button, bool clockwise)
+        {
+            button.Rotation += clockwise ? 180 : -180;
+        }
+
+        private void Toggle_Marker(View marker, TextView count, int n)
+        {
+            marker.Visibility = n > 0 ? ViewStates.Visible : ViewStates.Gone;
+            count.Visibility = marker.Visibility;
+            count.Text = n.ToString();
         }
 
         private void Show_Log(string message)

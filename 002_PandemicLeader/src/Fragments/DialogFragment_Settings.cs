@@ -112,8 +112,8 @@ namespace Pandemic_Leader.Fragments
             b_resign.Click += delegate
             {
                 mcallback.Click(1);
-                // Resign opens its own dialog without dismissing this one, so cancelling there
-                // returns to this dialog.
+                // The host closes this dialog when it opens Resign, so cancelling there resumes
+                // the game.
                 mcallback.Show_Dialog_Resign();
             };
 

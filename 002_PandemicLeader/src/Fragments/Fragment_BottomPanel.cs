@@ -11,6 +11,7 @@ using AndroidX.Fragment.App;
 using AndroidX.RecyclerView.Widget;
 using Pandemic_Leader.Helpers;
 using static Pandemic_Leader.Helpers.Game;
+using Realms;
 
 namespace Pandemic_Leader.Fragments
 {
