@@ -179,6 +179,8 @@ namespace StandIn
 			{
 				for (int i = 0; list.Holder(i) != null; i++)
 				{
+					// A row given no height is not seen.
+					if (list.Holder(i).ItemView.LayoutParameters?.Height == 0) continue;
 					sb.Append(indent).AppendLine($"[{i}]");
 					Walk(list.Holder(i).ItemView, indent + "  ", sb);
 				}
@@ -200,6 +202,7 @@ namespace StandIn
 			if (view is ImageView image && image.Drawable?.ResourceId > 0) parts.Add("image=" + Res.Name(image.Drawable.ResourceId));
 			if (view is VideoView video) parts.Add(video.IsPlaying ? "playing" : "stopped");
 			if (view is RecyclerView rows) parts.Add($"rows={rows.ChildCount}");
+			if (view is TextView { TypefaceStyle: Android.Graphics.TypefaceStyle.Bold }) parts.Add("bold");
 			if (view.Tag != null) parts.Add("tag=" + Quote(view.Tag.ToString()));
 			if (view is PlotView plot && plot.Model != null)
 				foreach (var series in plot.Model.Series.OfType<DataPointSeries>())

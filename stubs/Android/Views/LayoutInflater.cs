@@ -46,6 +46,8 @@ namespace Android.Views
 		public View Inflate(int resource, ViewGroup root, bool attachToRoot)
 		{
 			var view = Build(Res.Xml(resource, "layout"));
+			// With a parent the root view always gets layout params (the layouts here may omit the size).
+			if (root != null) view.LayoutParameters ??= new ViewGroup.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
 			if (root == null || !attachToRoot) return view;
 			root.AddView(view);
 			return root;
