@@ -83,4 +83,78 @@ public class FragmentTests
 		Assert.True(Host.Tap("b_status"));
 		Assert.Null(Host.Row("rv_status", 0));
 	}
+
+	[Fact]
+	public void G4_Approve_is_refused_after_three_decisions_and_when_support_workforce_or_both_cash_and_income_fall_short()
+	{
+		Start_Game();
+		var parameters = Realm.All<Parameter>().First();
+		var country = Realm.All<Country>().First();
+		var cabinet = Realm.All<Ministry>().ToList()[7];
+		// Costs 15 B of cash and 1 support; needs support 25.
+		var briefing = Realm.All<Decision>().First(d => d.Title == "Daily briefing");
+		Assert.True(Host.TapRow("recycler_ministry", 7, "i_adapter_ministry"));
+
+		void Refused(string message)
+		{
+			Assert.True(Host.TapRow("rv_decision", 0));
+			Assert.True(Host.Tap("b_event_approve"));
+			Assert.Equal(message, parameters.Update);
+			Assert.Equal("Daily briefing", Text("tv_event_title"));
+			Assert.Equal(1, briefing.State);
+			Assert.True(Host.Tap("b_event_reject"));
+		}
+
+		Change(() => parameters.Decision_Counter = 3);
+		Refused("You have taken three decisions today.");
+		Change(() => { parameters.Decision_Counter = 2; cabinet.Support = 24; });
+		Refused("Decision failed: Not enough ministry support.");
+		Change(() => { cabinet.Support = 50; country.WorkForce = 0; });
+		Refused("Decision failed: Not enough workforce.");
+		Change(() => { country.WorkForce = 10; briefing.Criteria = 0; cabinet.Support = 1; });
+		Refused("Decision failed: Not enough ministry support.");
+		Change(() => { cabinet.Support = 50; country.Cash = 10; country.Income = 0; });
+		Refused("Decision failed: Not enough cash or income.");
+
+		// Cash alone falling short is no refusal: the cost is paid into debt.
+		Change(() => country.Income = 100);
+		Assert.True(Host.TapRow("rv_decision", 0));
+		Assert.True(Host.Tap("b_event_approve"));
+		Assert.Equal(4, briefing.State);
+		Assert.Equal(-5, country.Cash);
+		Assert.Equal(49, cabinet.Support);
+		Assert.Equal(3, parameters.Decision_Counter);
+	}
+
+	[Fact]
+	public void G4_Ministry_pages_stay_within_the_nine_the_status_tab_clears_the_news_and_a_called_meeting_can_be_joined()
+	{
+		Start_Game();
+		var ministries = Realm.All<Ministry>().ToList();
+		Change(() => { ministries[0].Activity = 2; ministries[1].Meeting = 1; });
+		Assert.True(Host.TapRow("recycler_ministry", 0, "i_adapter_ministry"));
+		Assert.False(Shown("b_previous"));
+		Assert.Equal("2", Text("t_activity"));
+		Assert.True(Shown("t_activity"));
+
+		Assert.True(Host.Tap("b_status"));
+		Assert.True(Shown("rv_status"));
+		Assert.False(Shown("rv_decision"));
+		Assert.False(Shown("t_activity"));
+		Assert.Equal(0, ministries[0].Activity);
+		Assert.True(Host.Tap("b_decision"));
+		Assert.False(Shown("t_activity"));
+
+		Assert.True(Host.Tap("b_next"));
+		Assert.Equal(ministries[1].Full_Name, Text("t_ministry_name"));
+		Assert.True(Host.Tap("b_meeting"));
+		Assert.True(Host.Tap("b_parliament_join"));
+		Assert.Equal(0, ministries[1].Meeting);
+
+		for (int i = 2; i <= 8; i++) Assert.True(Host.Tap("b_next"));
+		Assert.Equal(ministries[8].Full_Name, Text("t_ministry_name"));
+		Assert.False(Shown("b_next"));
+		Assert.True(Host.Tap("b_previous"));
+		Assert.Equal(ministries[7].Full_Name, Text("t_ministry_name"));
+	}
 }
