@@ -157,4 +157,115 @@ public class FragmentTests
 		Assert.True(Host.Tap("b_previous"));
 		Assert.Equal(ministries[7].Full_Name, Text("t_ministry_name"));
 	}
+
+	/// <summary>Opens the left panel and taps one of its buttons.</summary>
+	static void Open_From_Left_Panel(string button)
+	{
+		Assert.True(Host.Tap("b_pandemic"));
+		Assert.True(Host.Tap(button));
+	}
+
+	/// <summary>The state screen's income (the game screen has a t_income of its own).</summary>
+	static string State_Income() => Host.Find("fragment_navigate").FindViewById<TextView>(Resource.Id.t_income).Text;
+
+	[Fact]
+	public void G7_A_state_picked_on_the_map_takes_an_action()
+	{
+		Start_Game();
+		var country = Realm.All<Country>().First();
+		Open_From_Left_Panel("imagebutton_left_state");
+		Assert.Equal(new[] { "Northmoor", "Eastvale", "Southport", "Westfield" }, country.States.Select(s => Host.Find(s.Name)?.Tag.ToString()));
+		Assert.Contains("image=marker_0 ", Host.Describe(Host.Find("Eastvale")));
+		Assert.Equal("Arland", Text("t_country"));
+
+		Assert.True(Host.Tap("Eastvale"));
+		Assert.Equal("Eastvale", Text("t_country"));
+		Assert.Null(Host.Find("Northmoor"));
+		Assert.Equal("No limits", Text("t_state_action"));
+		int income = country.States[1].Income;
+		Assert.Equal(income + " M", State_Income());
+
+		Assert.True(Host.TapRow("rv_custom", 3, "i_state_action"));
+		Assert.Equal("Crowd limits Eastvale", Text("textView_heading"));
+		int change = int.Parse(Text("textView_income").Split(' ')[0]);
+		Assert.Equal((int)Math.Round(income * 20 / 5000d) * 50, change);
+		Assert.True(Host.Tap("button_action_approve"));
+
+		Assert.Null(Host.Dialog);
+		Assert.Equal("Crowd limits", Text("t_state_action"));
+		Assert.Equal((income - change) + " M", State_Income());
+		Assert.Equal((12000 - change).ToString("N0") + " M", Text("t_income"));
+		Assert.Equal("62%", Text("t_popularity"));
+		Assert.Equal(20, Realm.All<Factor>().First().Value - 50);
+	}
+
+	[Fact]
+	public void G7_State_actions_are_refused_below_one_workforce_or_popularity_and_one_for_the_whole_country_is_shared_by_its_states()
+	{
+		Start_Game();
+		var country = Realm.All<Country>().First();
+		var pandemic = Realm.All<Pandemic>().First();
+		Open_From_Left_Panel("imagebutton_left_state");
+		Assert.True(Host.Tap("Eastvale"));
+
+		// Crowd limits cost 5 workforce and 3 popularity here.
+		void Refused(string message)
+		{
+			Assert.True(Host.TapRow("rv_custom", 3, "i_state_action"));
+			Assert.True(Host.Tap("button_action_approve"));
+			Assert.Equal(message, Realm.All<Parameter>().First().Update);
+			Assert.Equal("No limits", Text("t_state_action"));
+		}
+		double income = country.Income;
+		Change(() => country.WorkForce = 5);
+		Refused("Workforce is too low for this.");
+		Change(() => { country.WorkForce = 6; country.Popularity = 3; });
+		Refused("Popularity is too low for this.");
+		Assert.Equal(income, country.Income);
+
+		// Total lockdown everywhere, from the country view.
+		Change(() => { country.WorkForce = 200; country.Popularity = 65; });
+		Assert.True(Host.Tap("b_zoom_out"));
+		Assert.Equal("Arland", Text("t_country"));
+		var before = country.States.Select(s => s.Income).ToList();
+		Assert.True(Host.TapRow("rv_custom", 6, "i_state_action"));
+		Assert.Equal("Total lockdown Arland", Text("textView_heading"));
+		int change = int.Parse(Text("textView_income").Split(' ')[0]);
+		Assert.True(Host.Tap("button_action_approve"));
+		Assert.Equal(income - change, country.Income);
+		Assert.Equal(change, before.Sum() - country.States.Sum(s => s.Income));
+		Assert.All(country.States, s => Assert.True(s.Actions[6].Active && !s.Actions[0].Active));
+		Assert.Equal(41, country.Popularity);
+		Assert.Equal(0, pandemic.Hidden_Transmission_Rate);
+		Assert.Equal(0, pandemic.Mortality_Rate);
+	}
+
+	[Fact]
+	public void G7_Markers_follow_the_states_and_a_requirement_opens_its_decision()
+	{
+		Start_Game();
+		var state = Realm.All<Country>().First().States[1];
+		var briefing = Realm.All<Decision>().First(d => d.Title == "Daily briefing");
+		Open_From_Left_Panel("imagebutton_left_state");
+
+		Change(() =>
+		{
+			state.Stage_Infection = 2;
+			state.Requirements.Add(new State_Requirement { Type = 0, Decision = briefing.Index, Ministry = 7, Progress = 3 });
+		});
+		Assert.Contains("image=marker_10 ", Host.Describe(Host.Find("Eastvale")));
+
+		Assert.True(Host.Tap("Eastvale"));
+		Assert.Equal("Local transmission", Text("t_state_infection"));
+		Assert.True(Host.Tap("b_prev"));
+		Assert.Equal("Northmoor", Text("t_country"));
+		Assert.True(Host.Tap("b_prev"));
+		Assert.Equal("Westfield", Text("t_country"));
+		Assert.True(Host.Tap("b_next"));
+		Assert.True(Host.Tap("b_next"));
+		Assert.Equal("Eastvale", Text("t_country"));
+
+		Assert.True(Host.TapRow("rv_req", 0));
+		Assert.Equal("Daily briefing", Text("tv_event_title"));
+	}
 }

@@ -537,6 +537,7 @@ namespace Pandemic_Leader.Fragments
                                     }
                                     else
                                     {
+                                        double total = context.country.States.Sum(x => x.Income);
                                         foreach (var c in context.country.States)
                                         {
                                             for (int i = 0; i < Helpers.Data.state_action_income.Length; i++)
@@ -548,7 +549,7 @@ namespace Pandemic_Leader.Fragments
                                             // multiple of 50. For example, a change of 1000 for a
                                             // state with 200 out of a total of 1000 gives 1000 *
                                             // 200 / (1000 * 50) = 4, so 200.
-                                            c.Income = c.Income + (int)Math.Round(p1.GetInt("Income") * c.Income / (context.country.States.Sum(x => x.Income) * 50d)) * 50;
+                                            c.Income = c.Income + (int)Math.Round(p1.GetInt("Income") * c.Income / (total * 50d)) * 50;
                                         }
                                     }
                                     context.country.Income = context.country.Income + p1.GetInt("Income");
@@ -596,16 +597,11 @@ namespace Pandemic_Leader.Fragments
                                     }
 
                                     context.factors[0].Mortality = context.factors[0].Mortality + Helpers.Data.factor_multipier[context.parameters.Selection_Pandemic][0][2] * p1.GetInt("Resistance") / 1000d;
-                                    // The mortality rate is checked for being negative before it
-                                    // is reduced, so the reduction below can itself push it below
-                                    // zero.
+                                    // The mortality rate is clamped at 0 after it is reduced.
+                                    context.pandemic.Mortality_Rate = context.pandemic.Mortality_Rate - Helpers.Data.factor_multipier[context.parameters.Selection_Pandemic][0][2] * p1.GetInt("Resistance") / 1000d;
                                     if (context.pandemic.Mortality_Rate < 0d)
                                     {
                                         context.pandemic.Mortality_Rate = 0d;
-                                    }
-                                    else
-                                    {
-                                        context.pandemic.Mortality_Rate = context.pandemic.Mortality_Rate - Helpers.Data.factor_multipier[context.parameters.Selection_Pandemic][0][2] * p1.GetInt("Resistance") / 1000d;
                                     }
                                 }
                             });
