@@ -268,4 +268,76 @@ public class FragmentTests
 		Assert.True(Host.TapRow("rv_req", 0));
 		Assert.Equal("Daily briefing", Text("tv_event_title"));
 	}
+
+	[Fact]
+	public void G8_The_country_profile_shows_the_starting_figures_and_follows_its_stats()
+	{
+		Start_Game();
+		var country = Realm.All<Country>().First();
+		Open_From_Left_Panel("imagebutton_left_flag");
+		Assert.Equal("Arland", Text("t_country_name"));
+		Assert.Equal("12000000", Text("t_country_pop"));
+		Assert.Equal("1,500 B", Text("t_country_cash"));
+		Assert.Equal("12,000 M", Text("t_country_income"));
+		Assert.Equal("200", Text("t_country_workforce"));
+		Assert.Equal("60", Text("t_country_support"));
+		Assert.Contains("image=flag_0", Host.Describe(Host.Find("i_country")));
+		Assert.Equal("Corruption", Row_Text("rv_country", 2, "t_adapter_stat_title"));
+		Assert.Equal("35", Row_Text("rv_country", 2, "t_adapter_stat_actual"));
+		Assert.Equal("00", Row_Text("rv_country", 2, "t_adapter_stat_change"));
+		Assert.NotNull(Host.Row("rv_country", 8));
+
+		Change(() => country.Stats[2].Value = 41);
+		Assert.Equal("41", Row_Text("rv_country", 2, "t_adapter_stat_actual"));
+		Assert.Equal("06", Row_Text("rv_country", 2, "t_adapter_stat_change"));
+		Assert.True(Host.Tap("b_cancel"));
+		Assert.Null(Host.Find("t_country_name"));
+	}
+
+	[Fact]
+	public void G9_The_disease_screen_shows_the_pandemic_and_its_factors_as_they_change()
+	{
+		Start_Game();
+		var pandemic = Realm.All<Pandemic>().First();
+		var factors = Realm.All<Factor>().ToList();
+		Open_From_Left_Panel("imagebutton_left_disease");
+		Assert.Equal("Red Fever", Text("t_disease"));
+		Assert.Equal("01.0 %", Text("t_mortality"));
+		Assert.False(Shown("t_detail"));
+		Assert.True(Host.Tap("i_disease"));
+		Assert.Equal(pandemic.Detail, Text("t_detail"));
+		Assert.Equal("Restrictions", Row_Text("rv_upgrades", 0, "list_factor_title"));
+		Assert.NotNull(Host.Row("rv_upgrades", 9));
+
+		Change(() => { pandemic.Mortality_Rate = 0.025; factors[1].Transmission = 0.004; });
+		Assert.Equal("02.5 %", Text("t_mortality"));
+		Assert.Equal("04.0 %", Row_Text("rv_upgrades", 1, "list_factor_transmission"));
+		Assert.True(Host.Tap("b_cancel"));
+		Assert.Null(Host.Find("t_disease"));
+	}
+
+	[Fact]
+	public void G10_The_graph_plots_each_hour_and_its_check_boxes_take_series_off_and_on()
+	{
+		Start_Game();
+		var parameters = Realm.All<Parameter>().First();
+		Open_From_Left_Panel("imagebutton_left_graph");
+		var model = Host.Find<OxyPlot.Xamarin.Android.PlotView>("p_view").Model;
+		string[] Titles() => model.Series.Select(s => s.Title).ToArray();
+		int Points() => ((OxyPlot.Series.LineSeries)model.Series[0]).Points.Count;
+		Assert.Equal(new[] { "Infected", "Recovered", "Dead" }, Titles());
+		Assert.Equal(parameters.Hour_Counter + 1, Points());
+
+		Assert.True(Host.Tap("cb_dead"));
+		Assert.Equal(new[] { "Infected", "Recovered" }, Titles());
+		Assert.True(Host.Tap("cb_infected"));
+		Assert.Equal(new[] { "Recovered" }, Titles());
+		Assert.True(Host.Tap("cb_dead"));
+		Assert.Equal(new[] { "Recovered", "Dead" }, Titles());
+
+		int hour = parameters.Hour_Counter;
+		Assert.True(Host.WaitUntil(() => Points() > hour + 1, 15));
+		Assert.Equal(hour + 1, parameters.Hour_Counter);
+		Assert.Equal((hour + 1) / 10.0, ((OxyPlot.Series.LineSeries)model.Series[0]).Points[^1].X);
+	}
 }
