@@ -340,4 +340,67 @@ public class FragmentTests
 		Assert.Equal(hour + 1, parameters.Hour_Counter);
 		Assert.Equal((hour + 1) / 10.0, ((OxyPlot.Series.LineSeries)model.Series[0]).Points[^1].X);
 	}
+
+	static bool Bold(string list, int row) => Host.Describe(Host.Row(list, row, "t_stage")).EndsWith(" bold");
+
+	/// <summary>The titles of the alert rows the panel shows (a row of an alert that is off has no height).</summary>
+	static string[] Alert_Rows() => Enumerable.Range(0, 18).Where(i => Host.Row("recycler_alert", i).LayoutParameters.Height != 0)
+		.Select(i => Row_Text("recycler_alert", i, "t_alert_title")).ToArray();
+
+	[Fact]
+	public void G11_The_side_panels_show_the_pandemic_the_stages_and_the_alerts_that_are_on()
+	{
+		Start_Game();
+		Assert.True(Host.Tap("b_pandemic"));
+		Assert.Equal("12000000", Text("tv_healthy"));
+		Assert.Equal("0", Text("tv_infected"));
+		Assert.Equal("0/M", Text("tv_vaccinated"));
+		Assert.Contains("image=pandemic_0", Host.Describe(Host.Find("imagebutton_left_disease")));
+		Assert.Contains("image=flag_0", Host.Describe(Host.Find("imagebutton_left_flag")));
+		foreach (var (button, shows) in new[] { ("imagebutton_left_disease", "t_disease"), ("imagebutton_left_flag", "t_country_name"), ("imagebutton_left_graph", "p_view"), ("imagebutton_left_state", "map") })
+		{
+			Assert.True(Host.Tap(button));
+			Assert.True(Shown(shows));
+		}
+		Assert.True(Host.Tap("b_pandemic"));
+		Assert.Null(Host.Find("tv_healthy"));
+
+		Assert.True(Host.Tap("b_stage"));
+		Assert.True(Bold("recycler_right_transmission", 0));
+		Assert.False(Bold("recycler_right_transmission", 1));
+		Assert.True(Bold("recycler_right_action", 0));
+		Assert.True(Bold("recycler_right_research", 0));
+
+		Assert.True(Host.WaitUntil(() => Shown("b_alert"), 15));
+		Assert.True(Host.Tap("b_alert"));
+		Assert.Equal(Realm.All<Alert>().ToList().Where(a => a.State).Select(a => a.Title), Alert_Rows());
+		Assert.NotEmpty(Alert_Rows());
+		Assert.True(Host.Tap("btn_close"));
+		Assert.Null(Host.Find("recycler_alert"));
+	}
+
+	[Fact]
+	public void G11_The_side_panels_follow_the_pandemic_the_stage_and_the_alerts()
+	{
+		Start_Game();
+		var pandemic = Realm.All<Pandemic>().First();
+		var stage = Realm.All<Stage>().First();
+		var alerts = Realm.All<Alert>().ToList();
+		Assert.True(Host.Tap("b_pandemic"));
+		Change(() => { pandemic.Total_Infected = 5000; pandemic.Vaccinated = 600000; });
+		Assert.Equal("5000", Text("tv_total_infected"));
+		Assert.Equal("50000/M", Text("tv_vaccinated"));
+
+		Assert.True(Host.Tap("b_stage"));
+		Change(() => stage.Infection = 2);
+		Assert.False(Bold("recycler_right_transmission", 0));
+		Assert.True(Bold("recycler_right_transmission", 2));
+
+		Change(() => alerts.ForEach(a => a.State = a == alerts[1]));
+		Assert.True(Host.Tap("b_alert"));
+		Assert.Equal(new[] { alerts[1].Title }, Alert_Rows());
+		Change(() => { alerts[0].State = true; alerts[1].State = false; });
+		Assert.Equal(alerts.Where(a => a.State).Select(a => a.Title), Alert_Rows());
+		Assert.DoesNotContain(alerts[1].Title, Alert_Rows());
+	}
 }

@@ -105,7 +105,7 @@ namespace Pandemic_Leader.Fragments
 
             // The vaccinated count is shown per million people; for example 2,500 vaccinated in a
             // population of 5,000,000 gives 2500 * 1000000 / 5000000 = 500/M.
-            t_vaccinated.Text = ((int)(pandemic.Vaccinated * 1000000 / country.Population)).ToString() + "/M";
+            t_vaccinated.Text = ((int)((long)pandemic.Vaccinated * 1000000 / country.Population)).ToString() + "/M";
 
             v_arrow = view.FindViewById<View>(Resource.Id.v_arrow);
 
@@ -174,7 +174,7 @@ namespace Pandemic_Leader.Fragments
 
                 t_recovered.Text = ((int)pandemic.Recovered[parameters.Hour_Counter]).ToString();
 
-                t_vaccinated.Text = ((int)(pandemic.Vaccinated * 1000000 / country.Population)).ToString() + "/M";
+                t_vaccinated.Text = ((int)((long)pandemic.Vaccinated * 1000000 / country.Population)).ToString() + "/M";
             });
 
             //Just to show tutorial if needed
