@@ -403,4 +403,20 @@ public class FragmentTests
 		Assert.Equal(alerts.Where(a => a.State).Select(a => a.Title), Alert_Rows());
 		Assert.DoesNotContain(alerts[1].Title, Alert_Rows());
 	}
+
+	[Fact]
+	public void The_day_summary_shows_the_debt_band_the_day_applied()
+	{
+		Start_Game();
+		var country = Realm.All<Country>().First();
+		var ministry = Realm.All<Ministry>().First();
+		Change(() => { country.Cash = -1500; country.Income = 0; });
+		int support = ministry.Support;
+		Assert.True(Host.Tap("b_fast_fwd"));
+		Assert.True(Host.WaitUntil(() => Shown("b_nextday"), 30));
+		Assert.Equal("(-5)", Text("t_decision_support"));
+		Assert.Equal("(+0)", Text("t_pop_support"));
+		Assert.Equal("(-3)", Text("t_debt_support"));
+		Assert.Equal(support - 8, ministry.Support);
+	}
 }

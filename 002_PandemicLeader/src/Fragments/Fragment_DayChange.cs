@@ -201,17 +201,17 @@ namespace Pandemic_Leader.Fragments
             t_debt.Visibility = ViewStates.Visible;
             t_debt.Text = debt.ToString() + " B";
 
-            // Debt bands: below -5000 gives -10, -5000 to -1001 gives -5, -1000 to -1 gives -1,
-            // and exactly 0 gives -0.
-            if (debt < -5000)
+            // Debt bands, as the day applies them: below -2000 gives -5, -2000 to -1001 gives -3,
+            // -1000 to -1 gives -1, and exactly 0 gives -0.
+            if (debt < -2000)
             {
-                t_debt_support.Text = "(-10)";
+                t_debt_support.Text = "(-5)";
                 t_debt.SetTextColor(Color.OrangeRed);
             }
 
             else if (debt < -1000)
             {
-                t_debt_support.Text = "(-5)";
+                t_debt_support.Text = "(-3)";
                 t_debt.SetTextColor(Color.Orange);
             }
 
