@@ -11,7 +11,7 @@ using static Pandemic_Leader.Helpers.Game;
 public class FragmentTests
 {
 	/// <summary>A new game of the first pandemic, country and difficulty, with the tutorial stepped through.</summary>
-	static GameActivity Start_Game()
+	static void Start_Game()
 	{
 		Tests.TestApp.Start();
 		Host.Type("et_leader_name", "Tester");
@@ -27,7 +27,6 @@ public class FragmentTests
 		Host.Tap("b_start");
 		Assert.True(Host.WaitUntil(() => Host.Top is GameActivity && Host.Find("t_tutorial") != null, 10));
 		while (Shown("t_tutorial")) Host.Tap("b_guide");
-		return (GameActivity)Host.Top;
 	}
 
 	static Realm Realm => ((GameActivity)Host.Top).Get_Realm();
