@@ -63,14 +63,10 @@ namespace Android.Gms.Maps.Model
 
 	public class MarkerOptions : Java.Lang.Object
 	{
-		internal LatLng position;
 		internal BitmapDescriptor icon;
 
-		public MarkerOptions SetPosition(LatLng latlng)
-		{
-			position = latlng;
-			return this;
-		}
+		/// <summary>Kept for its look only; the screen lists markers without a place.</summary>
+		public MarkerOptions SetPosition(LatLng latlng) => this;
 
 		public MarkerOptions SetIcon(BitmapDescriptor iconDescriptor)
 		{
@@ -78,7 +74,7 @@ namespace Android.Gms.Maps.Model
 			return this;
 		}
 
-		/// <summary>Kept for its look only; nothing is drawn.</summary>
+		/// <summary>Kept for its look only.</summary>
 		public MarkerOptions Anchor(float u, float v) => this;
 	}
 
@@ -88,8 +84,6 @@ namespace Android.Gms.Maps.Model
 		internal readonly ImageView view;
 
 		internal Marker(ImageView view) { this.view = view; }
-
-		public LatLng Position { get; internal set; }
 
 		public Java.Lang.Object Tag
 		{
@@ -163,7 +157,7 @@ namespace Android.Gms.Maps
 
 		public Marker AddMarker(MarkerOptions options)
 		{
-			var marker = new Marker(new ImageView(view.Context)) { Position = options.position };
+			var marker = new Marker(new ImageView(view.Context));
 			if (options.icon != null) marker.SetIcon(options.icon);
 			marker.view.Click += (o, e) => MarkerClick?.Invoke(this, new MarkerClickEventArgs(marker));
 			view.AddView(marker.view);
