@@ -98,6 +98,17 @@ namespace Pandemic_Leader
             SetContentView(Resource.Layout.activity_main);
             Show_Log("Initializing Firebase");
             Firebase_Manager.GetInstance().InitializeFirebase();
+            // Reward times come from the device clock, read again whenever a player record
+            // changes. The next reward opens at the start of the next day.
+            var time = new Score_Listener();
+            time_listener = time;
+            mref = Firebase_Manager.GetInstance().GetDatabase().GetReference("Players");
+            mref.AddValueEventListener(time_listener);
+            time.Change += delegate
+            {
+                now_reward = DateTime.Now;
+                next_reward = now_reward.Date.AddDays(1);
+            };
             Show_Log("Initializing UI");
             v_lighting = (View)FindViewById(Resource.Id.v_lighting);
             v_transition = (View)FindViewById(Resource.Id.v_transition);
