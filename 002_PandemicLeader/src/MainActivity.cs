@@ -894,7 +894,7 @@ namespace Pandemic_Leader
                     Removed = 0,
 
                     Hidden_Transmission_Rate = Data.pandemic_transmission_rate[selection[0]] - Get_Rate(selection, 1),
-                    Transmission_Rate = (Data.pandemic_transmission_rate[selection[0]] - Get_Rate(selection, 1)) / Data.country_population[selection[0]],
+                    Transmission_Rate = (Data.pandemic_transmission_rate[selection[0]] - Get_Rate(selection, 1)) / Data.country_population[selection[1]],
                     Mortality_Rate = Data.pandemic_mortality_rate[selection[0]] - Get_Rate(selection, 2),
                     Recovery_Rate = Data.pandemic_recovery_rate[selection[0]] + Get_Rate(selection, 0) / 10.0d,
 
