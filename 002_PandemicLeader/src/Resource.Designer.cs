@@ -2541,6 +2541,9 @@ namespace Pandemic_Leader
 			// aapt resource value: 0x7f0c0015
 			public const int adapter_selection = 2131492885;
 			
+			// The trait row's file: Adapter_Selection.xml takes the name adapter_selection once names are lowercased.
+			public const int adapter_trait = adapter_selection;
+			
 			// aapt resource value: 0x7f0c0016
 			public const int adapter_state_action = 2131492886;
 			

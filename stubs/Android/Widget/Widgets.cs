@@ -191,7 +191,7 @@ namespace Android.Widget
 		/// <summary>The colour filter set on the image, if any.</summary>
 		public Color? ColorFilter { get; private set; }
 
-		public void SetImageResource(int resId) { Drawable = Drawable.FromResource(resId); }
+		public void SetImageResource(int resId) { Drawable = resId == 0 ? null : Drawable.FromResource(resId); }
 
 		public void SetImageDrawable(Drawable drawable) { Drawable = drawable; }
 
