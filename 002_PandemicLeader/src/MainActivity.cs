@@ -1353,7 +1353,7 @@ namespace Pandemic_Leader
             var manager = SupportFragmentManager;
             Bundle args = new Bundle();
             // Passes reward availability and the time left, formatted as hours:minutes.
-            args.PutBoolean("Reward_Available", next_reward.Day > prev_reward.Day + 1);
+            args.PutBoolean("Reward_Available", next_reward > prev_reward.Date.AddDays(1));
             args.PutString("Next_Reward", (next_reward - now_reward).ToString("hh\\:mm"));
             dialogFragment.Arguments = args;
             var transaction = manager.BeginTransaction();
