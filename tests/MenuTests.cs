@@ -80,6 +80,7 @@ namespace Tests
 			Assert.IsType<MainActivity>(TestApp.Start());
 			Assert.True(Host.Find<VideoView>("v_view").IsPlaying);
 			Assert.Equal("EN", Text("t_language"));
+			Assert.Equal(0, Host.Find("t_title_1").Alpha);
 			Assert.True(Host.WaitUntil(() => Host.Find("t_title_1").Alpha == 1 && Host.Find("t_title_2").Alpha == 1, 3));
 			Assert.True(Shows("Player"));
 			Assert.Equal(46, Base.All<Tutorial>().Count());
@@ -405,6 +406,7 @@ namespace Tests
 			Host.Tap("b_confirmation_close");
 			Assert.False(Shows("Confirmation"));
 			Host.Tap("b_custom");
+			Assert.True(Shows("Confirmation"));
 			Host.Tap("b_confirmation_confirm");
 			Assert.True(Shows("CustomGame"));
 			Assert.False(Shows("Confirmation"));
