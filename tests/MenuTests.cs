@@ -64,6 +64,17 @@ namespace Tests
 			TestApp.Start(folder);
 		}
 
+		/// <summary>New, then Red Fever, the given country and Easy, then Start.</summary>
+		static void New_Game_In(int country)
+		{
+			Host.Tap("b_new");
+			foreach (var (row, button) in new[] { (0, "b_next"), (country, "b_next"), (0, "b_start") })
+			{
+				Host.TapRow("recycler_selection", row);
+				Host.Tap(button);
+			}
+		}
+
 		/// <summary>What playing the tutorial through leaves behind.</summary>
 		static void Finish_Tutorials() => Base.Write(() => { foreach (var t in Base.All<Tutorial>()) t.Shown = true; });
 
@@ -117,14 +128,54 @@ namespace Tests
 		}
 
 		[Fact]
+		public void M3_A_New_Standard_Game_Is_Prepared_And_Opened()
+		{
+			Start_As("Alice");
+			New_Game_In(0);
+			Assert.True(Host.WaitUntil(() => Host.Top is GameActivity, 5));
+			using var game = Game_Realm();
+			Assert.Equal("Arland", game.All<Country>().Single().Name);
+			Assert.Equal("Red Fever", game.All<Pandemic>().Single().Name);
+			Assert.Equal(Data.country_difficulty_objectives[0][0].Count, game.All<Objective>().Count());
+			Assert.Single(game.All<Stage>());
+		}
+
+		[Fact]
+		public void A_Locked_Choice_Leads_To_The_Shop_And_Once_Bought_Starts_There()
+		{
+			Start_As("Alice");
+			New_Game_In(1);
+			Assert.True(Shows("Achievement"));
+			Host.Tap("b_unlock");
+			Host.TapRow("rv_unlocker", Enumerable.Range(0, 20).First(i => ((TextView)Host.Row("rv_unlocker", i, "t_unlocker_title")).Text == "Borvia"));
+			Host.Tap("b_close");
+			New_Game_In(1);
+			Assert.True(Host.WaitUntil(() => Host.Top is GameActivity, 5));
+			using var game = Game_Realm();
+			var country = game.All<Country>().Single();
+			var pandemic = game.All<Pandemic>().Single();
+			Assert.Equal("Borvia", country.Name);
+			// The disease spreads per person of the chosen country.
+			Assert.Equal(pandemic.Hidden_Transmission_Rate / country.Population, pandemic.Transmission_Rate, 15);
+		}
+
+		[Fact]
 		public void M4_Load_Continues_The_Saved_Game_After_A_Restart()
 		{
 			Start_As("Alice");
-			Assert.False(Host.Find("b_load").Enabled);
-			Save_A_Game();
+			New_Game_In(0);
+			Assert.True(Host.WaitUntil(() => Host.Top is GameActivity, 5));
+			// Each new game draws its states' infectivity at random.
+			int[] infectivity;
+			using (var game = Game_Realm()) infectivity = game.All<State>().ToList().Select(x => x.Infectivity).ToArray();
+			Host.Tap("b_settings");
+			Host.Tap("b_resign");
+			Host.Tap("b_confirm");
+			Assert.True(Host.WaitUntil(() => Host.Top is MainActivity, 3));
 			Restart();
 			Assert.True(Host.Tap("b_load"));
 			Assert.True(Host.WaitUntil(() => Host.Top is GameActivity, 3));
+			using (var game = Game_Realm()) Assert.Equal(infectivity, game.All<State>().ToList().Select(x => x.Infectivity));
 		}
 
 		[Fact]
