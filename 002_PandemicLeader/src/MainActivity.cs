@@ -98,6 +98,17 @@ namespace Pandemic_Leader
             SetContentView(Resource.Layout.activity_main);
             Show_Log("Initializing Firebase");
             Firebase_Manager.GetInstance().InitializeFirebase();
+            // Reward times come from the device clock, read again whenever a player record
+            // changes. The next reward opens at the start of the next day.
+            var time = new Score_Listener();
+            time_listener = time;
+            mref = Firebase_Manager.GetInstance().GetDatabase().GetReference("Players");
+            mref.AddValueEventListener(time_listener);
+            time.Change += delegate
+            {
+                now_reward = DateTime.Now;
+                next_reward = now_reward.Date.AddDays(1);
+            };
             Show_Log("Initializing UI");
             v_lighting = (View)FindViewById(Resource.Id.v_lighting);
             v_transition = (View)FindViewById(Resource.Id.v_transition);
@@ -883,7 +894,7 @@ namespace Pandemic_Leader
                     Removed = 0,
 
                     Hidden_Transmission_Rate = Data.pandemic_transmission_rate[selection[0]] - Get_Rate(selection, 1),
-                    Transmission_Rate = (Data.pandemic_transmission_rate[selection[0]] - Get_Rate(selection, 1)) / Data.country_population[selection[0]],
+                    Transmission_Rate = (Data.pandemic_transmission_rate[selection[0]] - Get_Rate(selection, 1)) / Data.country_population[selection[1]],
                     Mortality_Rate = Data.pandemic_mortality_rate[selection[0]] - Get_Rate(selection, 2),
                     Recovery_Rate = Data.pandemic_recovery_rate[selection[0]] + Get_Rate(selection, 0) / 10.0d,
 
@@ -1342,7 +1353,7 @@ namespace Pandemic_Leader
             var manager = SupportFragmentManager;
             Bundle args = new Bundle();
             // Passes reward availability and the time left, formatted as hours:minutes.
-            args.PutBoolean("Reward_Available", next_reward.Day > prev_reward.Day + 1);
+            args.PutBoolean("Reward_Available", next_reward > prev_reward.Date.AddDays(1));
             args.PutString("Next_Reward", (next_reward - now_reward).ToString("hh\\:mm"));
             dialogFragment.Arguments = args;
             var transaction = manager.BeginTransaction();
