@@ -207,6 +207,12 @@ public class FragmentTests
 		Open_From_Left_Panel("imagebutton_left_state");
 		Assert.True(Host.Tap("Eastvale"));
 
+		// The level in force cannot be approved again.
+		Assert.True(Host.TapRow("rv_custom", 0, "i_state_action"));
+		Assert.False(Shown("button_action_approve"));
+		Assert.True(Host.Tap("button_action_reject"));
+		Assert.Null(Host.Dialog);
+
 		// Crowd limits cost 5 workforce and 3 popularity here.
 		void Refused(string message)
 		{
