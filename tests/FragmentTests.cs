@@ -238,7 +238,8 @@ public class FragmentTests
 		int change = int.Parse(Text("textView_income").Split(' ')[0]);
 		Assert.True(Host.Tap("button_action_approve"));
 		Assert.Equal(income - change, country.Income);
-		Assert.Equal(change, before.Sum() - country.States.Sum(s => s.Income));
+		// Each state's share is rounded to 50.
+		Assert.InRange(before.Sum() - country.States.Sum(s => s.Income), change - 25 * 4, change + 25 * 4);
 		Assert.All(country.States, s => Assert.True(s.Actions[6].Active && !s.Actions[0].Active));
 		Assert.Equal(41, country.Popularity);
 		Assert.Equal(0, pandemic.Hidden_Transmission_Rate);
