@@ -128,18 +128,25 @@ public class GameTests
 	public void G13_CounterElectionObjectives_ShowTheGamesFigures()
 	{
 		var game = TestGame.Play();
-		TestGame.Next_Day();
-		var p = Parameters(game);
+		Host.TapRow("recycler_ministry", 3, "i_adapter_ministry");
+		Host.TapRow("rv_decision", 0);
+		Host.Tap("b_event_approve");
+		Host.Tap("ministry_cancel");
+		Write(game, r =>
+		{
+			var p = r.All<Parameter>().First();
+			(p.Variable_Chance, p.Vote_Party, p.Vote_Opposition) = (70, 3, 2);
+		});
 
 		Host.Tap("b_dashboard");
-		Assert.NotNull(Host.Find("t_count_1").Background);
-		Assert.Null(Host.Find("t_count_2").Background);
-		Assert.Equal(p.Variable_Chance, Host.Find<SeekBar>("sb_chance").Progress);
+		Assert.Null(Host.Find("t_count_1").Background);
+		Assert.NotNull(Host.Find("t_count_2").Background);
+		Assert.Equal(70, Host.Find<SeekBar>("sb_chance").Progress);
 		Host.Tap("b_counter_close");
 
 		Host.Tap("b_election");
-		Assert.Equal(p.Vote_Party.ToString(), Text("textView_election_incumbent"));
-		Assert.Equal(p.Vote_Opposition.ToString(), Text("textView_election_opposition"));
+		Assert.Equal("3", Text("textView_election_incumbent"));
+		Assert.Equal("2", Text("textView_election_opposition"));
 		Assert.StartsWith("1% ", Text("textView_election_progress"));
 		Host.Tap("button_election_close");
 
@@ -225,5 +232,199 @@ public class GameTests
 		Assert.Equal(1, menu.Intent.GetIntExtra("State", -1));
 		Assert.Equal(score, menu.Intent.GetIntExtra("Score", 0).ToString());
 		Assert.False(Host.Find("b_load").Enabled);
+	}
+
+	// ---- The rules and error paths the jobs rest on ----
+
+	[Theory]
+	[InlineData(1)]
+	[InlineData(2)]
+	[InlineData(3)]
+	public void GameLost_ShowsItsReasonScoreZeroAndRankF_StoresTheLoss(int type)
+	{
+		var game = TestGame.Play();
+		TestGame.Next_Day();
+		Write(game, r =>
+		{
+			var p = r.All<Parameter>().First();
+			var pandemic = r.All<Pandemic>().First();
+			pandemic.Removed = 11;
+			// 1: the mandatory objective's deadline (day 150) has passed with cases still active;
+			// 2: the support roll always fails; 3: the opposition has its 225 votes.
+			if (type == 1) { p.Day_Counter = 151; pandemic.Active_Infected[pandemic.Active_Infected.Count - 1] = 1000; }
+			if (type == 2) p.Variable_Chance = -1;
+			if (type == 3) p.Vote_Opposition = 225;
+		});
+		Host.Tap("b_fast_fwd");
+		Assert.True(Host.WaitUntil(() => Shown("b_leaderboard"), 6));
+		Assert.Equal(game.Resources.GetStringArray(Resource.Array.results)[1], Text("t_h_result"));
+		Assert.Equal(game.Resources.GetStringArray(Resource.Array.reasons)[type], Text("t_d_result"));
+		Assert.Equal("0", Text("t_total_score"));
+		Assert.Equal("F", Text("t_rank"));
+		var high = game.Get_Base_Realm().All<HighScore>().Single();
+		Assert.Equal(("F", 0), (high.Rank, high.Score));
+
+		// The menu replaces the finished game, so back from it leaves the app.
+		Host.Tap("b_leaderboard");
+		Assert.Equal(0, Host.Top.Intent.GetIntExtra("State", -1));
+		Host.Back();
+		Assert.Null(Host.Top);
+	}
+
+	[Fact]
+	public void Loop_PausedAndResumedWithinATick_KeepsOneLoop()
+	{
+		TestGame.Play();
+		Host.Tap("b_settings");
+		Host.Tap("b_cancel");
+		var clock = Clock();
+		Host.Wait(2.6);
+		Assert.InRange((Clock() - clock).TotalMinutes, 20, 30);
+	}
+
+	[Fact]
+	public void Banner_UpdatesBackToBack_StayUpUntilTheLastHasHadItsTime()
+	{
+		var game = TestGame.Play();
+		// With no open event, the event drawer stays shut and a banner says so.
+		Host.Tap("b_updates");
+		Assert.False(Shown("recycler_event"));
+		Assert.Equal(game.Resources.GetString(Resource.String.events_complete), Text("t_dialog"));
+		Host.Tap("b_ad");
+		Assert.Equal(game.Resources.GetString(Resource.String.ad_unavailable), Text("t_dialog"));
+		Host.Wait(1.5);
+		Assert.Equal(1, Host.Find("t_dialog").Alpha);
+		Assert.True(Host.WaitUntil(() => Host.Find("t_dialog").Alpha == 0, 3));
+	}
+
+	[Fact]
+	public void Meeting_WithNoneCalled_JoinIsHidden()
+	{
+		var game = TestGame.Play();
+		Host.TapRow("recycler_ministry", 2, "i_adapter_ministry");
+		Host.Tap("b_meeting");
+		Assert.Equal(game.Resources.GetStringArray(Resource.Array.file_initial_meeting_status)[1], Text("t_parliament_status"));
+		Assert.False(Shown("b_parliament_join"));
+	}
+
+	[Theory]
+	[InlineData(300, 100, "337 - 113", Resource.String.election_win)]
+	[InlineData(100, 300, "112 - 338", Resource.String.election_lose)]
+	public void Election_ForecastCarriesTheReportedShareOverAllSeats(int party, int opposition, string projection, int label)
+	{
+		var game = TestGame.Play();
+		Write(game, r =>
+		{
+			r.All<Parameter>().First().Vote_Party = party;
+			r.All<Parameter>().First().Vote_Opposition = opposition;
+		});
+		Host.Tap("b_election");
+		Assert.Contains(projection, Text("textView_election_projection"));
+		Assert.EndsWith("(" + game.Resources.GetString(label) + ")", Text("textView_election_projection"));
+		Assert.StartsWith("88% ", Text("textView_election_progress"));
+	}
+
+	[Fact]
+	public void Settings_GuidePages0To16_AndResignCancel_CloseTheSettingsAndResume()
+	{
+		var game = TestGame.Play();
+		var titles = game.Resources.GetStringArray(Resource.Array.guide_title);
+		Host.Tap("b_settings");
+		Host.Tap("b_guide");
+		Assert.Equal(titles[0], Text("t_title"));
+		Assert.False(Shown("b_prev"));
+		for (int i = 1; i <= 16; i++) Host.Tap("b_next");
+		Assert.Equal(titles[16], Text("t_title"));
+		Assert.False(Shown("b_next"));
+		Host.Tap("b_close");
+		Assert.Null(Host.Dialog);
+		var clock = Clock();
+		Assert.True(Host.WaitUntil(() => Clock() != clock, 2));
+
+		Host.Tap("b_settings");
+		Host.Tap("b_resign");
+		Host.Tap("b_cancel");
+		Assert.Null(Host.Dialog);
+		clock = Clock();
+		Assert.True(Host.WaitUntil(() => Clock() != clock, 2));
+	}
+
+	[Theory]
+	[InlineData(0, 26)]
+	[InlineData(3, 27)]
+	public void Tutorial_Step25_MovesOnAt1850_PastStep26WithThreeDecisions(int decisions, int next)
+	{
+		var game = TestGame.Start();
+		var steps = game.Get_Base_Realm().All<Tutorial>().ToList();
+		for (int i = 0; i < 25; i++) Host.Tap("b_guide");
+		Host.TapRow("recycler_ministry", 3, "i_adapter_ministry");
+		for (int i = 0; i < decisions; i++)
+		{
+			Host.TapRow("rv_decision", 0);
+			Host.Tap("b_event_approve");
+		}
+		Host.Tap("ministry_cancel");
+		Assert.Equal(steps[25].Detail, Text("t_tutorial"));
+		Write(game, r =>
+		{
+			r.All<Parameter>().First().Interval_Counter = 58;
+			r.All<Parameter>().First().DateTime = new DateTimeOffset(2021, 1, 1, 18, 40, 0, TimeSpan.Zero);
+		});
+		Assert.True(Host.WaitUntil(() => Clock().Minute == 50, 2));
+		Assert.Equal(steps[next].Detail, Text("t_tutorial"));
+	}
+
+	[Fact]
+	public void Tutorial_WhileShowing_HoldsTheBonusMarkerAndAds()
+	{
+		var game = TestGame.Start();
+		Write(game, r => r.All<Parameter>().First().Bonus_Indicator = true);
+		Assert.False(Shown("i_marker_bonus"));
+		Host.Tap("b_ad");
+		Assert.Equal(0, Parameters(game).Bonus_Counter);
+
+		TestGame.Finish_Tutorial();
+		Assert.True(Host.WaitUntil(() => Shown("i_marker_bonus"), 2));
+		Host.Tap("b_ad");
+		Assert.Equal(1, Parameters(game).Bonus_Counter);
+	}
+
+	[Fact]
+	public void Stage_FirstCases_RaiseTheInfectionStageWithItsBanner()
+	{
+		var game = TestGame.Play();
+		TestGame.Next_Day();
+		// Day 3 on: each hour runs the spread and the stage ladder.
+		Write(game, r =>
+		{
+			r.All<Parameter>().First().Day_Counter = 3;
+			r.All<Pandemic>().First().Active_Infected[r.All<Pandemic>().First().Active_Infected.Count - 1] = 10;
+		});
+		string banner = game.Resources.GetStringArray(Resource.Array.Stage_Updates)[0];
+		Assert.True(Host.WaitUntil(() => Text("t_dialog") == banner, 10));
+		Assert.Equal(1, game.Get_Realm().All<Stage>().First().Infection);
+		// The banner fades in, holds, and fades out.
+		Host.Wait(1);
+		Assert.Equal(1, Host.Find("t_dialog").Alpha);
+		Assert.True(Host.WaitUntil(() => Host.Find("t_dialog").Alpha == 0, 3));
+	}
+
+	[Fact]
+	public void CustomGameWon_StoresNoScore_AndReturnsABareIntent()
+	{
+		var game = TestGame.Play();
+		TestGame.Next_Day();
+		Write(game, r =>
+		{
+			r.All<Parameter>().First().Selection_Country = -1;
+			r.All<Parameter>().First().Day_Counter = 90;
+			r.All<Pandemic>().First().Removed = 11;
+		});
+		Host.Tap("b_fast_fwd");
+		Assert.True(Host.WaitUntil(() => Shown("b_leaderboard"), 6));
+		Assert.Equal(game.Resources.GetStringArray(Resource.Array.results)[0], Text("t_h_result"));
+		Assert.Empty(game.Get_Base_Realm().All<HighScore>());
+		Host.Tap("b_leaderboard");
+		Assert.Equal(-1, Host.Top.Intent.GetIntExtra("State", -1));
 	}
 }

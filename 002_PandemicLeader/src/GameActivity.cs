@@ -643,7 +643,7 @@ namespace Pandemic_Leader
                     if (tutorials.FindIndex(x=> x.Shown == false) == 25 && parameters.Decision_Counter == 3)
                     {
                         Show_Log("3 Decisions Completed");                       
-                        realm_base.Write(()=> { tutorials[tutorials.FindLastIndex(x => x.Shown == false)].Shown = false; });
+                        realm_base.Write(()=> { tutorials[tutorials.FindIndex(x => x.Shown == false)].Shown = true; });
                     }
                     // Step 25 moves on when the decision count is not 3. Step 26 moves on when it
                     // is 3.

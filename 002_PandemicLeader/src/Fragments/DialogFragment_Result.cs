@@ -164,7 +164,7 @@ namespace Pandemic_Leader.Fragments
                         Pandemic = parameters.Selection_Pandemic,
                         Country = parameters.Selection_Country,
                         Difficulty = parameters.Selection_Difficulty,
-                        Score = score,
+                        Score = result ? score : 0,
                         Rank = t_rank.Text,
                     }, false);
                 });
@@ -175,7 +175,7 @@ namespace Pandemic_Leader.Fragments
             {
                 // Returning to MainActivity carries the round details only for non-custom
                 // scenarios. Custom rounds send a bare intent.
-                Intent intent = new Intent(Context, typeof(MainActivity));
+                Intent intent = new Intent(Context, typeof(MainActivity)).AddFlags(ActivityFlags.ClearTop | ActivityFlags.NewTask);
                 mcallback.Click(1);
                 if (!isCustom)
                 {//Is Not Custom Scenario
