@@ -427,4 +427,19 @@ public class GameTests
 		Host.Tap("b_leaderboard");
 		Assert.Equal(-1, Host.Top.Intent.GetIntExtra("State", -1));
 	}
+
+	[Fact]
+	public void Decision_Research_ProgressesToItsEnd()
+	{
+		var game = TestGame.Play();
+		// A research decision (type 3) once approved is in state 5 and moves by its chance.
+		Write(game, r =>
+		{
+			var research = r.All<Decision>().First(d => d.Type == 3);
+			(research.State, research.Progress) = (5, 99);
+		});
+		TestGame.Next_Day();
+		var done = game.Get_Realm().All<Decision>().First(d => d.Type == 3);
+		Assert.Equal((2, 0d), (done.State, done.Progress));
+	}
 }

@@ -1394,7 +1394,7 @@ namespace Pandemic_Leader
                 // Decision progress runs every 5 ticks, so 12 passes make a day.
                 if (game_parameters.Interval_Counter % 5 == 0)
                 {
-                    foreach (Decision decision in game_decisions.Where(d => d.Type < 3))
+                    foreach (Decision decision in game_decisions.Where(d => d.State == 4 || d.State == 5))
                     {
                         if (decision.Progress == 0 && decision.Type == 5)
                         {

@@ -232,7 +232,8 @@ namespace Pandemic_Leader
             Country_PropertyChanged(country, new PropertyChangedEventArgs(null));
             Show_Tutorial();
             if (settings.Music) StartService(service_intent);
-            if (isLoaded) Resume_Game();
+            // During the day's summary the day goes on only from its button (Show_Day).
+            if (isLoaded && !day_fragment.IsAdded) Resume_Game();
         }
 
         protected override void OnPause()
