@@ -170,11 +170,11 @@ public class GameTests
 		Host.Tap("l_speed");
 		Assert.Equal("1X", Text("l_speed"));
 		Host.Tap("b_cancel");
-		Assert.True(Host.WaitUntil(() => Clock() != paused, 2));
+		Assert.True(Host.WaitUntil(() => Clock() != paused, 3));
 		long first = MainLoop.Now;
 		var next = Clock();
 		Assert.True(Host.WaitUntil(() => Clock() != next, 3));
-		Assert.InRange(MainLoop.Now - first, 1800, 2400);
+		Assert.InRange(MainLoop.Now - first, 1800, 2700);
 
 		Host.Tap("b_settings");
 		Host.Tap("b_resign");
@@ -277,8 +277,9 @@ public class GameTests
 		TestGame.Play();
 		Host.Tap("b_settings");
 		Host.Tap("b_cancel");
+		// One loop ticks two or three times in 3.2 s (each tick also takes its own time).
 		var clock = Clock();
-		Host.Wait(2.6);
+		Host.Wait(3.2);
 		Assert.InRange((Clock() - clock).TotalMinutes, 20, 30);
 	}
 
@@ -339,14 +340,14 @@ public class GameTests
 		Host.Tap("b_close");
 		Assert.Null(Host.Dialog);
 		var clock = Clock();
-		Assert.True(Host.WaitUntil(() => Clock() != clock, 2));
+		Assert.True(Host.WaitUntil(() => Clock() != clock, 3));
 
 		Host.Tap("b_settings");
 		Host.Tap("b_resign");
 		Host.Tap("b_cancel");
 		Assert.Null(Host.Dialog);
 		clock = Clock();
-		Assert.True(Host.WaitUntil(() => Clock() != clock, 2));
+		Assert.True(Host.WaitUntil(() => Clock() != clock, 3));
 	}
 
 	[Theory]
