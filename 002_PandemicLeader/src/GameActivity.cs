@@ -136,12 +136,7 @@ namespace Pandemic_Leader
         /// releasing listeners and closing the databases.
         /// </summary>
         private int result = -1;
-        /// <summary>
-        /// showing_update counts the update banners still waiting to be shown. Each finished
-        /// animation waits 2000 ms and then takes one off the count. The animation is reversed only
-        /// when the last pending update runs out, so banners that arrive back to back keep it on
-        /// screen instead of hiding it between them.
-        /// </summary>
+
         protected override void OnCreate(Bundle savedInstanceState)
         {
             // The same databases as MainActivity opens, which prepared them for this game.
@@ -263,6 +258,12 @@ namespace Pandemic_Leader
             return realm_base;
         }
 
+        /// <summary>
+        /// showing_update counts the update banners still waiting to be shown. Each finished
+        /// animation waits 2000 ms and then takes one off the count. The animation is reversed only
+        /// when the last pending update runs out, so banners that arrive back to back keep it on
+        /// screen instead of hiding it between them.
+        /// </summary>
         void Animation_End(object o, EventArgs e)
         {
             Show_Log("Animation End: " + showing_update.ToString());
