@@ -136,12 +136,7 @@ namespace Pandemic_Leader
         /// releasing listeners and closing the databases.
         /// </summary>
         private int result = -1;
-        /// <summary>
-        /// showing_update counts the update banners still waiting to be shown. Each finished
-        /// animation waits 2000 ms and then takes one off the count. The animation is reversed only
-        /// when the last pending update runs out, so banners that arrive back to back keep it on
-        /// screen instead of hiding it between them.
-        /// </summary>
+
         protected override void OnCreate(Bundle savedInstanceState)
         {
             // The same databases as MainActivity opens, which prepared them for this game.
@@ -232,7 +227,8 @@ namespace Pandemic_Leader
             Country_PropertyChanged(country, new PropertyChangedEventArgs(null));
             Show_Tutorial();
             if (settings.Music) StartService(service_intent);
-            if (isLoaded) Resume_Game();
+            // During the day's summary the day goes on only from its button (Show_Day).
+            if (isLoaded && !day_fragment.IsAdded) Resume_Game();
         }
 
         protected override void OnPause()
@@ -262,6 +258,12 @@ namespace Pandemic_Leader
             return realm_base;
         }
 
+        /// <summary>
+        /// showing_update counts the update banners still waiting to be shown. Each finished
+        /// animation waits 2000 ms and then takes one off the count. The animation is reversed only
+        /// when the last pending update runs out, so banners that arrive back to back keep it on
+        /// screen instead of hiding it between them.
+        /// </summary>
         void Animation_End(object o, EventArgs e)
         {
             Show_Log("Animation End: " + showing_update.ToString());
@@ -643,7 +645,7 @@ namespace Pandemic_Leader
                     if (tutorials.FindIndex(x=> x.Shown == false) == 25 && parameters.Decision_Counter == 3)
                     {
                         Show_Log("3 Decisions Completed");                       
-                        realm_base.Write(()=> { tutorials[tutorials.FindLastIndex(x => x.Shown == false)].Shown = false; });
+                        realm_base.Write(()=> { tutorials[tutorials.FindIndex(x => x.Shown == false)].Shown = true; });
                     }
                     // Step 25 moves on when the decision count is not 3. Step 26 moves on when it
                     // is 3.
