@@ -6,34 +6,14 @@ using Realms;
 using StandIn;
 using Xunit;
 using static Pandemic_Leader.Helpers.Game;
+using static Tests.TestGame;
 
 /// <summary>The game's panels and screens (issue 13), opened from the game screen as a user would.</summary>
 public class FragmentTests
 {
-	/// <summary>A new game of the first pandemic, country and difficulty, with the tutorial stepped through.</summary>
-	static void Start_Game()
-	{
-		Tests.TestApp.Start();
-		Host.Type("et_leader_name", "Tester");
-		Host.Tap("b_confirm");
-		Assert.True(Host.WaitUntil(() => Host.Dialog == null, 10));
-		Host.Tap("b_new");
-		for (int i = 0; i < 2; i++)
-		{
-			Host.TapRow("recycler_selection", 0);
-			Host.Tap("b_next");
-		}
-		Host.TapRow("recycler_selection", 0);
-		Host.Tap("b_start");
-		Assert.True(Host.WaitUntil(() => Host.Top is GameActivity && Host.Find("t_tutorial") != null, 10));
-		while (Shown("t_tutorial")) Host.Tap("b_guide");
-	}
-
 	static Realm Realm => ((GameActivity)Host.Top).Get_Realm();
 
 	static string Text(string id) => Host.Find<TextView>(id)?.Text;
-
-	static bool Shown(string id) => Host.Find(id) is var view && view != null && Host.OnScreen(view);
 
 	static string Row_Text(string list, int row, string id) => (Host.Row(list, row, id) as TextView)?.Text;
 
@@ -44,18 +24,10 @@ public class FragmentTests
 		MainLoop.RunUntilIdle();
 	}
 
-	/// <summary>Fast forward to the day's end, then on to the next day.</summary>
-	static void Next_Day()
-	{
-		Assert.True(Host.Tap("b_fast_fwd"));
-		Assert.True(Host.WaitUntil(() => Shown("b_nextday"), 30));
-		Assert.True(Host.Tap("b_nextday"));
-	}
-
 	[Fact]
 	public void G4_A_decision_is_approved_in_its_ministry_and_the_loop_completes_it()
 	{
-		Start_Game();
+		Play();
 		Assert.True(Host.TapRow("recycler_ministry", 7, "i_adapter_ministry"));
 		Assert.Equal("Cabinet Office", Text("t_ministry_name"));
 		Assert.Equal("Daily briefing", Row_Text("rv_decision", 0, "t_adapter_decision_title"));
@@ -86,7 +58,7 @@ public class FragmentTests
 	[Fact]
 	public void G4_Approve_is_refused_after_three_decisions_and_when_support_workforce_or_both_cash_and_income_fall_short()
 	{
-		Start_Game();
+		Play();
 		var parameters = Realm.All<Parameter>().First();
 		var country = Realm.All<Country>().First();
 		var cabinet = Realm.All<Ministry>().ToList()[7];
@@ -128,7 +100,7 @@ public class FragmentTests
 	[Fact]
 	public void G4_Ministry_pages_stay_within_the_nine_the_status_tab_clears_the_news_and_a_called_meeting_can_be_joined()
 	{
-		Start_Game();
+		Play();
 		var ministries = Realm.All<Ministry>().ToList();
 		Change(() => { ministries[0].Activity = 2; ministries[1].Meeting = 1; });
 		Assert.True(Host.TapRow("recycler_ministry", 0, "i_adapter_ministry"));
@@ -170,7 +142,7 @@ public class FragmentTests
 	[Fact]
 	public void G7_A_state_picked_on_the_map_takes_an_action()
 	{
-		Start_Game();
+		Play();
 		var country = Realm.All<Country>().First();
 		Open_From_Left_Panel("imagebutton_left_state");
 		Assert.Equal(new[] { "Northmoor", "Eastvale", "Southport", "Westfield" }, country.States.Select(s => Host.Find(s.Name)?.Tag.ToString()));
@@ -201,7 +173,7 @@ public class FragmentTests
 	[Fact]
 	public void G7_State_actions_are_refused_below_one_workforce_or_popularity_and_one_for_the_whole_country_is_shared_by_its_states()
 	{
-		Start_Game();
+		Play();
 		var country = Realm.All<Country>().First();
 		var pandemic = Realm.All<Pandemic>().First();
 		Open_From_Left_Panel("imagebutton_left_state");
@@ -249,7 +221,7 @@ public class FragmentTests
 	[Fact]
 	public void G7_Markers_follow_the_states_and_a_requirement_opens_its_decision()
 	{
-		Start_Game();
+		Play();
 		var state = Realm.All<Country>().First().States[1];
 		var briefing = Realm.All<Decision>().First(d => d.Title == "Daily briefing");
 		Open_From_Left_Panel("imagebutton_left_state");
@@ -278,7 +250,7 @@ public class FragmentTests
 	[Fact]
 	public void G8_The_country_profile_shows_the_starting_figures_and_follows_its_stats()
 	{
-		Start_Game();
+		Play();
 		var country = Realm.All<Country>().First();
 		Open_From_Left_Panel("imagebutton_left_flag");
 		Assert.Equal("Arland", Text("t_country_name"));
@@ -303,7 +275,7 @@ public class FragmentTests
 	[Fact]
 	public void G9_The_disease_screen_shows_the_pandemic_and_its_factors_as_they_change()
 	{
-		Start_Game();
+		Play();
 		var pandemic = Realm.All<Pandemic>().First();
 		var factors = Realm.All<Factor>().ToList();
 		Open_From_Left_Panel("imagebutton_left_disease");
@@ -325,7 +297,7 @@ public class FragmentTests
 	[Fact]
 	public void G10_The_graph_plots_each_hour_and_its_check_boxes_take_series_off_and_on()
 	{
-		Start_Game();
+		Play();
 		var parameters = Realm.All<Parameter>().First();
 		Open_From_Left_Panel("imagebutton_left_graph");
 		var model = Host.Find<OxyPlot.Xamarin.Android.PlotView>("p_view").Model;
@@ -356,7 +328,7 @@ public class FragmentTests
 	[Fact]
 	public void G11_The_side_panels_show_the_pandemic_the_stages_and_the_alerts_that_are_on()
 	{
-		Start_Game();
+		Play();
 		Assert.True(Host.Tap("b_pandemic"));
 		Assert.Equal("12000000", Text("tv_healthy"));
 		Assert.Equal("0", Text("tv_infected"));
@@ -388,7 +360,7 @@ public class FragmentTests
 	[Fact]
 	public void G11_The_side_panels_follow_the_pandemic_the_stage_and_the_alerts()
 	{
-		Start_Game();
+		Play();
 		var pandemic = Realm.All<Pandemic>().First();
 		var stage = Realm.All<Stage>().First();
 		var alerts = Realm.All<Alert>().ToList();
@@ -413,7 +385,7 @@ public class FragmentTests
 	[Fact]
 	public void The_day_summary_shows_the_debt_band_the_day_applied()
 	{
-		Start_Game();
+		Play();
 		var country = Realm.All<Country>().First();
 		var ministry = Realm.All<Ministry>().First();
 		Change(() => { country.Cash = -1500; country.Income = 0; });
