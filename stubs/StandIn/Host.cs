@@ -69,11 +69,20 @@ namespace StandIn
 
 		public static T Find<T>(string id) where T : View => Find(id) as T;
 
-		/// <summary>Taps a view: the view itself if it handles taps, else the nearest parent that does (a list
-		/// keeps the taps its rows leave). Raises Click only on a view on screen and enabled; tells whether it did.</summary>
-		public static bool Tap(View view)
+		/// <summary>On screen and in the window on top: an open dialog is modal, so the windows under it take no touch.</summary>
+		static bool Touchable(View view)
 		{
 			if (view == null || !OnScreen(view)) return false;
+			var root = view;
+			while (root.Parent != null) root = root.Parent;
+			return root == Roots().FirstOrDefault();
+		}
+
+		/// <summary>Taps a view: the view itself if it handles taps, else the nearest parent that does (a list
+		/// keeps the taps its rows leave). Raises Click only on a view on screen, in the window on top, and enabled; tells whether it did.</summary>
+		public static bool Tap(View view)
+		{
+			if (!Touchable(view)) return false;
 			for (var v = view; v != null; v = v.Parent)
 			{
 				if (!v.HasClick && !v.Clickable && !(v is CompoundButton))
@@ -105,7 +114,7 @@ namespace StandIn
 		/// <summary>Types text into an EditText on screen that takes focus (it raises its text events).</summary>
 		public static bool Type(View view, string text)
 		{
-			if (!(view is EditText edit) || !OnScreen(edit) || !edit.Enabled || !edit.FocusableInTouchMode) return false;
+			if (!(view is EditText edit) || !Touchable(edit) || !edit.Enabled || !edit.FocusableInTouchMode) return false;
 			edit.Text = text;
 			MainLoop.RunUntilIdle();
 			return true;
@@ -116,7 +125,7 @@ namespace StandIn
 		/// <summary>Drags a SeekBar on screen to a value (ProgressChanged with FromUser).</summary>
 		public static bool Seek(View view, int value)
 		{
-			if (!(view is SeekBar bar) || !OnScreen(bar) || !bar.Enabled) return false;
+			if (!(view is SeekBar bar) || !Touchable(bar) || !bar.Enabled) return false;
 			bar.SetProgress(value, true);
 			MainLoop.RunUntilIdle();
 			return true;
@@ -127,7 +136,7 @@ namespace StandIn
 		/// <summary>Swipes a list on screen to rest on a row (the scroll listeners hear of it on the loop).</summary>
 		public static bool Scroll(string listId, int row)
 		{
-			if (!(Find(listId) is RecyclerView list) || !OnScreen(list)) return false;
+			if (!(Find(listId) is RecyclerView list) || !Touchable(list)) return false;
 			list.ScrollTo(row, RecyclerView.ScrollStateDragging);
 			MainLoop.RunUntilIdle();
 			return true;
