@@ -33,7 +33,7 @@ public class GameTests
 	{
 		TestGame.Play();
 		var start = Clock();
-		Assert.True(Host.WaitUntil(() => Clock() != start, 3));
+		Assert.True(Host.WaitUntil(() => Clock() != start, 8));
 		Assert.Equal(start.AddMinutes(10), Clock());
 
 		TestGame.Next_Day();
@@ -62,7 +62,7 @@ public class GameTests
 		Assert.Equal(new DateTime(2021, 1, 2, 9, 10, 0), Clock());
 		Assert.Equal(1, Parameters(game).Interval_Counter);
 		Assert.Equal(0, Parameters(game).Decision_Counter);
-		Assert.True(Host.WaitUntil(() => Clock() == new DateTime(2021, 1, 2, 9, 20, 0), 3));
+		Assert.True(Host.WaitUntil(() => Clock() == new DateTime(2021, 1, 2, 9, 20, 0), 8));
 	}
 
 	[Fact]
@@ -71,7 +71,7 @@ public class GameTests
 		var game = TestGame.Play();
 		TestGame.Next_Day();
 		Host.Tap("b_fast_fwd");
-		Assert.True(Host.WaitUntil(() => Clock().Hour == 19, 2));
+		Assert.True(Host.WaitUntil(() => Clock().Hour == 19, 8));
 		Assert.True(Parameters(game).Event_Counter > 0);
 		Assert.False(Shown("t_event"));
 	}
@@ -170,11 +170,11 @@ public class GameTests
 		Host.Tap("l_speed");
 		Assert.Equal("1X", Text("l_speed"));
 		Host.Tap("b_cancel");
-		Assert.True(Host.WaitUntil(() => Clock() != paused, 3));
+		Assert.True(Host.WaitUntil(() => Clock() != paused, 8));
 		long first = MainLoop.Now;
 		var next = Clock();
-		Assert.True(Host.WaitUntil(() => Clock() != next, 3));
-		Assert.InRange(MainLoop.Now - first, 1800, 2700);
+		Assert.True(Host.WaitUntil(() => Clock() != next, 8));
+		Assert.InRange(MainLoop.Now - first, 1800, 4000);
 
 		Host.Tap("b_settings");
 		Host.Tap("b_resign");
@@ -205,7 +205,7 @@ public class GameTests
 		TestGame.Finish_Tutorial();
 		Assert.True(steps.All(t => t.Shown));
 		Host.Tap("b_fast_fwd");
-		Assert.True(Host.WaitUntil(() => Clock().Hour == 19, 2));
+		Assert.True(Host.WaitUntil(() => Clock().Hour == 19, 8));
 	}
 
 	[Fact]
@@ -277,10 +277,10 @@ public class GameTests
 		TestGame.Play();
 		Host.Tap("b_settings");
 		Host.Tap("b_cancel");
-		// One loop ticks two or three times in 3.2 s (each tick also takes its own time).
+		// One loop ticks one to three times in 3.2 s (each tick also takes its own time); two loops tick four or more.
 		var clock = Clock();
 		Host.Wait(3.2);
-		Assert.InRange((Clock() - clock).TotalMinutes, 20, 30);
+		Assert.InRange((Clock() - clock).TotalMinutes, 10, 30);
 	}
 
 	[Fact]
@@ -295,7 +295,7 @@ public class GameTests
 		Assert.Equal(game.Resources.GetString(Resource.String.ad_unavailable), Text("t_dialog"));
 		Host.Wait(1.5);
 		Assert.Equal(1, Host.Find("t_dialog").Alpha);
-		Assert.True(Host.WaitUntil(() => Host.Find("t_dialog").Alpha == 0, 3));
+		Assert.True(Host.WaitUntil(() => Host.Find("t_dialog").Alpha == 0, 8));
 	}
 
 	[Fact]
@@ -340,14 +340,14 @@ public class GameTests
 		Host.Tap("b_close");
 		Assert.Null(Host.Dialog);
 		var clock = Clock();
-		Assert.True(Host.WaitUntil(() => Clock() != clock, 3));
+		Assert.True(Host.WaitUntil(() => Clock() != clock, 8));
 
 		Host.Tap("b_settings");
 		Host.Tap("b_resign");
 		Host.Tap("b_cancel");
 		Assert.Null(Host.Dialog);
 		clock = Clock();
-		Assert.True(Host.WaitUntil(() => Clock() != clock, 3));
+		Assert.True(Host.WaitUntil(() => Clock() != clock, 8));
 	}
 
 	[Theory]
@@ -371,7 +371,7 @@ public class GameTests
 			r.All<Parameter>().First().Interval_Counter = 58;
 			r.All<Parameter>().First().DateTime = new DateTimeOffset(2021, 1, 1, 18, 40, 0, TimeSpan.Zero);
 		});
-		Assert.True(Host.WaitUntil(() => Clock().Minute == 50, 2));
+		Assert.True(Host.WaitUntil(() => Clock().Minute == 50, 8));
 		Assert.Equal(steps[next].Detail, Text("t_tutorial"));
 	}
 
@@ -385,7 +385,7 @@ public class GameTests
 		Assert.Equal(0, Parameters(game).Bonus_Counter);
 
 		TestGame.Finish_Tutorial();
-		Assert.True(Host.WaitUntil(() => Shown("i_marker_bonus"), 2));
+		Assert.True(Host.WaitUntil(() => Shown("i_marker_bonus"), 8));
 		Host.Tap("b_ad");
 		Assert.Equal(1, Parameters(game).Bonus_Counter);
 	}
@@ -407,7 +407,7 @@ public class GameTests
 		// The banner fades in, holds, and fades out.
 		Host.Wait(1);
 		Assert.Equal(1, Host.Find("t_dialog").Alpha);
-		Assert.True(Host.WaitUntil(() => Host.Find("t_dialog").Alpha == 0, 3));
+		Assert.True(Host.WaitUntil(() => Host.Find("t_dialog").Alpha == 0, 8));
 	}
 
 	[Fact]

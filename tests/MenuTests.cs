@@ -141,6 +141,21 @@ namespace Tests
 		}
 
 		[Fact]
+		public void Every_Pandemic_Country_And_Difficulty_Prepares_A_Game()
+		{
+			Start_As("Alice");
+			var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+			for (int p = 0; p < Data.pandemic_image.Length; p++)
+				for (int c = 0; c < Data.country_image.Length; c++)
+					for (int d = 0; d < 3; d++)
+					{
+						typeof(MainActivity).GetField("selection", flags).SetValue(Menu, new[] { p, c, d });
+						typeof(MainActivity).GetMethod("Prepare_Database", flags).Invoke(Menu, null);
+						Assert.Equal(Data.country_difficulty_objectives[c][d].Count, Menu.Get_Realm().All<Objective>().Count());
+					}
+		}
+
+		[Fact]
 		public void A_Locked_Choice_Leads_To_The_Shop_And_Once_Bought_Starts_There()
 		{
 			Start_As("Alice");
