@@ -553,9 +553,8 @@ namespace Pandemic_Leader
                         Show_Log("Chance: " + game_parameters.Variable_Chance.ToString());
                     }
 
-                    // change is a field and is not reset at the start of the day. A
-                    // Decision_Counter of 0, 1 or 3 sets it to −5, −1 or +1, and any other value
-                    // keeps whatever change already holds before the modifiers below are added.
+                    // A Decision_Counter of 0, 1, 3 or 2 (the else) sets change to −5, −1, +1 or 0
+                    // before the modifiers below are added.
                     if (game_parameters.Decision_Counter == 0)
                     {
                         change = -5;
@@ -573,6 +572,7 @@ namespace Pandemic_Leader
                     }
                     else
                     {
+                        change = 0;
                         game_parameters.No_Decision_Counter = 0;
                     }
 
