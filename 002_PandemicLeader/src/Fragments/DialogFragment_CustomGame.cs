@@ -575,7 +575,7 @@ namespace Pandemic_Leader.Fragments
                     Removed = 0,
 
                     Hidden_Transmission_Rate = (double)pandemic_chars[1].Value / 1000 - Get_Rate(1),
-                    Transmission_Rate = (double)pandemic_chars[1].Value / 1000 / (country_initial[4].Value * 1000000) - Get_Rate(1),
+                    Transmission_Rate = ((double)pandemic_chars[1].Value / 1000 - Get_Rate(1)) / (country_initial[4].Value * 1000000),
                     Mortality_Rate = (double)pandemic_chars[2].Value / 100 - Get_Rate(2),
                     Recovery_Rate = Data.pandemic_recovery_rate[1] + Get_Rate(0) / 10,
                     Detection_Rate = (double)pandemic_chars[0].Value / 100 + Get_Rate(0),

@@ -7,7 +7,7 @@ namespace Pandemic_Leader.Helpers
     public static class Data_Custom
     {
         // Detection (%), transmission (per 1000), mortality (%), mutation
-        public static readonly int[] pandemic_default = { 10, 80, 3, 10 };
+        public static readonly int[] pandemic_default = { 10, 50, 3, 10 };
         public static readonly int[] pandemic_min = { 0, 20, 1, 0 };
         public static readonly int[] pandemic_max = { 50, 200, 20, 50 };
         public static readonly int[] pandemic_step = { 5, 10, 1, 5 };
@@ -42,7 +42,7 @@ namespace Pandemic_Leader.Helpers
         public static readonly string[] country_stock_unit = { "", "", "", "" };
 
         // Daily production of masks, medicines, ventilators
-        public static readonly int[] country_production_default = { 20, 15, 5 };
+        public static readonly int[] country_production_default = { 5, 5, 0 };
         public static readonly int[] country_production_min = { 0, 0, 0 };
         public static readonly int[] country_production_max = { 50, 50, 50 };
         public static readonly int[] country_production_step = { 5, 5, 5 };

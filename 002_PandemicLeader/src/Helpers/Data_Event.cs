@@ -170,7 +170,7 @@ namespace Pandemic_Leader.Helpers
                     Delay = 12 + 6 * i,
                     Infection = i == 12 ? 2 : 0,
                     Cure = lab_cure[i % 6],
-                    Impact = new[] { lab_target[i % 6], i < 6 ? 3 : 5 },
+                    Impact = new[] { lab_target[i % 6], 1 },
                 });
             }
 
