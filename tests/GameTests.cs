@@ -184,6 +184,19 @@ public class GameTests
 	}
 
 	[Fact]
+	public void A_Game_Saved_During_The_Day_Summary_Loads_Into_That_Summary()
+	{
+		TestGame.Play();
+		Host.Tap("b_fast_fwd");
+		Assert.True(Host.WaitUntil(() => Shown("b_nextday"), 10));
+		TestApp.Start(AppData.Folder);
+		Host.Tap("b_load");
+		Assert.True(Host.WaitUntil(() => Shown("b_nextday"), 10));
+		Assert.Equal("001", Text("t_day"));
+		Assert.Equal(new DateTime(2021, 1, 1, 19, 0, 0), Clock());
+	}
+
+	[Fact]
 	public void G15_Tutorial_StepsAdvanceWhereTheCodeSays_GatesLiftWhenDone()
 	{
 		var game = TestGame.Start();

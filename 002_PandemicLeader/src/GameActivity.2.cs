@@ -55,8 +55,10 @@ namespace Pandemic_Leader
 			}
 
 			// The game loop starts where play may resume (see Resume_Game), and this method does
-			// not wait for it.
-			Resume_Game();
+			// not wait for it. A game saved during the day's summary opens on that summary, whose
+			// button starts the next day.
+			if (parameters.Interval_Counter >= 60) Show_Night(change);
+			else Resume_Game();
 		}
 
 		/// <summary>
