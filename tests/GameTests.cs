@@ -184,11 +184,17 @@ public class GameTests
 	}
 
 	[Fact]
-	public void A_Game_Saved_During_The_Day_Summary_Loads_Into_That_Summary()
+	public void The_Day_Summary_Holds_The_Day_Through_Settings_And_A_Reload()
 	{
 		TestGame.Play();
 		Host.Tap("b_fast_fwd");
 		Assert.True(Host.WaitUntil(() => Shown("b_nextday"), 10));
+		Host.Tap("b_settings");
+		Host.Tap("b_cancel");
+		Host.Wait(2.5);
+		Assert.Equal("001", Text("t_day"));
+		Assert.Equal(new DateTime(2021, 1, 1, 19, 0, 0), Clock());
+
 		TestApp.Start(AppData.Folder);
 		Host.Tap("b_load");
 		Assert.True(Host.WaitUntil(() => Shown("b_nextday"), 10));

@@ -176,7 +176,7 @@ namespace Pandemic_Leader
             realm_base.Write(Change_Tutorial);
             Show_Tutorial();
             if (SupportFragmentManager.FindFragmentById(Resource.Id.fragment_navigate) is Fragment_Ministry ministry) ministry.Tutorial_Toggle();
-            if (fragment_left.IsAdded) ((Fragment_LeftPanel)fragment_left).Tutorial_Toggle();
+            if (fragment_left.IsAdded && tutorials.FindIndex(c => !c.Shown) is >= 32 and <= 37) ((Fragment_LeftPanel)fragment_left).Tutorial_Toggle();
             Resume_Game();
         }
 

@@ -227,8 +227,7 @@ namespace Pandemic_Leader
             Country_PropertyChanged(country, new PropertyChangedEventArgs(null));
             Show_Tutorial();
             if (settings.Music) StartService(service_intent);
-            // During the day's summary the day goes on only from its button (Show_Day).
-            if (isLoaded && !day_fragment.IsAdded) Resume_Game();
+            if (isLoaded) Resume_Game();
         }
 
         protected override void OnPause()
@@ -710,6 +709,8 @@ namespace Pandemic_Leader
         {
             // Play resumes only with no tutorial showing, or at steps 22, 25 and 28, where the
             // tutorial expects time to run. The loop starts again unless it is still running.
+            // During the day's summary the day goes on only from its button (Show_Day).
+            if (day_fragment.IsAdded) return;
             if (tutorials.All(x => x.Shown == true) || tutorials.FindIndex(x => x.Shown == false) == 22 || tutorials.FindIndex(x => x.Shown == false) == 25 || tutorials.FindIndex(x => x.Shown == false) == 28)
             {
                 game_active = true;
@@ -1020,7 +1021,7 @@ namespace Pandemic_Leader
                 Rotate_Button(b_updates, true);
             }
             AndroidX.Fragment.App.FragmentTransaction ft = SupportFragmentManager.BeginTransaction();
-            foreach (var fragment in SupportFragmentManager.Fragments) ft.Remove(fragment);
+            foreach (var fragment in SupportFragmentManager.Fragments) if (fragment != day_fragment) ft.Remove(fragment);
             ft.CommitNow();
         }
 
