@@ -232,10 +232,13 @@ public class GameTests
 	{
 		var game = TestGame.Play();
 		TestGame.Next_Day();
+		var vaccination = game.Get_Base_Realm().All<Achievement>().First(a => a.Type == 11);
+		game.Get_Base_Realm().Write(() => vaccination.State = 2);
 		Write(game, r =>
 		{
 			r.All<Parameter>().First().Day_Counter = 90;
 			r.All<Pandemic>().First().Removed = 11;
+			r.All<Pandemic>().First().Vaccinated = r.All<Country>().First().Population * 3 / 4;
 		});
 		Host.Tap("b_fast_fwd");
 		Assert.True(Host.WaitUntil(() => Shown("b_leaderboard"), 6));
@@ -244,6 +247,7 @@ public class GameTests
 		var score = Text("t_total_score");
 		var high = game.Get_Base_Realm().All<HighScore>().Single();
 		Assert.Equal(score, high.Score.ToString());
+		Assert.True(vaccination.IsComplete);
 		Assert.False(System.IO.File.Exists(new RealmConfiguration("game.realm").DatabasePath));
 
 		Host.Tap("b_leaderboard");

@@ -467,10 +467,10 @@ namespace Pandemic_Leader.Fragments
 
                 foreach (Achievement a in achievements.Where(c => c.Type == 11 && !c.IsComplete && c.State == 2))
                 {
-                    // Here the multiplication happens before the division, at the numeric type of
-                    // Vaccinated, so the per-million value is not floating point unless that field
-                    // is.
-                    a.IsComplete = a.Requirement < pandemic.Vaccinated * 1000000 / country.Population;
+                    // Here the multiplication happens before the division, in whole numbers wide
+                    // enough for a country's vaccinated count, so the per-million value is not
+                    // floating point.
+                    a.IsComplete = a.Requirement < pandemic.Vaccinated * 1000000L / country.Population;
                 }
                 
                 foreach (Achievement a in achievements.Where(c => c.Type == 12 && !c.IsComplete))
