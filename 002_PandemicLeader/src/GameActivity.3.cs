@@ -721,8 +721,8 @@ namespace Pandemic_Leader
                             int count = game_country.States.Count();
                             var item_state = game_country.States[random.Next(count)];
                             var item_event = available_oucomes[temp];
-                            item_event.Title += " " + item_state;
-                            available_oucomes[temp].Detail = item_state + " " + available_oucomes[temp].Detail;
+                            item_event.Title += " " + item_state.Name;
+                            available_oucomes[temp].Detail = item_state.Name + " " + available_oucomes[temp].Detail;
                         }
                         available_oucomes[temp].State = 2;
                     }
