@@ -38,7 +38,8 @@ namespace Pandemic_Leader
                 Show_Log("Updating Game");
                 // Each tick runs Update inside one write transaction, so the change listeners
                 // below see a single batch of changes for it.
-                await Realm.GetInstance(r_config).WriteAsync(realm =>
+                using var tick_realm = Realm.GetInstance(r_config);
+                await tick_realm.WriteAsync(realm =>
                 {
                     Update_Game(realm);
                 });

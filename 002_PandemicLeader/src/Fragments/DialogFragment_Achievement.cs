@@ -61,6 +61,7 @@ namespace Pandemic_Leader.Fragments
 
         IDisposable token_achievements;
         IDisposable token_unlocker;
+        System.ComponentModel.PropertyChangedEventHandler tracker_changed;
 
         ICommunicator mcallback;
 
@@ -100,6 +101,7 @@ namespace Pandemic_Leader.Fragments
             // adapters that are gone.
             token_achievements.Dispose();
             token_unlocker.Dispose();
+            tracker.PropertyChanged -= tracker_changed;
             base.OnDestroy();
         }
 
@@ -190,7 +192,7 @@ namespace Pandemic_Leader.Fragments
 
             // The handler may fire after the view is gone, so a disposed-object error is logged
             // instead of crashing.
-            tracker.PropertyChanged += (o, e) => 
+            tracker.PropertyChanged += tracker_changed = (o, e) => 
             {
                 if(e.PropertyName == "Points")
                 {
@@ -463,7 +465,7 @@ namespace Pandemic_Leader.Fragments
 
         void Debug(string message)
         {
-            System.Diagnostics.Debug.WriteLine("Achievement", message);
+            System.Diagnostics.Debug.WriteLine(message, "Achievement");
         }
 
         /// <summary>

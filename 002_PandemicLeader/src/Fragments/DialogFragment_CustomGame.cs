@@ -79,6 +79,14 @@ namespace Pandemic_Leader.Fragments
         /// </summary>
         private int[] factor_value = new int[10];
 
+        ObjectAnimator an;
+
+        public override void OnDestroy()
+        {
+            an.Cancel();
+            base.OnDestroy();
+        }
+
         public override void OnAttach(Context context)
         {
             base.OnAttach(context);
@@ -203,8 +211,9 @@ namespace Pandemic_Leader.Fragments
                 Dismiss();
             };
 
-            // Makes the hint text pulse between yellow and orange forever, reversing every second.
-            var an = ObjectAnimator.OfInt(t_selection_alert, "textColor", (int)Color.Yellow, (int)Color.Orange);
+            // Makes the hint text pulse between yellow and orange until the dialog is destroyed,
+            // reversing every second.
+            an = ObjectAnimator.OfArgb(t_selection_alert, "textColor", (int)Color.Yellow, (int)Color.Orange);
             an.SetDuration(1000);
             an.RepeatCount = ValueAnimator.Infinite;
             an.RepeatMode = ValueAnimatorRepeatMode.Reverse;

@@ -196,7 +196,7 @@ namespace Pandemic_Leader.Fragments
             b_collect.Visibility = (reward_available && matched) ? ViewStates.Visible : ViewStates.Invisible;
             t_glory_collect.Visibility = (reward_available && matched) ? ViewStates.Visible : ViewStates.Invisible;
             t_glory_info.Visibility = (reward_available && matched) ? ViewStates.Invisible : ViewStates.Visible;
-            t_glory_info.Text = Resources.GetString(Resource.String.next_reward) + " " + next_reward + " " + Resources.GetString(Resource.String.points);
+            if (matched) t_glory_info.Text = Resources.GetString(Resource.String.next_reward) + " " + next_reward + " " + Resources.GetString(Resource.String.points);
             // Only the first ten players are shown. This reassignment happens before the adapter
             // is built in OnCreateView, so the adapter receives the trimmed list.
             leaders = leaders.Take(10).OrderByDescending(c => c.Score).ToList();

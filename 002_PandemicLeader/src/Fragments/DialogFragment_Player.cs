@@ -52,14 +52,14 @@ namespace Pandemic_Leader.Fragments
 
 			et_player = view.FindViewById<EditText>(Resource.Id.et_leader_name);
 			et_player.SetTextColor(Color.Orange);
-			// Five or more characters (Length > 4) turns the text green and reveals the confirm
-			// button. This listener uses b_confirm, which is assigned further down. That works
-			// only because the event cannot fire before the method returns.
+			// Five or more characters besides surrounding whitespace turn the text green and reveal
+			// the confirm button. This listener uses b_confirm, which is assigned further down. That
+			// works only because the event cannot fire before the method returns.
 			et_player.AfterTextChanged += (o, e) =>
 			{
-				et_player.SetTextColor((e.Editable.Length() > 4) ? Color.LawnGreen : Color.OrangeRed);
-				b_confirm.Enabled = (e.Editable.Length() > 4) ? true : false;
-				b_confirm.Visibility = (e.Editable.Length() > 4) ? ViewStates.Visible : ViewStates.Invisible;
+				et_player.SetTextColor((e.Editable.ToString().Trim().Length > 4) ? Color.LawnGreen : Color.OrangeRed);
+				b_confirm.Enabled = (e.Editable.ToString().Trim().Length > 4) ? true : false;
+				b_confirm.Visibility = (e.Editable.ToString().Trim().Length > 4) ? ViewStates.Visible : ViewStates.Invisible;
 			};
 
 			b_confirm = view.FindViewById<ImageButton>(Resource.Id.b_confirm);
@@ -68,9 +68,8 @@ namespace Pandemic_Leader.Fragments
 			{
 				mcallback.Click(1);
 				Toggle_UI(false, "");
-				// Surrounding whitespace is trimmed and newlines become spaces. The length rule
-				// was checked on the untrimmed text, so the name sent can be shorter than five
-				// characters.
+				// Surrounding whitespace is trimmed and newlines become spaces, as the length rule
+				// counted it.
 				mcallback.Check_Leader(et_player.Text.Trim().Replace("\n", " "), true);
 			};
 

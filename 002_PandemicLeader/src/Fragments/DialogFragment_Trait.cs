@@ -66,9 +66,10 @@ namespace Pandemic_Leader.Fragments
 
         public override void OnDestroy()
         {
-            // Disposing the token stops Realm change callbacks from touching views after the
-            // dialog is gone.
+            // Disposing the token and removing the tracker handler stop Realm change callbacks
+            // from touching views after the dialog is gone.
             token_trait.Dispose();
+            tracker.PropertyChanged -= Tracker_PropertyChanged;
 
             base.OnDestroy();
         }

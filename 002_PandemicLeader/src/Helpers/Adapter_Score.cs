@@ -38,9 +38,9 @@ namespace Pandemic_Leader.Helpers
             holder.t_score.Text = item.Score.ToString();
             holder.t_player_name.Text = item.Player;
             holder.t_rank.Text = item.Rank;
-            // Only the first ten positions get a rank image. Later rows keep the image left by
-            // whatever row was recycled.
+            // Only the first ten positions get a rank image; later rows show none.
             if (position < 10 && position > -1) holder.i_rank.SetImageResource(Data.rank_image[position]);
+            else holder.i_rank.SetImageDrawable(null);
             // The bands are checked from the top, and each bound is exclusive: 200000 exactly is
             // LawnGreen, not Gold. Anything up to 160000 is OrangeRed.
             if (item.Score > 200000)

@@ -146,6 +146,9 @@ namespace Android.Animation
 		public static ObjectAnimator OfInt(Java.Lang.Object target, string propertyName, params int[] values) =>
 			new ObjectAnimator { target = target, property = propertyName, values = values.Cast<object>().ToArray() };
 
+		/// <summary>Colours; with no frames between its ends, the same as OfInt here.</summary>
+		public static ObjectAnimator OfArgb(Java.Lang.Object target, string propertyName, params int[] values) => OfInt(target, propertyName, values);
+
 		public override ObjectAnimator SetDuration(long duration)
 		{
 			Duration = duration;
