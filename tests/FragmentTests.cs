@@ -107,6 +107,14 @@ public class FragmentTests
 		Assert.False(Shown("b_previous"));
 		Assert.Equal("2", Text("t_activity"));
 		Assert.True(Shown("t_activity"));
+		// Past the tutorial the image shows and hides the ministry's detail.
+		Assert.True(Host.Tap("i_ministry_image"));
+		Assert.True(Shown("t_ministry_detail"));
+		Assert.True(Host.Tap("i_ministry_image"));
+		Assert.False(Shown("t_ministry_detail"));
+		// A domestic decision's workforce is a cost.
+		Assert.Equal("Medicine plant", Row_Text("rv_decision", 0, "t_adapter_decision_title"));
+		Assert.Contains("image=i_adapter_decision_minus", Host.Describe(Host.Row("rv_decision", 0, "i_adapter_decision_r_workforce")));
 
 		Assert.True(Host.Tap("b_status"));
 		Assert.True(Shown("rv_status"));

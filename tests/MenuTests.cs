@@ -159,6 +159,16 @@ namespace Tests
 		public void A_Locked_Choice_Leads_To_The_Shop_And_Once_Bought_Starts_There()
 		{
 			Start_As("Alice");
+			// A locked country chosen and backed out of leaves the open choices startable.
+			Host.Tap("b_new");
+			foreach (var (row, button) in new[] { (0, "b_next"), (1, "b_prev"), (0, "b_next"), (0, "b_next") })
+			{
+				Host.TapRow("recycler_selection", row);
+				Host.Tap(button);
+			}
+			Host.TapRow("recycler_selection", 0);
+			Assert.Equal(Menu.GetString(Resource.String.start_unlocked), Text("b_start"));
+			Host.Tap("b_cancel");
 			New_Game_In(1);
 			Assert.True(Shows("Achievement"));
 			Host.Tap("b_unlock");

@@ -1071,13 +1071,10 @@ namespace Pandemic_Leader
                                         }
 
                                         game_factors[_event.Impact_Type[i] - 4].Mortality += factor_multipier[game_parameters.Selection_Pandemic][_event.Impact_Type[i] - 4][2] * _event.Impact_Value[i] / 1000;
+                                        game_pandemic.Mortality_Rate -= factor_multipier[game_parameters.Selection_Pandemic][_event.Impact_Type[i] - 4][2] * _event.Impact_Value[i] / 1000;
                                         if (game_pandemic.Mortality_Rate < 0)
                                         {
                                             game_pandemic.Mortality_Rate = 0;
-                                        }
-                                        else
-                                        {
-                                            game_pandemic.Mortality_Rate -= factor_multipier[game_parameters.Selection_Pandemic][_event.Impact_Type[i] - 4][2] * _event.Impact_Value[i] / 1000;
                                         }
                                     }
 
@@ -1513,7 +1510,7 @@ namespace Pandemic_Leader
                 {
                     foreach (var x in game_country.States)
                     {
-                        foreach (var y in x.Requirements.Where(r => r.Decision >= 2000))
+                        foreach (var y in x.Requirements.Where(r => r.Decision >= 2000).ToList())
                         {
                             y.Progress--;
                             if (y.Progress == 0)

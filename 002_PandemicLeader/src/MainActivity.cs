@@ -62,7 +62,7 @@ namespace Pandemic_Leader
 
         private FirebaseAuth auth;
         private FirebaseUser user;
-        private IValueEventListener time_listener;
+        private IValueEventListener time_listener, score_listener;
         private int streamID, reload_state;
         private DatabaseReference mref;
 
@@ -340,6 +340,8 @@ namespace Pandemic_Leader
         {
             Show_Log("Main Activity Paused");
             Close_Dialog();
+            // OnResume listens to the scores again (Authenticate_User -> Get_Scores).
+            if (score_listener != null) Firebase_Manager.GetInstance().GetDatabase().GetReference("Scores").RemoveEventListener(score_listener);
             StopService(service_intent);
             soundPool?.Release();
             v_view.StopPlayback();
@@ -1485,7 +1487,7 @@ namespace Pandemic_Leader
         {
             var listener = new Score_Listener();
             Show_Log("Getting Scores");
-            Firebase_Manager.GetInstance().GetDatabase().GetReference("Scores").AddValueEventListener(listener);
+            Firebase_Manager.GetInstance().GetDatabase().GetReference("Scores").AddValueEventListener(score_listener = listener);
             listener.Change += delegate (object o, Score_Listener.TaskChangeEventArgs e)
             {
                 Show_Log("Scores Received");
@@ -1513,6 +1515,7 @@ namespace Pandemic_Leader
                             }, false);
                         }
                     });
+                    realm_temp.Dispose();
                     // Shows the high scores once for the just-uploaded game. It resets state and
                     // the filters so later updates from this listener do not reopen the dialog.
                     if (reload_state == 1)

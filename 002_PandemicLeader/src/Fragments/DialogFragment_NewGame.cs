@@ -58,6 +58,7 @@ namespace Pandemic_Leader.Fragments
 
         ObjectAnimator anim_alpha, anim_translate;
         AnimatorSet anim_set;
+        ObjectAnimator anim;
 
         int selection = 0;
         int[] selected = new int[3];
@@ -82,7 +83,11 @@ namespace Pandemic_Leader.Fragments
             base.OnStart();
         }
         public override void OnCreate(Bundle savedInstanceState) => base.OnCreate(savedInstanceState);
-        public override void OnDestroy() => base.OnDestroy();
+        public override void OnDestroy()
+        {
+            anim.Cancel();
+            base.OnDestroy();
+        }
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             view = inflater.Inflate(Resource.Layout.dialog_new_game, container, false);
@@ -178,12 +183,12 @@ namespace Pandemic_Leader.Fragments
                     else if (selection_available.Count(c => c) / selection_available.Count() != 1)
                     {
                         b_start.Enabled = true;
-                        b_start.Text = Resources.GetString(Resource.String.start_unlocked);
+                        b_start.Text = Resources.GetString(Resource.String.start_not_available);
                     }
                     else
                     {
                         b_start.Enabled = true;
-                        b_start.Text = Resources.GetString(Resource.String.start_not_available);
+                        b_start.Text = Resources.GetString(Resource.String.start_unlocked);
                     }
 
                     // selected[selection] must be set before Load_Data, because Load_Data reads
@@ -214,13 +219,14 @@ namespace Pandemic_Leader.Fragments
             b_start = view.FindViewById<Button>(Resource.Id.b_start);
             b_cancel = view.FindViewById<ImageButton>(Resource.Id.b_cancel);
 
-            // Going back clears availability for the step being left, so the start check cannot
-            // count a choice the player has backed out of. The step's panel is hidden without
-            // animation.
+            // Going back clears availability and the choice for the step being left, so neither the
+            // start check nor the lock lookups of the earlier steps count a choice the player has
+            // backed out of. The step's panel is hidden without animation.
             b_prev.Click += (o, e) =>
             {
                 mcallback.Click(1);
                 selection_available[selection] = false;
+                selected[selection] = 0;
                 selection_active = false;
                 Manage_Views(false, false, false);
                 selection--;
@@ -259,9 +265,9 @@ namespace Pandemic_Leader.Fragments
             };
 
 
-            // The alert text pulses between yellow and orange every second, forever. "textColor"
-            // is animated as an int property.
-            var anim = ObjectAnimator.OfInt(t_selection_alert, "textColor",  (int)Color.Yellow, (int)Color.Orange);
+            // The alert text pulses between yellow and orange every second until the dialog is
+            // destroyed. "textColor" is animated as a colour.
+            anim = ObjectAnimator.OfArgb(t_selection_alert, "textColor",  (int)Color.Yellow, (int)Color.Orange);
             anim.SetDuration(1000);
             anim.RepeatCount = ValueAnimator.Infinite;
             anim.RepeatMode = ValueAnimatorRepeatMode.Reverse;

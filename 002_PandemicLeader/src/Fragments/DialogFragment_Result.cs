@@ -80,7 +80,7 @@ namespace Pandemic_Leader.Fragments
 
             foreach (Objective c in mcallback.Get_Realm().All<Objective>())
             {
-                objectives.Add(c);
+                objectives.Add(new Objective { Title = c.Title, Detail = c.Detail, Mandatory = c.Mandatory, State = c.State });
             }
 
             // A country selection of -1 marks a custom scenario. Such rounds never touch the base

@@ -17,7 +17,7 @@ using Realms;
 
 namespace Pandemic_Leader.Fragments
 {
-    public class Fragment_Country : Fragment
+    public class Fragment_Country : AndroidX.Fragment.App.Fragment
     {
         TextView t_country_name;
         TextView t_country_pop;

@@ -22,7 +22,7 @@ using static Pandemic_Leader.Helpers.Game;
 
 namespace Pandemic_Leader.Fragments
 {
-    public class Fragment_Graph : Fragment
+    public class Fragment_Graph : AndroidX.Fragment.App.Fragment
     {
         PlotView p_view;
         PlotModel plotModel;

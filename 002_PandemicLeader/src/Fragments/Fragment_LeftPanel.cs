@@ -194,14 +194,13 @@ namespace Pandemic_Leader.Fragments
             return view;
         }
 
-        public override void OnDestroy()
+        public override void OnDestroyView()
         {
-            // The subscription is disposed here, not in OnDestroyView, so it can still fire
-            // between the view being torn down and the fragment being destroyed, writing to
-            // detached text views.
+            // The subscription writes to this view's text views, so it ends with the view; a
+            // view made again subscribes again.
             token_pandemic.Dispose();
 
-            base.OnDestroy();
+            base.OnDestroyView();
         }
 
         /*Other Methods*/

@@ -199,7 +199,7 @@ public class Fragment_Ministry : AndroidX.Fragment.App.Fragment
             mcallback.Click(1);
             // While the tutorial is before step 17 the detail text is forced visible, and after
             // that each tap toggles it.
-            showing_detail = (tutorials.FindIndex(c => !c.Shown) < 17 || !showing_detail);
+            showing_detail = (tutorials.FindIndex(c => !c.Shown) is >= 0 and < 17 || !showing_detail);
             t_ministry_detail.Visibility = showing_detail ? ViewStates.Visible : ViewStates.Gone;
             if (tutorials.FindIndex(c => !c.Shown) == 7) { mcallback.Toggle_Tutorial(); }
         };
@@ -301,8 +301,9 @@ public class Fragment_Ministry : AndroidX.Fragment.App.Fragment
                         }
                     }
 
-                    i_assist_alert.Visibility = ministries[frag_index].Assist ? ViewStates.Visible : ViewStates.Gone;
-                    i_trade_alert.Visibility = ministries[frag_index].Trade ? ViewStates.Visible : ViewStates.Gone;
+                    // As in Load, a pending trade or assist decision keeps its alert on.
+                    i_assist_alert.Visibility = ministries[frag_index].Assist || decisions_pending.Any(d => d.Type == 6) ? ViewStates.Visible : ViewStates.Gone;
+                    i_trade_alert.Visibility = ministries[frag_index].Trade || decisions_pending.Any(d => d.Type == 4) ? ViewStates.Visible : ViewStates.Gone;
                 }
             }
         });

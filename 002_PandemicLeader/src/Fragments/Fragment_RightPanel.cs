@@ -33,6 +33,7 @@ namespace Pandemic_Leader.Fragments
         RecyclerView.LayoutManager lm_transmission, lm_action, lm_research;
 
         Stage stage;
+        System.ComponentModel.PropertyChangedEventHandler stage_changed;
 
         public interface ICommunicator
         {
@@ -94,14 +95,19 @@ namespace Pandemic_Leader.Fragments
             // current stages.
             SmoothScroll(stage.Infection, stage.Action, stage.Cure);
 
-            // Each recreated view adds another handler to the same kind of Stage object, and
-            // handlers are never removed, so old handlers keep pointing at earlier adapters.
-            stage.PropertyChanged += delegate 
+            // The handler is removed with the view, so a view made again has just its own.
+            stage.PropertyChanged += stage_changed = delegate 
             {
                 SmoothScroll(stage.Infection, stage.Action, stage.Cure);
             };        
 
             return nview;
+        }
+
+        public override void OnDestroyView()
+        {
+            stage.PropertyChanged -= stage_changed;
+            base.OnDestroyView();
         }
 
         /// <summary>

@@ -67,8 +67,8 @@ namespace Pandemic_Leader.Helpers
             // The bar counts steps from Range_Min. For example, with Range_Min 10, Range_Max 50,
             // Step_Size 5 and Value 25, progress is 3 and max is 8. Integer division drops any
             // remainder.
-            holder.sb_value.Progress = (item.Value - item.Range_Min) / item.Step_Size;
             holder.sb_value.Max = (item.Range_Max - item.Range_Min) / item.Step_Size;
+            holder.sb_value.Progress = (item.Value - item.Range_Min) / item.Step_Size;
         }
         public override int ItemCount => items.Count;
 

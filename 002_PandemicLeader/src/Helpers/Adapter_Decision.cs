@@ -75,6 +75,7 @@ namespace Pandemic_Leader.Helpers
                 vh.i_decision_type.SetImageResource(Resource.Drawable.i_adapter_decision_domestic);
                 vh.t_r_workforce.SetTextColor(Color.OrangeRed);
                 vh.i_r_workforce.Visibility = ViewStates.Visible;
+                vh.i_r_workforce.SetImageResource(Resource.Drawable.i_adapter_decision_minus);
             }
             else if (obj_decision.Type == (int)Decision_Type.Trade)
             {

@@ -45,8 +45,7 @@ namespace Pandemic_Leader.Helpers
                 vh.t_title.Text = obj_objective.Title;
                 vh.t_detail.Text = obj_objective.Detail;
 
-                // A state other than Complete or Failed sets no icon, so a recycled holder can
-                // keep the previous row's icon.
+                // A state other than Complete or Failed shows no icon.
                 if (obj_objective.State == (int)Objective_State.Completed)
                 {
                     vh.i_state.SetImageResource(Resource.Drawable.i_adapter_objective_complete);
@@ -54,6 +53,10 @@ namespace Pandemic_Leader.Helpers
                 else if (obj_objective.State == (int)Objective_State.Failed)
                 {
                     vh.i_state.SetImageResource(Resource.Drawable.i_adapter_objective_failed);
+                }
+                else
+                {
+                    vh.i_state.SetImageDrawable(null);
                 }
 
                 vh.v_mandatory.SetBackgroundResource(obj_objective.Mandatory

@@ -22,6 +22,7 @@ namespace Pandemic_Leader.Helpers
         /// </summary>
         bool isgame = true;
         int music_index;
+        Handler handler = new Handler(Looper.MainLooper);
 
         public override IBinder OnBind(Intent intent)
         {
@@ -50,7 +51,7 @@ namespace Pandemic_Leader.Helpers
             base.OnCreate();
             // The one-second delay lets OnStartCommand set isgame first. Without it, OnCreate
             // would always see the default value of true.
-            new Handler(Looper.MainLooper).PostDelayed(() => {
+            handler.PostDelayed(() => {
                 if (isgame)
                 {
                     Log.Debug("Service", "Playing Music_2");
@@ -99,9 +100,10 @@ namespace Pandemic_Leader.Helpers
         {
             try
             {
-                // Unsubscribe from the finished player before the field is replaced, so the old
-                // player cannot fire into this handler again.
+                // Unsubscribe from the finished player and release it before the field is
+                // replaced, so the old player cannot fire into this handler again.
                 mediaPlayer.Completion -= MediaPlayer_Completion;
+                mediaPlayer.Release();
                 if (music_index == 1)
                 {
                     mediaPlayer = MediaPlayer.Create(this, Resource.Raw.Background_Music_4);
@@ -134,6 +136,8 @@ namespace Pandemic_Leader.Helpers
 
         public override void OnDestroy()
         {
+            // A service stopped within its first second starts no playback.
+            handler.RemoveCallbacksAndMessages(null);
             // Only the resource that matches the current mode is freed. This assumes the mode did
             // not change after playback started.
             if (isgame)

@@ -12,20 +12,23 @@ namespace Android.OS
 
 	public class Handler : Java.Lang.Object
 	{
+		// Bumped by RemoveCallbacksAndMessages, so callbacks posted before it do nothing.
+		int posts;
+
 		public Handler() { }
 
 		public Handler(Looper looper) { }
 
-		public bool Post(Action action)
-		{
-			StandIn.MainLoop.Post(action);
-			return true;
-		}
+		public bool Post(Action action) => PostDelayed(action, 0);
 
 		public bool PostDelayed(Action action, long delayMillis)
 		{
-			StandIn.MainLoop.Post(action, delayMillis);
+			int mine = posts;
+			StandIn.MainLoop.Post(() => { if (posts == mine) action(); }, delayMillis);
 			return true;
 		}
+
+		/// <summary>Drops every callback this handler still has waiting (the token is always null here).</summary>
+		public void RemoveCallbacksAndMessages(Java.Lang.Object token) => posts++;
 	}
 }
