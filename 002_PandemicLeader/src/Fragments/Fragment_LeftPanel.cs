@@ -194,13 +194,14 @@ namespace Pandemic_Leader.Fragments
             return view;
         }
 
-        public override void OnDestroyView()
+        public override void OnDestroy()
         {
-            // The subscription writes to this view's text views, so it ends with the view; a
-            // view made again subscribes again.
+            // The subscription is disposed here, not in OnDestroyView, so it can still fire
+            // between the view being torn down and the fragment being destroyed, writing to
+            // detached text views.
             token_pandemic.Dispose();
 
-            base.OnDestroyView();
+            base.OnDestroy();
         }
 
         /*Other Methods*/
