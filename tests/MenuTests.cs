@@ -234,9 +234,10 @@ namespace Tests
 			Assert.True(Host.WaitUntil(() => Host.Top is GameActivity, 3));
 			using var game = Game_Realm();
 			Assert.Equal("Zedland", game.All<Country>().Single().Name);
-			Assert.Equal("Zeta Flu", game.All<Pandemic>().Single().Name);
+			var pandemic = game.All<Pandemic>().Single();
+			Assert.Equal("Zeta Flu", pandemic.Name);
 			// The factors' offset is taken from the whole rate before it is shared per person.
-			Assert.Equal(game.All<Pandemic>().Single().Hidden_Transmission_Rate / game.All<Country>().Single().Population, game.All<Pandemic>().Single().Transmission_Rate, 15);
+			Assert.Equal(pandemic.Hidden_Transmission_Rate / game.All<Country>().Single().Population, pandemic.Transmission_Rate, 15);
 			Assert.Equal(3, game.All<Objective>().Count());
 			Assert.Equal(-1, game.All<Parameter>().Single().Selection_Country);
 		}
