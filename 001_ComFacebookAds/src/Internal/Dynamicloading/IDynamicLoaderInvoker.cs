@@ -3,12 +3,10 @@ using System;
 using Android.Runtime;
 using Java.Interop;
 
-using _Java = Java;
-
 namespace Com.Facebook.Ads.Internal.Dynamicloading {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.facebook.ads.internal.dynamicloading']/interface[@name='DynamicLoader']"
 	[Register ("com/facebook/ads/internal/dynamicloading/DynamicLoader", DoNotGenerateAcw=true)]
-	internal class IDynamicLoaderInvoker : _Java.Lang.Object, IDynamicLoader {
+	internal class IDynamicLoaderInvoker : global::Java.Lang.Object, IDynamicLoader {
 		/// <summary>
 		/// Type-level member table for the DynamicLoader Java type, shared by all invokers. The
 		/// interface class is looked up once here. class_ref, by contrast, is a separate reference
