@@ -298,14 +298,14 @@ namespace Pandemic_Leader
             // FindIndex of the first tutorial not yet shown gives the current tutorial step, or -1
             // when all are shown. Reaching this button at step 17 moves the tutorial on.
             if (tutorials.FindIndex(x => x.Shown == false) == 17) Toggle_Tutorial();            
-            Click(1);
+            Click((int)Constants.Sound.Click_Normal);
             Show_Dialog_Counter();          
         }
 
         void Settings_Action(object o, EventArgs e)
         {
             if (tutorials.FindIndex(x => x.Shown == false) == 42) Toggle_Tutorial();
-            Click(1);
+            Click((int)Constants.Sound.Click_Normal);
             Show_Dialog_Objective();         
         }
 
@@ -316,7 +316,7 @@ namespace Pandemic_Leader
             // always opens.
             if (tutorials.FindIndex(x => x.Shown == false) <= 36 && tutorials.FindIndex(x => x.Shown == false) != 32 ? tutorials.All(x => x.Shown == true) : true)
             {
-                Click(1);
+                Click((int)Constants.Sound.Click_Normal);
                 pandemic_visible = !pandemic_visible;
                 AndroidX.Fragment.App.FragmentTransaction fT_disease = SupportFragmentManager.BeginTransaction();
                 fT_disease.SetCustomAnimations(Resource.Animation.abc_fade_in, Resource.Animation.abc_fade_out);
@@ -340,7 +340,7 @@ namespace Pandemic_Leader
 
         void Guide_Action(object o, EventArgs e)
         {
-            Click(1);
+            Click((int)Constants.Sound.Click_Normal);
             Toggle_Tutorial();
         }
 
@@ -375,7 +375,7 @@ namespace Pandemic_Leader
         void Updates_Action(object o, EventArgs e)
         {
             if (tutorials.FindIndex(x => x.Shown == false) == 23) Toggle_Tutorial();
-            Click(1);
+            Click((int)Constants.Sound.Click_Normal);
             if (events.Where(x => x.Completed == false).Count() > 0)
             {
                 if (drawer.IsDrawerOpen(GravityCompat.Start) == false)
@@ -402,7 +402,7 @@ namespace Pandemic_Leader
 
         void Factory_Action(object o, EventArgs e)
         {
-            Click(1);
+            Click((int)Constants.Sound.Click_Normal);
             if (drawer.IsDrawerOpen(GravityCompat.End) == false)
             {
                 drawer.OpenDrawer(GravityCompat.End);
@@ -425,7 +425,7 @@ namespace Pandemic_Leader
 
                 if (parameters.Bonus_Indicator == true)
                 {
-                    Click(1);
+                    Click((int)Constants.Sound.Click_Normal);
                     Show_Reward_Ad();
                 }
                 else
@@ -437,7 +437,7 @@ namespace Pandemic_Leader
 
         void Setting_Action(object o, EventArgs e)
         {
-            Click(1);
+            Click((int)Constants.Sound.Click_Normal);
             Show_Dialog_Settings();
         }
 
@@ -445,7 +445,7 @@ namespace Pandemic_Leader
         {
 
             if (tutorials.FindIndex(x => x.Shown == false) == 30) Toggle_Tutorial();
-            Click(1);
+            Click((int)Constants.Sound.Click_Normal);
             AndroidX.Fragment.App.FragmentTransaction fT_stage = SupportFragmentManager.BeginTransaction();
             fT_stage.SetCustomAnimations(Resource.Animation.abc_popup_enter, Resource.Animation.abc_popup_exit);
             stage_visible = !stage_visible;
@@ -509,7 +509,7 @@ namespace Pandemic_Leader
             {
                 if (e.Position == 3)
                 {
-                    Click(1);
+                    Click((int)Constants.Sound.Click_Normal);
                     Navigate(e.Position);
                     Toggle_Tutorial();
                 }
@@ -519,7 +519,7 @@ namespace Pandemic_Leader
             }
             else if (e.Position != -1)
             {
-                Click(1);
+                Click((int)Constants.Sound.Click_Normal);
                 Navigate(e.Position);
             }
         }

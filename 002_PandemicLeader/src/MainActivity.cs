@@ -100,7 +100,7 @@ namespace Pandemic_Leader
             Firebase_Manager.GetInstance().InitializeFirebase();
             // Reward times come from the device clock, read again whenever a player record
             // changes. The next reward opens at the start of the next day.
-            var time = new Score_Listener();
+            var time = new Value_Listener();
             time_listener = time;
             mref = Firebase_Manager.GetInstance().GetDatabase().GetReference("Players");
             mref.AddValueEventListener(time_listener);
@@ -169,20 +169,20 @@ namespace Pandemic_Leader
 
             t_language.Click += delegate
             {
-                Click(sound: 1);
+                Click(sound: (int)Constants.Sound.Click_Normal);
                 Show_Dialog_Language();
             };
 
             b_load.Click += delegate
             {
-                Click(sound: 1);
+                Click(sound: (int)Constants.Sound.Click_Normal);
                 v_transition.Visibility = ViewStates.Visible;
                 v_transition.StartAnimation(fade_in);
             };
 
             b_custom.Click += delegate
             {
-                Click(sound: 1);
+                Click(sound: (int)Constants.Sound.Click_Normal);
                 // Custom games and traits unlock once every tutorial is marked shown. With no
                 // tutorial rows, All() returns true.
                 if (realm_base.All<Tutorial>().ToList().All(c => c.Shown))
@@ -204,7 +204,7 @@ namespace Pandemic_Leader
 
             b_traits.Click += delegate
             {
-                Click(sound: 1);
+                Click(sound: (int)Constants.Sound.Click_Normal);
                 if (realm_base.All<Tutorial>().ToList().All(c => c.Shown))
                 {
                     Show_Dialog_Traits();
@@ -217,31 +217,31 @@ namespace Pandemic_Leader
 
             b_highscores.Click += delegate
             {
-                Click(sound: 1);
+                Click(sound: (int)Constants.Sound.Click_Normal);
                 Show_Dialog_HighScores();
             };
 
             b_leaderboard.Click += delegate
             {
-                Click(sound: 1);
+                Click(sound: (int)Constants.Sound.Click_Normal);
                 Show_Dialog_Leaderboard();
             };
 
             b_achievements.Click += delegate
             {
-                Click(sound: 1);
+                Click(sound: (int)Constants.Sound.Click_Normal);
                 Show_Dialog_Achievement();
             };
 
             b_credits.Click += delegate
             {
-                Click(sound: 1);
+                Click(sound: (int)Constants.Sound.Click_Normal);
                 Show_Dialog_Credits();
             };
 
             b_sound.Click += delegate
             {
-                Click(sound: 1);
+                Click(sound: (int)Constants.Sound.Click_Normal);
                 realm_base.Write(() =>
                 {
                     realm_base.All<Setting>().First().SoundFX = !realm_base.All<Setting>().First().SoundFX;
@@ -251,7 +251,7 @@ namespace Pandemic_Leader
 
             b_music.Click += delegate
             {
-                Click(sound: 1);
+                Click(sound: (int)Constants.Sound.Click_Normal);
                 realm_base.Write(() =>
                 {
                     realm_base.All<Setting>().First().Music = !realm_base.All<Setting>().First().Music;
@@ -270,7 +270,7 @@ namespace Pandemic_Leader
 
             b_new.Click += delegate
             {
-                Click(sound: 1);
+                Click(sound: (int)Constants.Sound.Click_Normal);
                 // A Stage row marks a saved game, so starting over first asks for confirmation.
                 if (realm.All<Stage>().FirstOrDefault() != null)
                 {
@@ -873,9 +873,9 @@ namespace Pandemic_Leader
                         Title = f_title[i],
                         Detail = f_detail[i],
                         Value = value,
-                        Detection = ((value - Data.factor_median[i]) * Data.factor_multipier[selection[0]][i][0]) / 1000.0d,
-                        Transmission = ((value - Data.factor_median[i]) * Data.factor_multipier[selection[0]][i][1]) / 1000.0d,
-                        Mortality = ((value - Data.factor_median[i]) * Data.factor_multipier[selection[0]][i][2]) / 1000.0d,
+                        Detection = ((value - Data.factor_median[i]) * Data.factor_multiplier[selection[0]][i][0]) / 1000.0d,
+                        Transmission = ((value - Data.factor_median[i]) * Data.factor_multiplier[selection[0]][i][1]) / 1000.0d,
+                        Mortality = ((value - Data.factor_median[i]) * Data.factor_multiplier[selection[0]][i][2]) / 1000.0d,
                         Maxed = false
                     }, false);
                 }
@@ -1403,7 +1403,7 @@ namespace Pandemic_Leader
 
             // From API 30, insets are controlled through the window; older versions use the legacy
             // flags.
-            if ((int)Build.VERSION.SdkInt >= 30)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.R)
             {
                 Window.SetDecorFitsSystemWindows(false);
             }
@@ -1485,10 +1485,10 @@ namespace Pandemic_Leader
 
         private void Get_Scores()
         {
-            var listener = new Score_Listener();
+            var listener = new Value_Listener();
             Show_Log("Getting Scores");
             Firebase_Manager.GetInstance().GetDatabase().GetReference("Scores").AddValueEventListener(score_listener = listener);
-            listener.Change += delegate (object o, Score_Listener.TaskChangeEventArgs e)
+            listener.Change += delegate (object o, Value_Listener.TaskChangeEventArgs e)
             {
                 Show_Log("Scores Received");
                 var snapshot = e.Snapshot.JavaCast<DataSnapshot>();
@@ -1529,7 +1529,7 @@ namespace Pandemic_Leader
                     Show_Log("Count: " + snapshot.ChildrenCount);
                 }
             };
-            listener.Failure += delegate (object o, Score_Listener.TaskFailureEventArgs e)
+            listener.Failure += delegate (object o, Value_Listener.TaskFailureEventArgs e)
             {
                 Show_Log("Score Retrieval Failed");
             };
@@ -1881,7 +1881,7 @@ namespace Pandemic_Leader
             double rate = 0;
             for (int i = 0; i < Data.factor_images.Length; i++)
             {
-                rate += ((Data.factor_value[selection[1]][i] - Data.factor_median[i]) * Data.factor_multipier[selection[0]][i][type]) / 1000.0d;
+                rate += ((Data.factor_value[selection[1]][i] - Data.factor_median[i]) * Data.factor_multiplier[selection[0]][i][type]) / 1000.0d;
             }
             return rate;
         }

@@ -1528,7 +1528,7 @@ namespace Pandemic_Leader
 			// aapt resource value: 0x7f0a0078
 			public const int i_rank = 2131361912;
 			
-			// Ids go in ordinal name order around 0x79, kept for the button DialogFragment_Credits finds by number
+			// Ids go in ordinal name order around 0x79, the number b_credits_close keeps
 			// aapt resource value: 0x7f0a0079
 			public const int b_credits_close = 2131361913;
 			

@@ -23,7 +23,7 @@ namespace Pandemic_Leader.Fragments
 
             // API 30 and above replace SystemUiVisibility flags with window insets control, so
             // each version needs its own path.
-            if ((int)global::Android.OS.Build.VERSION.SdkInt >= 30)
+            if (global::Android.OS.Build.VERSION.SdkInt >= global::Android.OS.BuildVersionCodes.R)
             {
                 // Lets the dialog draw under the system bars instead of being inset by them.
                 dialog.Window.SetDecorFitsSystemWindows(false);

@@ -168,25 +168,25 @@ namespace Pandemic_Leader.Fragments
 
             b_world.Click += (o, e) =>
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 Switch_View(0);
             };
 
             b_challenge.Click += (o, e) =>
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 Switch_View(1);
             };
 
             b_unlock.Click += (o, e) =>
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 Switch_View(2);
             };
 
             b_close.Click += (o, e) => 
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 Dismiss();
             };
 

@@ -55,14 +55,14 @@ namespace Pandemic_Leader.Fragments
             View view = inflater.Inflate(Resource.Layout.layout_confirmation, container, false);
             b_close = view.FindViewById<ImageButton>(Resource.Id.b_confirmation_close);
             b_close.Click += ((o, e) => {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 Dismiss();
             });
 
             b_confirm = view.FindViewById<ImageButton>(Resource.Id.b_confirmation_confirm);
             // Confirm does not dismiss this dialog itself; the host must close it if needed.
             b_confirm.Click += ((o, e) => {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 if (isCustom)
                 {
                     mcallback.Show_Dialog_CustomGame();

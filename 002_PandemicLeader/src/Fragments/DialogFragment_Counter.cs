@@ -87,7 +87,7 @@ namespace Pandemic_Leader.Fragments
             b_close = view.FindViewById<ImageButton>(Resource.Id.b_counter_close);
             b_close.Click += ((o, e) =>
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 Dismiss();
             });
 

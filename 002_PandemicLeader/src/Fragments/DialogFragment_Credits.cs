@@ -39,7 +39,7 @@ namespace Pandemic_Leader.Fragments
             var dialog = base.OnCreateDialog(savedInstanceState);
             dialog.Window.SetBackgroundDrawableResource(Android.Resource.Color.Transparent);
             // With dimming cleared, the screen behind stays at full brightness.
-            dialog.Window.ClearFlags((Android.Views.WindowManagerFlags)WindowManagerFlags.DimBehind);
+            dialog.Window.ClearFlags(WindowManagerFlags.DimBehind);
             dialog.Window.Attributes.WindowAnimations = Resource.Style.DialogAnimation;
             return dialog;
         }
@@ -48,12 +48,10 @@ namespace Pandemic_Leader.Fragments
         {
             var view = inflater.Inflate(Resource.Layout.dialog_credits, container, false);
 
-            // The close button is looked up by a raw numeric id, so it must match this layout's
-            // generated resource id.
-            b_close = view.FindViewById<ImageButton>(2131361913);
+            b_close = view.FindViewById<ImageButton>(Resource.Id.b_credits_close);
             b_close.Click += (o, e) =>
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 Dismiss();
             };
             return view;

@@ -179,21 +179,21 @@ namespace Pandemic_Leader.Fragments
 
             b_prev.Click += delegate
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 stage--;
                 Update_Views();
             };
 
             b_next.Click += delegate
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 stage++;
                 Update_Views();
             };
 
             b_start.Click += delegate
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 // The order matters. Load_Values fills factor_value and drops the unselected
                 // objectives, and Prepare_Custom_Database reads both.
                 Load_Values();
@@ -207,7 +207,7 @@ namespace Pandemic_Leader.Fragments
 
             b_cancel.Click += delegate
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 Dismiss();
             };
 
@@ -562,9 +562,9 @@ namespace Pandemic_Leader.Fragments
                         Title = Resources.GetStringArray(Resource.Array.game_factec_titles)[i],
                         Detail = Resources.GetStringArray(Resource.Array.game_factor_details)[i],
                         Value = factor_value[i],
-                        Detection = (double)(factor_value[i] - factor_median[i]) * factor_multipier[0][i][0] / 1000,
-                        Transmission = (double)(factor_value[i] - factor_median[i]) * factor_multipier[0][i][1] / 1000,
-                        Mortality = (double)(factor_value[i] - factor_median[i]) * factor_multipier[0][i][2] / 1000,
+                        Detection = (double)(factor_value[i] - factor_median[i]) * factor_multiplier[0][i][0] / 1000,
+                        Transmission = (double)(factor_value[i] - factor_median[i]) * factor_multiplier[0][i][1] / 1000,
+                        Mortality = (double)(factor_value[i] - factor_median[i]) * factor_multiplier[0][i][2] / 1000,
                         Maxed = false
                     });
                 }
@@ -770,7 +770,7 @@ namespace Pandemic_Leader.Fragments
         {
             double value = 0;
             for (int i = 0; i < factor_images.Length; i++)
-                value += (double)(factor_value[i] - factor_median[i]) * factor_multipier[0][i][type] / 1000;
+                value += (double)(factor_value[i] - factor_median[i]) * factor_multiplier[0][i][type] / 1000;
             return value;
         }
     }

@@ -92,7 +92,7 @@ namespace Pandemic_Leader.Fragments
             // tells the adapter. The adapter keeps the same list object, so guides must be
             // refilled, never replaced.
             b_prev.Click += (o, e) => {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 index--;
                 Update_Data();
                 adapter_guide.NotifyDataSetChanged();
@@ -100,7 +100,7 @@ namespace Pandemic_Leader.Fragments
             b_next = rootview.FindViewById<ImageButton>(Resource.Id.b_next);
             b_next.Click += (o, e) => 
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 index++;
                 Update_Data();
                 adapter_guide.NotifyDataSetChanged();
@@ -109,7 +109,7 @@ namespace Pandemic_Leader.Fragments
             b_close.Click += (o, e) => 
             {
                 // Dismiss first, then resume, so the game only continues once the guide is gone.
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 Dismiss();
                 mcallback.Resume_Game();
             };

@@ -157,7 +157,7 @@ namespace Pandemic_Leader.Fragments
             b_cancel = view.FindViewById<ImageButton>(Resource.Id.button_popup_cancel);
             b_cancel.Click += (o, e) =>
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 Dismiss();
             };
             return view;
@@ -211,7 +211,7 @@ namespace Pandemic_Leader.Fragments
         /// </summary>
         private void Load_Selection_Adapter(int recycler)
         {
-            mcallback.Click(1);
+            mcallback.Click((int)Constants.Sound.Click_Normal);
             switch (recycler)
             {
                 case 0:

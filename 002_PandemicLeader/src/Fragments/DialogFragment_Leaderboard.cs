@@ -104,7 +104,7 @@ namespace Pandemic_Leader.Fragments
             // button visible.
             b_collect.Click += (o, e) => 
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 mcallback.Get_Base_Realm().Write(() =>
                 {
                     // Assumes at least one Tracker exists. First() throws on an empty realm.
@@ -120,7 +120,7 @@ namespace Pandemic_Leader.Fragments
             b_cancel = rootview.FindViewById<ImageButton>(Resource.Id.b_cancel);
             b_cancel.Click += (o, e) => 
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 Dismiss();
             };
             Load_Scores();

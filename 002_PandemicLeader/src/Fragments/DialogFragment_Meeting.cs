@@ -63,7 +63,7 @@ namespace Pandemic_Leader.Fragments
             b_join = view.FindViewById<ImageButton>(Resource.Id.b_parliament_join);
             b_join.Click += ((o, e) =>
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 toggled = true;
                 Join_Meeting();
 
@@ -71,7 +71,7 @@ namespace Pandemic_Leader.Fragments
             b_close = view.FindViewById<ImageButton>(Resource.Id.b_parliament_close);
             b_close.Click += ((o, e) =>
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 Dismiss();
             });
             // Join is hidden but still takes up its space when no meeting is running, so the

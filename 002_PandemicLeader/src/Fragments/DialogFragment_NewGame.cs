@@ -79,7 +79,7 @@ namespace Pandemic_Leader.Fragments
         {
             Dialog.Window.SetBackgroundDrawableResource(Android.Resource.Color.Transparent);
             Dialog.Window.Attributes.WindowAnimations = Resource.Style.animation_dialog;
-            Dialog.Window.SetLayout(-1, -1); //Fullscreen
+            Dialog.Window.SetLayout(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent); //Fullscreen
             base.OnStart();
         }
         public override void OnCreate(Bundle savedInstanceState) => base.OnCreate(savedInstanceState);
@@ -147,7 +147,7 @@ namespace Pandemic_Leader.Fragments
                 // ignored so that it never indexes selected[] or selections.
                 if (e.Position != -1)
                 {
-                    mcallback.Click(1);
+                    mcallback.Click((int)Constants.Sound.Click_Normal);
 
                     smoothScroller = new CenterScroller(recycler_selection.Context);
                     smoothScroller.TargetPosition = e.Position;
@@ -224,7 +224,7 @@ namespace Pandemic_Leader.Fragments
             // backed out of. The step's panel is hidden without animation.
             b_prev.Click += (o, e) =>
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 selection_available[selection] = false;
                 selected[selection] = 0;
                 selection_active = false;
@@ -236,7 +236,7 @@ namespace Pandemic_Leader.Fragments
             // keeps selected[] for the earlier steps filled before the later filters use it.
             b_next.Click += (o, e) =>
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 selection_active = false;
                 Manage_Views(true, false, false);
                 selection++;
@@ -246,7 +246,7 @@ namespace Pandemic_Leader.Fragments
             // closes and the achievements dialog is shown in its place.
             b_start.Click += (o, e) =>
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 if (selection_available.Count(c => c) / selection_available.Count() == 1)
                 {
                     mcallback.Start_Transition(selected);
@@ -260,7 +260,7 @@ namespace Pandemic_Leader.Fragments
             };
             b_cancel.Click += (o, e) =>
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 Dismiss();
             };
 

@@ -46,7 +46,7 @@ namespace Pandemic_Leader.Fragments
             dialog.Window.SetBackgroundDrawableResource(Android.Resource.Color.Transparent);
             dialog.Window.Attributes.WindowAnimations = Resource.Style.DialogAnimation;
             // Dimming is cleared so the screen behind the transparent window keeps its brightness.
-            dialog.Window.ClearFlags((Android.Views.WindowManagerFlags)WindowManagerFlags.DimBehind);
+            dialog.Window.ClearFlags(WindowManagerFlags.DimBehind);
             return dialog;
         }
 
@@ -66,7 +66,7 @@ namespace Pandemic_Leader.Fragments
             b_close = view.FindViewById<ImageButton>(Resource.Id.button_objecive_close);
             b_close.Click += (o, e) =>
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 Dismiss();
             };
             return view;

@@ -66,7 +66,7 @@ namespace Pandemic_Leader.Fragments
 			b_confirm.Enabled = false;
 			b_confirm.Click += (o, e) =>
 			{
-				mcallback.Click(1);
+				mcallback.Click((int)Constants.Sound.Click_Normal);
 				Toggle_UI(false, "");
 				// Surrounding whitespace is trimmed and newlines become spaces, as the length rule
 				// counted it.

@@ -66,7 +66,7 @@ namespace Pandemic_Leader.Fragments
             {
                 // The click sound plays before Dismiss so it is heard even though the dialog
                 // closes straight away.
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 Dismiss();
                 // Resign is called after Dismiss, so the host acts with this dialog already on its
                 // way out.
@@ -79,7 +79,7 @@ namespace Pandemic_Leader.Fragments
             // dialog.
             b_cancel.Click += delegate
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 Dismiss();
                 mcallback.Resume_Game();
             };
@@ -88,7 +88,7 @@ namespace Pandemic_Leader.Fragments
             b_close = view.FindViewById<ImageButton>(Resource.Id.b_close);
             b_close.Click += delegate
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 Dismiss();
                 mcallback.Resume_Game();
             };

@@ -176,7 +176,7 @@ namespace Pandemic_Leader.Fragments
                 // Returning to MainActivity carries the round details only for non-custom
                 // scenarios. Custom rounds send a bare intent.
                 Intent intent = new Intent(Context, typeof(MainActivity)).AddFlags(ActivityFlags.ClearTop | ActivityFlags.NewTask);
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 if (!isCustom)
                 {//Is Not Custom Scenario
                     intent.PutExtra("State", result ? 1 : 0);

@@ -82,7 +82,7 @@ namespace Pandemic_Leader.Fragments
             // Sfx
             i_sfx.Click += delegate 
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 // Realm objects may only be changed inside Write; each toggle flips the stored
                 // bool and then redraws all three controls.
                 mcallback.Get_Base_Realm().Write(() => { setting.SoundFX = !setting.SoundFX; });
@@ -92,7 +92,7 @@ namespace Pandemic_Leader.Fragments
             // Music
             i_music.Click += delegate
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 mcallback.Get_Base_Realm().Write(() => { setting.Music = !setting.Music; });
                 Update_Setting_Image();
             };
@@ -100,7 +100,7 @@ namespace Pandemic_Leader.Fragments
             // Speed
             t_speed.Click += delegate
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 // Speed is a bool: true shows "2X", false shows "1X".
                 mcallback.Get_Base_Realm().Write(() => { setting.Speed = !setting.Speed; });
                 Update_Setting_Image();
@@ -111,7 +111,7 @@ namespace Pandemic_Leader.Fragments
             b_resign = view.FindViewById<ImageButton>(Resource.Id.b_resign);
             b_resign.Click += delegate
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 // The host closes this dialog when it opens Resign, so cancelling there resumes
                 // the game.
                 mcallback.Show_Dialog_Resign();
@@ -121,7 +121,7 @@ namespace Pandemic_Leader.Fragments
             b_cancel = view.FindViewById<ImageButton>(Resource.Id.b_cancel);
             b_cancel.Click += delegate
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 // Only this button dismisses and resumes; the sound, music and speed toggles leave
                 // the game paused.
                 Dismiss();
@@ -132,7 +132,7 @@ namespace Pandemic_Leader.Fragments
             b_guide = view.FindViewById<ImageButton>(Resource.Id.b_guide);
             b_guide.Click += delegate
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 mcallback.Show_Dialog_Guide();
             };
 

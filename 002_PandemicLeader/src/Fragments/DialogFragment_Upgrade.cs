@@ -99,7 +99,7 @@ namespace Pandemic_Leader.Fragments
             b_confirm.Visibility = (glory >= upgrade) ? ViewStates.Visible : ViewStates.Invisible;
             b_confirm.Click += delegate
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 // A listener registered under the same title as the request key receives an empty
                 // bundle; the spending itself happens there.
                 ParentFragmentManager.SetFragmentResult(title, new Bundle());
@@ -110,7 +110,7 @@ namespace Pandemic_Leader.Fragments
             b_cancel = view.FindViewById<ImageButton>(Resource.Id.b_cancel);
             b_cancel.Click += delegate
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 Dismiss();
             };
 

@@ -90,7 +90,7 @@ namespace Pandemic_Leader.Fragments
             b_nextday = view.FindViewById<ImageButton>(Resource.Id.b_nextday);
             b_nextday.Click += delegate
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 mcallback.Show_Day();
             };
 

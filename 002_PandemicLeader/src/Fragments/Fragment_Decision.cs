@@ -175,7 +175,7 @@ namespace Pandemic_Leader.Fragments
             b_reject = view.FindViewById<ImageButton>(Resource.Id.b_event_reject);
             b_reject.Click += ((o, e) =>
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 Activity.SupportFragmentManager.BeginTransaction().Remove(this).Commit();
             });
 

@@ -97,7 +97,7 @@ namespace Pandemic_Leader.Fragments
             // --------------
             i_disease.Click += delegate 
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 showing_detail = !showing_detail;
                 t_detail.Visibility = showing_detail ? ViewStates.Visible : ViewStates.Gone;
             };
@@ -110,7 +110,7 @@ namespace Pandemic_Leader.Fragments
             b_cancel = view.FindViewById<ImageButton>(Resource.Id.b_cancel);
             b_cancel.Click += delegate 
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 // The fragment removes itself from the activity's fragment manager rather than
                 // going back on the back stack.
                 Activity.SupportFragmentManager.BeginTransaction().Remove(this).Commit();

@@ -85,7 +85,7 @@ namespace Pandemic_Leader.Fragments
             b_cancel = view.FindViewById<ImageButton>(Resource.Id.b_cancel);
             b_cancel.Click += delegate
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 Activity.SupportFragmentManager.BeginTransaction().Remove(this).Commit();
             };
 

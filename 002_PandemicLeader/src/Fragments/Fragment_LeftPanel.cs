@@ -125,7 +125,7 @@ namespace Pandemic_Leader.Fragments
             {
                 // Every button plays sound 1 before asking the host to navigate; the numbers 9 to
                 // 12 pick the screen the host opens.
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
 
                 mcallback.Navigate(9);
             };
@@ -136,7 +136,7 @@ namespace Pandemic_Leader.Fragments
 
             b_country.Click += delegate
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
 
                 mcallback.Navigate(10);
             };
@@ -145,7 +145,7 @@ namespace Pandemic_Leader.Fragments
 
             b_graph.Click += delegate
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
 
                 mcallback.Navigate(11);
             };
@@ -154,7 +154,7 @@ namespace Pandemic_Leader.Fragments
 
             b_state.Click += delegate
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
 
                 mcallback.Navigate(12);
             };
@@ -241,13 +241,13 @@ namespace Pandemic_Leader.Fragments
                     set.Clone(c_layout);
 
                     //place the arrow between the buttons
-                    set.Connect(v_arrow.Id, (int)ConstraintSet.Top, b_disease.Id, (int)ConstraintSet.Top, 0);
+                    set.Connect(v_arrow.Id, ConstraintSet.Top, b_disease.Id, ConstraintSet.Top, 0);
 
-                    set.Connect(v_arrow.Id, (int)ConstraintSet.Bottom, b_disease.Id, (int)ConstraintSet.Bottom, 0);
+                    set.Connect(v_arrow.Id, ConstraintSet.Bottom, b_disease.Id, ConstraintSet.Bottom, 0);
 
-                    set.Connect(v_arrow.Id, (int)ConstraintSet.Left, b_disease.Id, (int)ConstraintSet.Left, 0);
+                    set.Connect(v_arrow.Id, ConstraintSet.Left, b_disease.Id, ConstraintSet.Left, 0);
 
-                    set.Connect(v_arrow.Id, (int)ConstraintSet.Right, b_disease.Id, (int)ConstraintSet.Right, 0);
+                    set.Connect(v_arrow.Id, ConstraintSet.Right, b_disease.Id, ConstraintSet.Right, 0);
 
                     set.SetDimensionRatio(v_arrow.Id, "1:1");
 
@@ -270,15 +270,15 @@ namespace Pandemic_Leader.Fragments
                     set.Clone(c_layout);
 
                     //place the arrow between the buttons
-                    set.Connect(v_arrow.Id, (int)ConstraintSet.Top, b_country.Id, (int)ConstraintSet.Top, 0);
+                    set.Connect(v_arrow.Id, ConstraintSet.Top, b_country.Id, ConstraintSet.Top, 0);
 
-                    set.Connect(v_arrow.Id, (int)ConstraintSet.Bottom, b_country.Id, (int)ConstraintSet.Bottom, 0);
+                    set.Connect(v_arrow.Id, ConstraintSet.Bottom, b_country.Id, ConstraintSet.Bottom, 0);
 
                     // The arrow is centred vertically on the country button but horizontally on
                     // the disease button.
-                    set.Connect(v_arrow.Id, (int)ConstraintSet.Left, b_disease.Id, (int)ConstraintSet.Left, 0);
+                    set.Connect(v_arrow.Id, ConstraintSet.Left, b_disease.Id, ConstraintSet.Left, 0);
 
-                    set.Connect(v_arrow.Id, (int)ConstraintSet.Right, b_disease.Id, (int)ConstraintSet.Right, 0);
+                    set.Connect(v_arrow.Id, ConstraintSet.Right, b_disease.Id, ConstraintSet.Right, 0);
 
                     set.SetDimensionRatio(v_arrow.Id, "1:1");
 
@@ -301,13 +301,13 @@ namespace Pandemic_Leader.Fragments
                     set.Clone(c_layout);
 
                     //place the arrow between the buttons
-                    set.Connect(v_arrow.Id, (int)ConstraintSet.Top, b_disease.Id, (int)ConstraintSet.Top, 0);
+                    set.Connect(v_arrow.Id, ConstraintSet.Top, b_disease.Id, ConstraintSet.Top, 0);
 
-                    set.Connect(v_arrow.Id, (int)ConstraintSet.Bottom, b_disease.Id, (int)ConstraintSet.Bottom, 0);
+                    set.Connect(v_arrow.Id, ConstraintSet.Bottom, b_disease.Id, ConstraintSet.Bottom, 0);
 
-                    set.Connect(v_arrow.Id, (int)ConstraintSet.Left, b_disease.Id, (int)ConstraintSet.Left, 0);
+                    set.Connect(v_arrow.Id, ConstraintSet.Left, b_disease.Id, ConstraintSet.Left, 0);
 
-                    set.Connect(v_arrow.Id, (int)ConstraintSet.Right, b_disease.Id, (int)ConstraintSet.Right, 0);
+                    set.Connect(v_arrow.Id, ConstraintSet.Right, b_disease.Id, ConstraintSet.Right, 0);
 
                     set.SetDimensionRatio(v_arrow.Id, "1:1");
 
@@ -332,13 +332,13 @@ namespace Pandemic_Leader.Fragments
                     set.Clone(c_layout);
 
                     //place the arrow between the buttons
-                    set.Connect(v_arrow.Id, (int)ConstraintSet.Top, b_graph.Id, (int)ConstraintSet.Top, 0);
+                    set.Connect(v_arrow.Id, ConstraintSet.Top, b_graph.Id, ConstraintSet.Top, 0);
 
-                    set.Connect(v_arrow.Id, (int)ConstraintSet.Bottom, b_graph.Id, (int)ConstraintSet.Bottom, 0);
+                    set.Connect(v_arrow.Id, ConstraintSet.Bottom, b_graph.Id, ConstraintSet.Bottom, 0);
 
-                    set.Connect(v_arrow.Id, (int)ConstraintSet.Left, b_graph.Id, (int)ConstraintSet.Left, 0);
+                    set.Connect(v_arrow.Id, ConstraintSet.Left, b_graph.Id, ConstraintSet.Left, 0);
 
-                    set.Connect(v_arrow.Id, (int)ConstraintSet.Right, b_graph.Id, (int)ConstraintSet.Right, 0);
+                    set.Connect(v_arrow.Id, ConstraintSet.Right, b_graph.Id, ConstraintSet.Right, 0);
 
                     set.SetDimensionRatio(v_arrow.Id, "1:1");
 

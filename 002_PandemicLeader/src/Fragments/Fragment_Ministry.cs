@@ -138,17 +138,17 @@ public class Fragment_Ministry : AndroidX.Fragment.App.Fragment
             // button is meant to teach; 16 belongs to closing the screen.
             if (tutorials.FindIndex(c => !c.Shown) == 16) { mcallback.Toggle_Tutorial(); }
 
-            mcallback.Click(1);
+            mcallback.Click((int)Constants.Sound.Click_Normal);
             Activity.SupportFragmentManager.BeginTransaction().Remove(this).Commit();
         };
 
         b_meeting.Click += delegate {
-            mcallback.Click(1);
+            mcallback.Click((int)Constants.Sound.Click_Normal);
             Show_Dialog_Meeting();
         };
 
         b_status.Click += delegate {
-            mcallback.Click(1);
+            mcallback.Click((int)Constants.Sound.Click_Normal);
             status_shown = true;
             SwitchView();
 
@@ -158,20 +158,20 @@ public class Fragment_Ministry : AndroidX.Fragment.App.Fragment
         };
 
         b_decision.Click += delegate {
-            mcallback.Click(1);
+            mcallback.Click((int)Constants.Sound.Click_Normal);
             status_shown = false;
             SwitchView();
         };
 
         b_prev.Click += delegate {
-            mcallback.Click(1);
+            mcallback.Click((int)Constants.Sound.Click_Normal);
             // Paging runs over ministry indexes 0 to 8, and both ends are clamped here as well as
             // hidden and disabled in Load.
             if (frag_index != 0) { frag_index--; Load(); }
         };
 
         b_next.Click += delegate {
-            mcallback.Click(1);
+            mcallback.Click((int)Constants.Sound.Click_Normal);
             if (frag_index != 8) { frag_index++; Load(); }
         };
 
@@ -196,7 +196,7 @@ public class Fragment_Ministry : AndroidX.Fragment.App.Fragment
         rv_decision.SetLayoutManager(new LinearLayoutManager(Context));
 
         i_ministry_image.Click += delegate {
-            mcallback.Click(1);
+            mcallback.Click((int)Constants.Sound.Click_Normal);
             // While the tutorial is before step 17 the detail text is forced visible, and after
             // that each tap toggles it.
             showing_detail = (tutorials.FindIndex(c => !c.Shown) is >= 0 and < 17 || !showing_detail);
@@ -336,7 +336,7 @@ public class Fragment_Ministry : AndroidX.Fragment.App.Fragment
             // gave -1). A tap opens a decision only at tutorial step 12 on the first row, or from
             // step 17 on, or once the tutorial is finished.
             if ((index == 11 && e.Position == 0) || ((index > 15 || index == -2) && e.Position != -1)) {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 mcallback.Show_Decision(decisions_pending[e.Position].Index, frag_index);
             }
         }
@@ -530,11 +530,11 @@ public class Fragment_Ministry : AndroidX.Fragment.App.Fragment
 
                         set.Clone(c_layout);
 
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Top, t_ministry_detail.Id, (int)ConstraintSet.Top, 0);
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Bottom, t_ministry_detail.Id, (int)ConstraintSet.Bottom, 0);
+                        set.Connect(v_arrow.Id, ConstraintSet.Top, t_ministry_detail.Id, ConstraintSet.Top, 0);
+                        set.Connect(v_arrow.Id, ConstraintSet.Bottom, t_ministry_detail.Id, ConstraintSet.Bottom, 0);
 
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Left, v_support.Id, (int)ConstraintSet.Left, 25);
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Right, v_support.Id, (int)ConstraintSet.Right, 25);
+                        set.Connect(v_arrow.Id, ConstraintSet.Left, v_support.Id, ConstraintSet.Left, 25);
+                        set.Connect(v_arrow.Id, ConstraintSet.Right, v_support.Id, ConstraintSet.Right, 25);
 
                         set.SetDimensionRatio(v_arrow.Id, "1:1");
 
@@ -559,11 +559,11 @@ public class Fragment_Ministry : AndroidX.Fragment.App.Fragment
 
                         set.Clone(c_layout);
 
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Top, t_ministry_detail.Id, (int)ConstraintSet.Top, 0);
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Bottom, t_ministry_detail.Id, (int)ConstraintSet.Bottom, 0);
+                        set.Connect(v_arrow.Id, ConstraintSet.Top, t_ministry_detail.Id, ConstraintSet.Top, 0);
+                        set.Connect(v_arrow.Id, ConstraintSet.Bottom, t_ministry_detail.Id, ConstraintSet.Bottom, 0);
 
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Left, v_workforce.Id, (int)ConstraintSet.Left, 25);
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Right, v_workforce.Id, (int)ConstraintSet.Right, 25);
+                        set.Connect(v_arrow.Id, ConstraintSet.Left, v_workforce.Id, ConstraintSet.Left, 25);
+                        set.Connect(v_arrow.Id, ConstraintSet.Right, v_workforce.Id, ConstraintSet.Right, 25);
 
                         set.SetDimensionRatio(v_arrow.Id, "1:1");
 
@@ -587,11 +587,11 @@ public class Fragment_Ministry : AndroidX.Fragment.App.Fragment
 
                         set.Clone(c_layout);
 
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Top, t_ministry_detail.Id, (int)ConstraintSet.Top, 0);
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Bottom, t_ministry_detail.Id, (int)ConstraintSet.Bottom, 0);
+                        set.Connect(v_arrow.Id, ConstraintSet.Top, t_ministry_detail.Id, ConstraintSet.Top, 0);
+                        set.Connect(v_arrow.Id, ConstraintSet.Bottom, t_ministry_detail.Id, ConstraintSet.Bottom, 0);
 
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Left, b_decision.Id, (int)ConstraintSet.Left, 0);
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Right, b_decision.Id, (int)ConstraintSet.Right, 0);
+                        set.Connect(v_arrow.Id, ConstraintSet.Left, b_decision.Id, ConstraintSet.Left, 0);
+                        set.Connect(v_arrow.Id, ConstraintSet.Right, b_decision.Id, ConstraintSet.Right, 0);
 
                         set.SetDimensionRatio(v_arrow.Id, "1:1");
 
@@ -611,11 +611,11 @@ public class Fragment_Ministry : AndroidX.Fragment.App.Fragment
 
                         set.Clone(c_layout);
 
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Top, t_ministry_detail.Id, (int)ConstraintSet.Top, 10);
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Bottom, t_ministry_detail.Id, (int)ConstraintSet.Bottom, 0);
+                        set.Connect(v_arrow.Id, ConstraintSet.Top, t_ministry_detail.Id, ConstraintSet.Top, 10);
+                        set.Connect(v_arrow.Id, ConstraintSet.Bottom, t_ministry_detail.Id, ConstraintSet.Bottom, 0);
 
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Left, t_support.Id, (int)ConstraintSet.Left, 0);
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Right, t_support.Id, (int)ConstraintSet.Right, 0);
+                        set.Connect(v_arrow.Id, ConstraintSet.Left, t_support.Id, ConstraintSet.Left, 0);
+                        set.Connect(v_arrow.Id, ConstraintSet.Right, t_support.Id, ConstraintSet.Right, 0);
 
                         set.SetDimensionRatio(v_arrow.Id, "1:1");
 
@@ -636,11 +636,11 @@ public class Fragment_Ministry : AndroidX.Fragment.App.Fragment
 
                         set.Clone(c_layout);
 
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Top, t_ministry_detail.Id, (int)ConstraintSet.Top, 10);
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Bottom, t_ministry_detail.Id, (int)ConstraintSet.Bottom, 0);
+                        set.Connect(v_arrow.Id, ConstraintSet.Top, t_ministry_detail.Id, ConstraintSet.Top, 10);
+                        set.Connect(v_arrow.Id, ConstraintSet.Bottom, t_ministry_detail.Id, ConstraintSet.Bottom, 0);
 
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Left, t_support.Id, (int)ConstraintSet.Left, 0);
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Right, t_support.Id, (int)ConstraintSet.Right, 0);
+                        set.Connect(v_arrow.Id, ConstraintSet.Left, t_support.Id, ConstraintSet.Left, 0);
+                        set.Connect(v_arrow.Id, ConstraintSet.Right, t_support.Id, ConstraintSet.Right, 0);
 
                         set.SetDimensionRatio(v_arrow.Id, "1:1");
 
@@ -660,11 +660,11 @@ public class Fragment_Ministry : AndroidX.Fragment.App.Fragment
 
                         set.Clone(c_layout);
 
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Top, b_prev.Id, (int)ConstraintSet.Top, 0);
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Bottom, b_prev.Id, (int)ConstraintSet.Bottom, 0);
+                        set.Connect(v_arrow.Id, ConstraintSet.Top, b_prev.Id, ConstraintSet.Top, 0);
+                        set.Connect(v_arrow.Id, ConstraintSet.Bottom, b_prev.Id, ConstraintSet.Bottom, 0);
 
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Left, b_prev.Id, (int)ConstraintSet.Left, 0);
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Right, b_prev.Id, (int)ConstraintSet.Right, 0);
+                        set.Connect(v_arrow.Id, ConstraintSet.Left, b_prev.Id, ConstraintSet.Left, 0);
+                        set.Connect(v_arrow.Id, ConstraintSet.Right, b_prev.Id, ConstraintSet.Right, 0);
 
                         set.SetDimensionRatio(v_arrow.Id, "1:1");
 
@@ -683,11 +683,11 @@ public class Fragment_Ministry : AndroidX.Fragment.App.Fragment
 
                         set.Clone(c_layout);
 
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Top, t_ministry_detail.Id, (int)ConstraintSet.Top, 10);
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Bottom, t_ministry_detail.Id, (int)ConstraintSet.Bottom, 0);
+                        set.Connect(v_arrow.Id, ConstraintSet.Top, t_ministry_detail.Id, ConstraintSet.Top, 10);
+                        set.Connect(v_arrow.Id, ConstraintSet.Bottom, t_ministry_detail.Id, ConstraintSet.Bottom, 0);
 
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Left, t_workforce.Id, (int)ConstraintSet.Left, 0);
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Right, t_workforce.Id, (int)ConstraintSet.Right, 0);
+                        set.Connect(v_arrow.Id, ConstraintSet.Left, t_workforce.Id, ConstraintSet.Left, 0);
+                        set.Connect(v_arrow.Id, ConstraintSet.Right, t_workforce.Id, ConstraintSet.Right, 0);
 
                         set.SetDimensionRatio(v_arrow.Id, "1:1");
 
@@ -706,13 +706,13 @@ public class Fragment_Ministry : AndroidX.Fragment.App.Fragment
 
                         set.Clone(c_layout);
 
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Top, b_meeting.Id, (int)ConstraintSet.Top, 0);
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Bottom, b_meeting.Id, (int)ConstraintSet.Bottom, 0);
+                        set.Connect(v_arrow.Id, ConstraintSet.Top, b_meeting.Id, ConstraintSet.Top, 0);
+                        set.Connect(v_arrow.Id, ConstraintSet.Bottom, b_meeting.Id, ConstraintSet.Bottom, 0);
 
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Left, b_meeting.Id, (int)ConstraintSet.Right, 0);
+                        set.Connect(v_arrow.Id, ConstraintSet.Left, b_meeting.Id, ConstraintSet.Right, 0);
                         // The arrow spans from the meeting button's right edge to 30 px inside the
                         // status button's right edge, which places it between the two buttons.
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Right, b_status.Id, (int)ConstraintSet.Right, 30);
+                        set.Connect(v_arrow.Id, ConstraintSet.Right, b_status.Id, ConstraintSet.Right, 30);
 
                         set.SetDimensionRatio(v_arrow.Id, "1:1");
 
@@ -730,11 +730,11 @@ public class Fragment_Ministry : AndroidX.Fragment.App.Fragment
 
                         set.Clone(c_layout);
 
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Top, b_next.Id, (int)ConstraintSet.Top, 0);
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Bottom, b_next.Id, (int)ConstraintSet.Bottom, 0);
+                        set.Connect(v_arrow.Id, ConstraintSet.Top, b_next.Id, ConstraintSet.Top, 0);
+                        set.Connect(v_arrow.Id, ConstraintSet.Bottom, b_next.Id, ConstraintSet.Bottom, 0);
 
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Left, b_next.Id, (int)ConstraintSet.Left, 0);
-                        set.Connect(v_arrow.Id, (int)ConstraintSet.Right, b_next.Id, (int)ConstraintSet.Right, 0);
+                        set.Connect(v_arrow.Id, ConstraintSet.Left, b_next.Id, ConstraintSet.Left, 0);
+                        set.Connect(v_arrow.Id, ConstraintSet.Right, b_next.Id, ConstraintSet.Right, 0);
 
                         set.SetDimensionRatio(v_arrow.Id, "1:1");
 

@@ -145,7 +145,7 @@ namespace Pandemic_Leader.Fragments
             };
             b_cancel.Click += (o, e) =>
             {
-                mcallback.Click(1);
+                mcallback.Click((int)Constants.Sound.Click_Normal);
                 Activity.SupportFragmentManager.
                     BeginTransaction().
                     Remove(this).
@@ -583,22 +583,22 @@ namespace Pandemic_Leader.Fragments
                                     // The hidden rate is clamped at 0. The factor's transmission
                                     // and the per-capita Transmission_Rate are only updated when
                                     // the clamp did not apply.
-                                    context.pandemic.Hidden_Transmission_Rate = context.pandemic.Hidden_Transmission_Rate - Helpers.Data.factor_multipier[context.parameters.Selection_Pandemic][0][1] * p1.GetInt("Resistance") / 1000d;
+                                    context.pandemic.Hidden_Transmission_Rate = context.pandemic.Hidden_Transmission_Rate - Helpers.Data.factor_multiplier[context.parameters.Selection_Pandemic][0][1] * p1.GetInt("Resistance") / 1000d;
                                     if (context.pandemic.Hidden_Transmission_Rate < 0d)
                                     {
                                         context.pandemic.Hidden_Transmission_Rate = 0d;
                                     }
                                     else
                                     {
-                                        context.factors[0].Transmission = context.factors[0].Transmission + Helpers.Data.factor_multipier[context.parameters.Selection_Pandemic][0][1] * p1.GetInt("Resistance") / 1000d;
+                                        context.factors[0].Transmission = context.factors[0].Transmission + Helpers.Data.factor_multiplier[context.parameters.Selection_Pandemic][0][1] * p1.GetInt("Resistance") / 1000d;
                                         // Transmission_Rate is the hidden rate divided by
                                         // population.
                                         context.pandemic.Transmission_Rate = context.pandemic.Hidden_Transmission_Rate / context.country.Population;
                                     }
 
-                                    context.factors[0].Mortality = context.factors[0].Mortality + Helpers.Data.factor_multipier[context.parameters.Selection_Pandemic][0][2] * p1.GetInt("Resistance") / 1000d;
+                                    context.factors[0].Mortality = context.factors[0].Mortality + Helpers.Data.factor_multiplier[context.parameters.Selection_Pandemic][0][2] * p1.GetInt("Resistance") / 1000d;
                                     // The mortality rate is clamped at 0 after it is reduced.
-                                    context.pandemic.Mortality_Rate = context.pandemic.Mortality_Rate - Helpers.Data.factor_multipier[context.parameters.Selection_Pandemic][0][2] * p1.GetInt("Resistance") / 1000d;
+                                    context.pandemic.Mortality_Rate = context.pandemic.Mortality_Rate - Helpers.Data.factor_multiplier[context.parameters.Selection_Pandemic][0][2] * p1.GetInt("Resistance") / 1000d;
                                     if (context.pandemic.Mortality_Rate < 0d)
                                     {
                                         context.pandemic.Mortality_Rate = 0d;

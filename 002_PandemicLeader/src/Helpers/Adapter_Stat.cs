@@ -89,11 +89,11 @@ namespace Pandemic_Leader.Helpers
 
             // A type outside these three keeps whatever progress drawable the recycled holder
             // already had.
-            if (obj_stat.Type == (int)StatType.Doble_Positive)
+            if (obj_stat.Type == (int)StatType.Double_Positive)
             {
                 vh.p_progress.ProgressDrawable = ContextCompat.GetDrawable(vh.p_progress.Context, Resource.Drawable.i_progress_seekbar_positive_double);
             }
-            else if (obj_stat.Type == (int)StatType.Doble_Negative)
+            else if (obj_stat.Type == (int)StatType.Double_Negative)
             {
                 vh.p_progress.ProgressDrawable = ContextCompat.GetDrawable(vh.p_progress.Context, Resource.Drawable.i_progress_seekbar_negative_double);
             }
@@ -110,32 +110,32 @@ namespace Pandemic_Leader.Helpers
             // above 89 red. Double-negative stats are best when high, with 60 and up green.
             // Neutral stats are best when low, with below 40 green. For example, a double-positive
             // 75 is yellow and a neutral 50 is pale green.
-            if ((obj_stat.Value >= 40 && obj_stat.Value <= 59 && obj_stat.Type == (int)StatType.Doble_Positive) ||
-                                                                 (obj_stat.Value >= 60 && obj_stat.Type == (int)StatType.Doble_Negative) ||
+            if ((obj_stat.Value >= 40 && obj_stat.Value <= 59 && obj_stat.Type == (int)StatType.Double_Positive) ||
+                                                                 (obj_stat.Value >= 60 && obj_stat.Type == (int)StatType.Double_Negative) ||
                                                                   obj_stat.Value < 40 && obj_stat.Type == (int)StatType.Neutral)
             {
                 vh.t_actual.SetTextColor(Color.LawnGreen);
             }
-            else if ((obj_stat.Value >= 30 && obj_stat.Value <= 69 && obj_stat.Type == (int)StatType.Doble_Positive) ||
-                                                     (obj_stat.Value >= 40 && obj_stat.Type == (int)StatType.Doble_Negative) ||
+            else if ((obj_stat.Value >= 30 && obj_stat.Value <= 69 && obj_stat.Type == (int)StatType.Double_Positive) ||
+                                                     (obj_stat.Value >= 40 && obj_stat.Type == (int)StatType.Double_Negative) ||
                                                       obj_stat.Value < 60 && obj_stat.Type == (int)StatType.Neutral)
             {
                 vh.t_actual.SetTextColor(Color.PaleGreen);
             }
-            else if ((obj_stat.Value >= 20 && obj_stat.Value <= 79 && obj_stat.Type == (int)StatType.Doble_Positive) ||
-                                                                     (obj_stat.Value >= 25 && obj_stat.Type == (int)StatType.Doble_Negative) ||
+            else if ((obj_stat.Value >= 20 && obj_stat.Value <= 79 && obj_stat.Type == (int)StatType.Double_Positive) ||
+                                                                     (obj_stat.Value >= 25 && obj_stat.Type == (int)StatType.Double_Negative) ||
                                                                       obj_stat.Value < 75 && obj_stat.Type == (int)StatType.Neutral)
             {
                 vh.t_actual.SetTextColor(Color.Yellow);
             }
-            else if ((obj_stat.Value >= 10 && obj_stat.Value <= 89 && obj_stat.Type == (int)StatType.Doble_Positive) ||
-                                                                     (obj_stat.Value >= 10 && obj_stat.Type == (int)StatType.Doble_Negative) ||
+            else if ((obj_stat.Value >= 10 && obj_stat.Value <= 89 && obj_stat.Type == (int)StatType.Double_Positive) ||
+                                                                     (obj_stat.Value >= 10 && obj_stat.Type == (int)StatType.Double_Negative) ||
                                                                       obj_stat.Value < 90 && obj_stat.Type == (int)StatType.Neutral)
             {
                 vh.t_actual.SetTextColor(Color.Orange);
             }
-            else if (((obj_stat.Value < 10 || obj_stat.Value > 89) && obj_stat.Type == (int)StatType.Doble_Positive)    ||
-                                                                     (obj_stat.Value < 10 && obj_stat.Type == (int)StatType.Doble_Negative) ||
+            else if (((obj_stat.Value < 10 || obj_stat.Value > 89) && obj_stat.Type == (int)StatType.Double_Positive)    ||
+                                                                     (obj_stat.Value < 10 && obj_stat.Type == (int)StatType.Double_Negative) ||
                                                                       obj_stat.Value > 89 && obj_stat.Type == (int)StatType.Neutral)
             {
                 vh.t_actual.SetTextColor(Color.OrangeRed);

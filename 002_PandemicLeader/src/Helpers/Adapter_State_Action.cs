@@ -36,7 +36,7 @@ namespace Pandemic_Leader.Helpers
             // Type indexes Data.state_action_image, so it must lie within that array.
             holder.i_stage.SetImageResource(Data.state_action_image[item.Type]);
             // TooltipText exists only from API 26, so older devices get no tooltip.
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 26) holder.i_stage.TooltipText = item.Name;
+            if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.O) holder.i_stage.TooltipText = item.Name;
             // The mask and the marker are shown when the flag is false, not when it is true.
             holder.v_mask.Visibility = item.Active ? ViewStates.Gone : ViewStates.Visible;
             holder.i_approval.Visibility = item.Approval ? ViewStates.Gone : ViewStates.Visible;

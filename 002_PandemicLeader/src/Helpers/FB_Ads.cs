@@ -10,11 +10,11 @@ namespace Pandemic_Leader.Helpers
         /// <summary>
         /// The interstitial shown for a joined meeting; the meeting counts once the ad is dismissed.
         /// </summary>
-        internal class I_Listener : Java.Lang.Object, IInterstitialAdListener
+        internal class Interstitial_Listener : Java.Lang.Object, IInterstitialAdListener
         {
             private readonly GameActivity activity;
 
-            public I_Listener(GameActivity activity) { this.activity = activity; }
+            public Interstitial_Listener(GameActivity activity) { this.activity = activity; }
 
             public void OnInterstitialDismissed(IAd p0)
             {
@@ -32,12 +32,12 @@ namespace Pandemic_Leader.Helpers
         /// <summary>
         /// The rewarded video: watched to the end, it grants the bonus.
         /// </summary>
-        internal class R_Listener : Java.Lang.Object, IRewardedVideoAdListener
+        internal class Rewarded_Listener : Java.Lang.Object, IRewardedVideoAdListener
         {
             private readonly GameActivity activity;
             private IAd ad;
 
-            public R_Listener(GameActivity activity) { this.activity = activity; }
+            public Rewarded_Listener(GameActivity activity) { this.activity = activity; }
 
             public void OnAdLoaded(IAd p0) { ad = p0; }
 

@@ -53,7 +53,7 @@ namespace Pandemic_Leader.Helpers
     /// Relays Firebase value events. OnDataChange fires once on attach and again after every change
     /// at the watched location.
     /// </summary>
-    internal class Score_Listener : Java.Lang.Object, IValueEventListener
+    internal class Value_Listener : Java.Lang.Object, IValueEventListener
     {
 
         public class TaskChangeEventArgs : EventArgs

@@ -29,7 +29,7 @@ namespace Android.OS
 		public string GetString(string key, string defaultValue) => Get(key, defaultValue);
 	}
 
-	public enum BuildVersionCodes { R = 30, Tiramisu = 33 }
+	public enum BuildVersionCodes { O = 26, R = 30, Tiramisu = 33 }
 
 	public static class Build
 	{

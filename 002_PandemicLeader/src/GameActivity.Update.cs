@@ -1041,37 +1041,37 @@ namespace Pandemic_Leader
                                     }
                                     else
                                     {
-                                        // factor_multipier gives the detection, transmission and
+                                        // factor_multiplier gives the detection, transmission and
                                         // mortality weights [0], [1] and [2] for this pandemic and
                                         // factor. Each effect is weight × value / 1000, and
                                         // recovery uses / 10000.
-                                        game_pandemic.Detection_Rate += factor_multipier[game_parameters.Selection_Pandemic][_event.Impact_Type[i] - 4][0] * _event.Impact_Value[i] / 1000;
+                                        game_pandemic.Detection_Rate += factor_multiplier[game_parameters.Selection_Pandemic][_event.Impact_Type[i] - 4][0] * _event.Impact_Value[i] / 1000;
                                         if (game_pandemic.Detection_Rate < 0)
                                         {
                                             game_pandemic.Detection_Rate = 0;
                                         }
                                         else
                                         {
-                                            game_factors[_event.Impact_Type[i] - 4].Detection += factor_multipier[game_parameters.Selection_Pandemic][_event.Impact_Type[i] - 4][0] * _event.Impact_Value[i] / 1000;
-                                            game_pandemic.Recovery_Rate += factor_multipier[game_parameters.Selection_Pandemic][_event.Impact_Type[i] - 4][0] * _event.Impact_Value[i] / 10000;
+                                            game_factors[_event.Impact_Type[i] - 4].Detection += factor_multiplier[game_parameters.Selection_Pandemic][_event.Impact_Type[i] - 4][0] * _event.Impact_Value[i] / 1000;
+                                            game_pandemic.Recovery_Rate += factor_multiplier[game_parameters.Selection_Pandemic][_event.Impact_Type[i] - 4][0] * _event.Impact_Value[i] / 10000;
                                         }
 
-                                        game_pandemic.Hidden_Transmission_Rate -= factor_multipier[game_parameters.Selection_Pandemic][_event.Impact_Type[i] - 4][1] * _event.Impact_Value[i] / 1000;
+                                        game_pandemic.Hidden_Transmission_Rate -= factor_multiplier[game_parameters.Selection_Pandemic][_event.Impact_Type[i] - 4][1] * _event.Impact_Value[i] / 1000;
                                         if (game_pandemic.Hidden_Transmission_Rate < 0)
                                         {
                                             game_pandemic.Hidden_Transmission_Rate = 0;
                                         }
                                         else
                                         {
-                                            game_factors[_event.Impact_Type[i] - 4].Transmission += factor_multipier[game_parameters.Selection_Pandemic][_event.Impact_Type[i] - 4][1] * _event.Impact_Value[i] / 1000;
+                                            game_factors[_event.Impact_Type[i] - 4].Transmission += factor_multiplier[game_parameters.Selection_Pandemic][_event.Impact_Type[i] - 4][1] * _event.Impact_Value[i] / 1000;
                                             // The per-person transmission rate is the hidden rate
                                             // divided by the population. For example, 0.3 over
                                             // 1,000,000 gives 3e−7.
                                             game_pandemic.Transmission_Rate = game_pandemic.Hidden_Transmission_Rate / game_country.Population;
                                         }
 
-                                        game_factors[_event.Impact_Type[i] - 4].Mortality += factor_multipier[game_parameters.Selection_Pandemic][_event.Impact_Type[i] - 4][2] * _event.Impact_Value[i] / 1000;
-                                        game_pandemic.Mortality_Rate -= factor_multipier[game_parameters.Selection_Pandemic][_event.Impact_Type[i] - 4][2] * _event.Impact_Value[i] / 1000;
+                                        game_factors[_event.Impact_Type[i] - 4].Mortality += factor_multiplier[game_parameters.Selection_Pandemic][_event.Impact_Type[i] - 4][2] * _event.Impact_Value[i] / 1000;
+                                        game_pandemic.Mortality_Rate -= factor_multiplier[game_parameters.Selection_Pandemic][_event.Impact_Type[i] - 4][2] * _event.Impact_Value[i] / 1000;
                                         if (game_pandemic.Mortality_Rate < 0)
                                         {
                                             game_pandemic.Mortality_Rate = 0;

@@ -50,8 +50,8 @@ namespace Pandemic_Leader
 				interstitialAd = new InterstitialAd(this, "YOUR_FB_INTERSTITIAL_PLACEMENT_ID");
 				rewardedAd = new RewardedVideoAd(this, "YOUR_FB_REWARDED_PLACEMENT_ID");
 
-				interstitialAd.LoadAd(interstitialAd.BuildLoadAdConfig().WithAdListener(new FB_Ads.I_Listener(this)).Build());
-				rewardedAd.LoadAd(rewardedAd.BuildLoadAdConfig().WithAdListener(new FB_Ads.R_Listener(this)).Build());
+				interstitialAd.LoadAd(interstitialAd.BuildLoadAdConfig().WithAdListener(new FB_Ads.Interstitial_Listener(this)).Build());
+				rewardedAd.LoadAd(rewardedAd.BuildLoadAdConfig().WithAdListener(new FB_Ads.Rewarded_Listener(this)).Build());
 			}
 
 			// The game loop starts where play may resume (see Resume_Game), and this method does

@@ -83,8 +83,8 @@ namespace Pandemic_Leader.Helpers {
         /// Country_Stat.Type: picks the stat's bar drawable and colour bands.
         /// </summary>
         public enum StatType{
-            Doble_Positive,
-            Doble_Negative,
+            Double_Positive,
+            Double_Negative,
             Neutral
         }
 
