@@ -10,7 +10,6 @@ using Pandemic_Leader.Fragments;
 using Pandemic_Leader.Helpers;
 using static Pandemic_Leader.Helpers.Game;
 
-using Unity_RewardedVideoAdListener = Pandemic_Leader.Helpers.Unity_Ads.Listener;
 using View = Android.Views.View;
 
 namespace Pandemic_Leader
@@ -33,18 +32,18 @@ namespace Pandemic_Leader
 
 				// Load returns a sample ID for later playback, and loading finishes
 				// asynchronously, so a sound may not be ready yet.
-				streamID_0 = soundPool.Load(this, Resource.Raw.newsAlarm, 1);
-				streamID_1 = soundPool.Load(this, Resource.Raw.gameEvent, 1);
-				streamID_2 = soundPool.Load(this, Resource.Raw.keyboard, 1);
-				streamID_3 = soundPool.Load(this, Resource.Raw.click, 1);
-				streamID_4 = soundPool.Load(this, Resource.Raw.ringing, 1);
+				soundID_news_alarm = soundPool.Load(this, Resource.Raw.newsAlarm, 1);
+				soundID_game_event = soundPool.Load(this, Resource.Raw.gameEvent, 1);
+				soundID_keyboard = soundPool.Load(this, Resource.Raw.keyboard, 1);
+				soundID_click = soundPool.Load(this, Resource.Raw.click, 1);
+				soundID_ringing = soundPool.Load(this, Resource.Raw.ringing, 1);
 			}
 
 			// Ads Initiated
 			{
 				// The listener is added before Initialize so that it can receive callbacks raised
 				// during initialization.
-				UnityAds.AddListener(new Unity_RewardedVideoAdListener(this));
+				UnityAds.AddListener(new Unity_Ads.Listener(this));
 				UnityAds.Initialize(ApplicationContext, _unityGameID);
 
 				interstitialAd = new InterstitialAd(this, "YOUR_FB_INTERSTITIAL_PLACEMENT_ID");

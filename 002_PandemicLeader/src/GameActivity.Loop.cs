@@ -17,7 +17,7 @@ namespace Pandemic_Leader
 {
     public partial class GameActivity : BaseActivity, DialogFragment_Settings.ICommunicator, Fragment_Disease.ICommunicator, Fragment_Ministry.ICommunicator, Fragment_Decision.ICommunicator, Fragment_Country.ICommunicator, Fragment_DayChange.ICommunicator, DialogFragment_Result.ICommunicator, DialogFragment_Objective.ICommunicator, Fragment_Graph.ICommunicator, DialogFragment_Resign.ICommunicator, Fragment_LeftPanel.ICommunicator, Fragment_RightPanel.ICommunicator, DialogFragment_Counter.ICommunicator, DialogFragment_Meeting.ICommunicator, DialogFragment_Guide.ICommunicator, Fragment_BottomPanel.ICommunicator, Fragment_State.ICommunicator, DialogFragment_Action.ICommunicator, DialogFragment_Election.ICommunicator
     {
-        private bool Get_EventStage(Event c) => c.Stage_Infection == game_stage.Infection;
+        private bool Get_EventInfectionStage(Event c) => c.Stage_Infection == game_stage.Infection;
         private bool Get_EventActionStage(Event c) => c.Stage_Action == game_stage.Action;
         private bool Get_EventCureStage(Event c) => c.Stage_Cure == game_stage.Cure;
 
@@ -25,8 +25,8 @@ namespace Pandemic_Leader
         /// A decision qualifies only when it is in state 1, has failures recorded, and none of its
         /// stage requirements is above the current game stage.
         /// </summary>
-        private bool Get_BackBackupDecision(Decision c) => c.State == 1 && c.Stage_Infection <= game_stage.Infection && c.Stage_Action <= game_stage.Action && c.Stage_Cure <= game_stage.Cure && c.Fail_Current > 0;
-        private bool Get_MeetingDecision(Decision c) => c.Type == 4 && c.State == 0 && c.Stage_Infection <= game_stage.Infection && c.Stage_Action <= game_stage.Action && c.Stage_Cure <= game_stage.Cure;
+        private bool Is_Pending_Decision_Available(Decision c) => c.State == (int)Decision_State.Pending && c.Stage_Infection <= game_stage.Infection && c.Stage_Action <= game_stage.Action && c.Stage_Cure <= game_stage.Cure && c.Fail_Current > 0;
+        private bool Is_Trade_Decision_Available(Decision c) => c.Type == (int)Decision_Type.Trade && c.State == (int)Decision_State.Locked && c.Stage_Infection <= game_stage.Infection && c.Stage_Action <= game_stage.Action && c.Stage_Cure <= game_stage.Cure;
 
         //BackGround Updater
         public async void Toggle_Update()
@@ -39,9 +39,9 @@ namespace Pandemic_Leader
                 // Each tick runs Update inside one write transaction, so the change listeners
                 // below see a single batch of changes for it.
                 using var tick_realm = Realm.GetInstance(r_config);
-                await tick_realm.WriteAsync(realm =>
+                await tick_realm.WriteAsync(write_realm =>
                 {
-                    Update_Game(realm);
+                    Update_Game(write_realm);
                 });
                 await Task.Delay(timer_tick);
                 // The result is checked after the delay, so a finished game still waits one more
@@ -102,7 +102,7 @@ namespace Pandemic_Leader
                         foreach (int index in changes.InsertedIndices)
                         {
 
-                            if (events[index].State == 4 && !events_shown.Contains(events[index]))
+                            if (events[index].State == (int)Event_State.Shown && !events_shown.Contains(events[index]))
                             {
                                 // New events go to the top, so the adapter is told about position
                                 // 0 and the list scrolls there, but only while the drawer is
@@ -128,7 +128,7 @@ namespace Pandemic_Leader
                             // Indices that were also inserted are skipped because the inserted
                             // pass above has already handled them, and the events_shown check
                             // stops the same event from being listed twice.
-                            if (events[index].State == 4 && !events_shown.Contains(events[index]) && !changes.InsertedIndices.Contains(index))
+                            if (events[index].State == (int)Event_State.Shown && !events_shown.Contains(events[index]) && !changes.InsertedIndices.Contains(index))
                             {
                                 if(tutorials.FindIndex(_c => !_c.Shown) == 22)
                                 {

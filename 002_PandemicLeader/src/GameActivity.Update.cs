@@ -78,9 +78,9 @@ namespace Pandemic_Leader
                     var available_ministries = game_ministries.Where(i => i.Index != 10).ToList();
                     if (available_ministries.Count() > 0)
                     {
-                        var temp = random.Next(available_ministries.Count());
-                        available_ministries[temp].Meeting = 1;
-                        game_parameters.Update = Resources.GetString(Resource.String.notification_ministry_new_meeting) + " " + available_ministries[temp].Full_Name;
+                        var ministry_pick = random.Next(available_ministries.Count());
+                        available_ministries[ministry_pick].Meeting = 1;
+                        game_parameters.Update = Resources.GetString(Resource.String.notification_ministry_new_meeting) + " " + available_ministries[ministry_pick].Full_Name;
                     }
                 }
 
@@ -101,7 +101,7 @@ namespace Pandemic_Leader
                         // Only objectives still at State 0 are evaluated. Once an objective is set
                         // to 1 or 2 it is no longer re-checked here. Type 2 objectives can still
                         // be forced to 1 further down.
-                        if (game_objectives[i].State == 0)
+                        if (game_objectives[i].State == (int)Objective_State.Pending)
                         {
                             switch (game_objectives[i].Index)
                             {
@@ -112,11 +112,11 @@ namespace Pandemic_Leader
                                 case 2:
                                     if (game_parameters.Day_Counter > game_objectives[i].Value)
                                     {
-                                        game_objectives[i].State = 1;
+                                        game_objectives[i].State = (int)Objective_State.Failed;
                                     }
                                     else if (game_pandemic.Active_Infected.Last() < 1) 
                                     { 
-                                        game_objectives[i].State = 2;
+                                        game_objectives[i].State = (int)Objective_State.Completed;
                                     }
                                     break;
 
@@ -130,11 +130,11 @@ namespace Pandemic_Leader
                                 case 40:
                                     if (game_parameters.Day_Counter > game_objectives[i].Value)
                                     {
-                                        game_objectives[i].State = 1;
+                                        game_objectives[i].State = (int)Objective_State.Failed;
                                     }
-                                    else if (game_stage.Cure >= 6)
+                                    else if (game_stage.Cure >= (int)Stage_Cure_Type.Vaccine_Developed)
                                     {
-                                        game_objectives[i].State = 2;
+                                        game_objectives[i].State = (int)Objective_State.Completed;
                                     }
                                     break;
 
@@ -147,11 +147,11 @@ namespace Pandemic_Leader
                                 case 41:
                                     if (game_parameters.Day_Counter > game_objectives[i].Value)
                                     {
-                                        game_objectives[i].State = 1;
+                                        game_objectives[i].State = (int)Objective_State.Failed;
                                     }
-                                    else if (game_stage.Cure >= 8)
+                                    else if (game_stage.Cure >= (int)Stage_Cure_Type.Cure_Developed)
                                     {
-                                        game_objectives[i].State = 2;
+                                        game_objectives[i].State = (int)Objective_State.Completed;
                                     }
                                     break;
 
@@ -171,11 +171,11 @@ namespace Pandemic_Leader
                                         // per million.
                                         if ((long)game_pandemic.Total_Infected * 1000000 / game_country.Population > game_objectives[i].Value)
                                         {
-                                            game_objectives[i].State = 1;
+                                            game_objectives[i].State = (int)Objective_State.Failed;
                                         }
                                         else
                                         {
-                                            game_objectives[i].State = 2;
+                                            game_objectives[i].State = (int)Objective_State.Completed;
                                         }
                                     }
                                     break;
@@ -193,11 +193,11 @@ namespace Pandemic_Leader
                                         // check above.
                                         if (game_pandemic.Dead[game_parameters.Hour_Counter] * 1000000 / game_country.Population > game_objectives[i].Value)
                                         {
-                                            game_objectives[i].State = 1;
+                                            game_objectives[i].State = (int)Objective_State.Failed;
                                         }
                                         else
                                         {
-                                            game_objectives[i].State = 2;
+                                            game_objectives[i].State = (int)Objective_State.Completed;
                                         }
                                     }
                                     break;
@@ -214,11 +214,11 @@ namespace Pandemic_Leader
                                     // to every support average in this method.
                                     if (game_ministries.Average(m => m.Support) < game_objectives[i].Value)
                                     {
-                                        game_objectives[i].State = 1;
+                                        game_objectives[i].State = (int)Objective_State.Failed;
                                     }
-                                    else if (game_pandemic.Active_Infected.Last() < 1 && game_objectives[i].State == 0)
+                                    else if (game_pandemic.Active_Infected.Last() < 1 && game_objectives[i].State == (int)Objective_State.Pending)
                                     {
-                                        game_objectives[i].State = 2;
+                                        game_objectives[i].State = (int)Objective_State.Completed;
                                     }
                                     break;
 
@@ -233,11 +233,11 @@ namespace Pandemic_Leader
                                 case 45:
                                     if ((long)game_pandemic.Vaccinated * 1000000 / game_country.Population >= game_objectives[i].Value)
                                     {
-                                        game_objectives[i].State = 2;
+                                        game_objectives[i].State = (int)Objective_State.Completed;
                                     }
                                     else if (game_pandemic.Active_Infected.Last() < 1)
                                     {
-                                        game_objectives[i].State = 1;
+                                        game_objectives[i].State = (int)Objective_State.Failed;
                                     }
                                     break;
 
@@ -249,11 +249,11 @@ namespace Pandemic_Leader
                                 case 46:
                                     if (game_country.Popularity < game_objectives[i].Value)
                                     {
-                                        game_objectives[i].State = 1;
+                                        game_objectives[i].State = (int)Objective_State.Failed;
                                     }
-                                    else if (game_pandemic.Active_Infected.Last() < 1 && game_objectives[i].State == 0)
+                                    else if (game_pandemic.Active_Infected.Last() < 1 && game_objectives[i].State == (int)Objective_State.Pending)
                                     {
-                                        game_objectives[i].State = 2;
+                                        game_objectives[i].State = (int)Objective_State.Completed;
                                     }
                                     break;
 
@@ -264,11 +264,11 @@ namespace Pandemic_Leader
                                 case 32:
                                     if (game_decisions.All(d => d.Index != 3))
                                     {
-                                        game_objectives[i].State = 2;
+                                        game_objectives[i].State = (int)Objective_State.Completed;
                                     }
                                     else if (game_pandemic.Active_Infected.Last() < 1)
                                     {
-                                        game_objectives[i].State = 1;
+                                        game_objectives[i].State = (int)Objective_State.Failed;
                                     }
                                     break;
 
@@ -278,11 +278,11 @@ namespace Pandemic_Leader
                                 case 48:
                                     if (game_country.Cash < 0)
                                     {
-                                        game_objectives[i].State = 1;
+                                        game_objectives[i].State = (int)Objective_State.Failed;
                                     }
-                                    else if (game_pandemic.Active_Infected.Last() < 1 && game_objectives[i].State == 0)
+                                    else if (game_pandemic.Active_Infected.Last() < 1 && game_objectives[i].State == (int)Objective_State.Pending)
                                     {
-                                        game_objectives[i].State = 2;
+                                        game_objectives[i].State = (int)Objective_State.Completed;
                                     }
                                     break;
 
@@ -296,28 +296,28 @@ namespace Pandemic_Leader
                                 case 54:
                                     if (game_country.Cash < game_objectives[i].Value)
                                     {
-                                        game_objectives[i].State = 1;
+                                        game_objectives[i].State = (int)Objective_State.Failed;
                                     }
-                                    else if (game_pandemic.Active_Infected.Last() < 1 && game_objectives[i].State == 0)
+                                    else if (game_pandemic.Active_Infected.Last() < 1 && game_objectives[i].State == (int)Objective_State.Pending)
                                     {
-                                        game_objectives[i].State = 2;
+                                        game_objectives[i].State = (int)Objective_State.Completed;
                                     }
                                     break;
                             }
                         }
                     }
 
-                    // variable is true when a roll from 0 to 99 exceeds Variable_Chance, so at
+                    // chance_roll_failed is true when a roll from 0 to 99 exceeds Variable_Chance, so at
                     // Variable_Chance 100 it is never true. For example, Variable_Chance 80 gives
                     // 19 winning values out of 100 on each tick.
-                    var variable = random.Next(100) > game_parameters.Variable_Chance;
+                    var chance_roll_failed = random.Next(100) > game_parameters.Variable_Chance;
                     // All type 2 objectives are set to 1 together when any type 1 objective has
                     // State 1, when active cases reach zero, or when the variable roll fires.
-                    if (game_objectives.Where(o => o.Type == 1).Any(o => o.State == 1) || game_pandemic.Active_Infected.Last() < 1 || variable)
+                    if (game_objectives.Where(o => o.Type == 1).Any(o => o.State == (int)Objective_State.Failed) || game_pandemic.Active_Infected.Last() < 1 || chance_roll_failed)
                     {
                         foreach (Objective objective in game_objectives.Where(o => o.Type == 2)) 
                         { 
-                            objective.State = 1;
+                            objective.State = (int)Objective_State.Failed;
                         }
                     }
 
@@ -331,12 +331,12 @@ namespace Pandemic_Leader
                         result = 3;
                     }
 
-                    if (variable)
+                    if (chance_roll_failed)
                     {
                         result = 2;
                     }
 
-                    if (game_objectives.Where(o => o.Type == 0).Any(o => o.State == 1))
+                    if (game_objectives.Where(o => o.Type == 0).Any(o => o.State == (int)Objective_State.Failed))
                     {
                         result = 1;
                     }
@@ -356,10 +356,10 @@ namespace Pandemic_Leader
                 {
                     // These alerts are refreshed before the hour's model step. They reflect the
                     // state at the end of the previous hour.
-                    game_alerts[1].State = game_country.Popularity < 55;
-                    game_alerts[3].State = game_ministries.Average(m => m.Support) < 75;
-                    game_alerts[2].State = game_country.WorkForce < 75;
-                    game_alerts[0].State = game_country.Cash < 500;
+                    game_alerts[(int)Alert_Type.Popularity].State = game_country.Popularity < 55;
+                    game_alerts[(int)Alert_Type.Support].State = game_ministries.Average(m => m.Support) < 75;
+                    game_alerts[(int)Alert_Type.Workforce].State = game_country.WorkForce < 75;
+                    game_alerts[(int)Alert_Type.Cash].State = game_country.Cash < 500;
 
                     // Each series gets a new 0 slot for the new hour, so Hour_Counter indexes that
                     // slot and Hour_Counter - 1 the previous one. The increment and the three Adds
@@ -369,7 +369,7 @@ namespace Pandemic_Leader
                     game_pandemic.Recovered.Add(0);
                     game_pandemic.Dead.Add(0);
 
-                    var flag = true;
+                    var infection_stage_unchanged = true;
 
                     // Day 2, interval 6 seeds the outbreak with one active case. No model step
                     // runs that hour. On day 1 nothing happens at all.
@@ -379,12 +379,12 @@ namespace Pandemic_Leader
                         game_pandemic.Total_Infected = (int)game_pandemic.Active_Infected[game_parameters.Hour_Counter];
 
                         game_pandemic.Susceptible_Population--;
-                        var temp = random.Next(game_country.States.Count);
+                        var state_index = random.Next(game_country.States.Count);
                         // The chosen state records 5 infected although only 1 is counted
                         // nationally. Its stage is computed against an even share of the
                         // population per state.
-                        game_country.States[temp].Infected += 5;
-                        game_country.States[temp].Stage_Infection = Get_Infection_Stage(game_country.States[temp].Infected, game_country.Population / game_country.States.Count, game_stage.Infection);
+                        game_country.States[state_index].Infected += 5;
+                        game_country.States[state_index].Stage_Infection = Get_Infection_Stage(game_country.States[state_index].Infected, game_country.Population / game_country.States.Count, game_stage.Infection);
                     }
                     else if (game_parameters.Day_Counter > 1)
                     {
@@ -392,15 +392,15 @@ namespace Pandemic_Leader
                         // susceptible and the active-case formulas then use the same starting
                         // susceptible count.
                         var susceptible_population = game_pandemic.Susceptible_Population;
-                        var total_vaccinated = game_pandemic.Vaccinated;
+                        var previous_vaccinated = game_pandemic.Vaccinated;
 
                         // Each hour, Vaccination × 0.000002 of the unvaccinated population is
                         // vaccinated. For example, Vaccination 10 with 1,000,000 unvaccinated adds
                         // 20.
-                        game_pandemic.Vaccinated += (int)(game_pandemic.Vaccination * 0.000002 * (game_country.Population - total_vaccinated));
+                        game_pandemic.Vaccinated += (int)(game_pandemic.Vaccination * 0.000002 * (game_country.Population - previous_vaccinated));
                         // This keeps the cumulative vaccinated count from ever going down, even if
                         // the added amount came out negative.
-                        game_pandemic.Vaccinated = total_vaccinated > game_pandemic.Vaccinated ? total_vaccinated : game_pandemic.Vaccinated;
+                        game_pandemic.Vaccinated = previous_vaccinated > game_pandemic.Vaccinated ? previous_vaccinated : game_pandemic.Vaccinated;
                         // Every rate is drawn uniformly from 90% to 110% of its base: r·0.9 +
                         // U·(r·1.1 − r·0.9). The draws here, in the recovery step and in the
                         // active-case step are independent, so the same rate gets different jitter
@@ -450,10 +450,10 @@ namespace Pandemic_Leader
                             // them. Each state's share is weighted by its infectivity plus twice
                             // its infection stage, minus the type of its active action, over the
                             // summed infectivity. First() throws if a state has no active action.
-                            var temp = new_infected - game_country.States.Sum(s => s.Infected);
+                            var new_cases = new_infected - game_country.States.Sum(s => s.Infected);
                             for (int i = 0; i < game_country.States.Count; i++)
                             {
-                                game_country.States[i].Infected += temp * (game_country.States[i].Infectivity + 2 * game_country.States[i].Stage_Infection - game_country.States[i].Actions.First(a => a.Active == true).Type) / game_country.States.Sum(s => s.Infectivity);
+                                game_country.States[i].Infected += new_cases * (game_country.States[i].Infectivity + 2 * game_country.States[i].Stage_Infection - game_country.States[i].Actions.First(a => a.Active == true).Type) / game_country.States.Sum(s => s.Infectivity);
                                 game_country.States[i].Stage_Infection = Get_Infection_Stage(game_country.States[i].Infected, game_country.Population / game_country.States.Count, game_stage.Infection);
                             }
 
@@ -461,15 +461,15 @@ namespace Pandemic_Leader
                             game_pandemic.Healthy = game_country.Population - game_pandemic.Total_Infected;
                         }
 
-                        var active_infected = true;
-                        // active_infected ends up true only if active cases did not rise in any of
+                        var cases_not_rising = true;
+                        // cases_not_rising ends up true only if active cases did not rise in any of
                         // the last 5 hours. This reads back to Hour_Counter - 5, which needs at
                         // least five earlier slots.
                         for (int i = 0; i < 5; i++)
                         {
                             if (game_pandemic.Active_Infected[game_parameters.Hour_Counter - i] > game_pandemic.Active_Infected[game_parameters.Hour_Counter - (i + 1)])
                             {
-                                active_infected = false;
+                                cases_not_rising = false;
                                 break;
                             }
                         }
@@ -480,41 +480,41 @@ namespace Pandemic_Leader
                         {
                             game_stage.Infection = 1;
                             game_parameters.Update = Resources.GetStringArray(Resource.Array.Stage_Updates)[game_stage.Infection - 1];
-                            flag = false;
+                            infection_stage_unchanged = false;
                         }
                         else if (game_stage.Infection == 1 && game_pandemic.Total_Infected > 199)
                         {
                             game_stage.Infection = 2;
                             game_parameters.Update = Resources.GetStringArray(Resource.Array.Stage_Updates)[game_stage.Infection - 1];
-                            flag = false;
+                            infection_stage_unchanged = false;
                         }
                         else if (game_stage.Infection == 2 && game_pandemic.Total_Infected > Math.Max((game_country.Population / 50000), 2500))
                         {
                             game_stage.Infection = 3;
                             game_parameters.Update = Resources.GetStringArray(Resource.Array.Stage_Updates)[game_stage.Infection - 1];
-                            flag = false;
+                            infection_stage_unchanged = false;
                         }
                         else if (game_stage.Infection == 3 && game_pandemic.Total_Infected > Math.Max((game_country.Population / 5000), 25000))
                         {
                             game_stage.Infection = 4;
                             game_parameters.Update = Resources.GetStringArray(Resource.Array.Stage_Updates)[game_stage.Infection - 1];
-                            flag = false;
+                            infection_stage_unchanged = false;
                         }
-                        else if (game_stage.Infection > 2 && game_stage.Infection < 6 && active_infected)
+                        else if (game_stage.Infection > 2 && game_stage.Infection < (int)Stage_Infection_Type.Flattening && cases_not_rising)
                         {
-                            game_stage.Infection = 6;
+                            game_stage.Infection = (int)Stage_Infection_Type.Flattening;
                             game_parameters.Update = Resources.GetStringArray(Resource.Array.Stage_Updates)[game_stage.Infection - 1];
-                            flag = false;
+                            infection_stage_unchanged = false;
                         }
-                        else if (game_stage.Infection == 6 && game_pandemic.Active_Infected[game_parameters.Hour_Counter] < Math.Max((game_country.Population / 50000), 7500))
+                        else if (game_stage.Infection == (int)Stage_Infection_Type.Flattening && game_pandemic.Active_Infected[game_parameters.Hour_Counter] < Math.Max((game_country.Population / 50000), 7500))
                         {
-                            game_stage.Infection = 7;
+                            game_stage.Infection = (int)Stage_Infection_Type.Recovering;
                             game_parameters.Update = Resources.GetStringArray(Resource.Array.Stage_Updates)[game_stage.Infection - 1];
-                            flag = false;
+                            infection_stage_unchanged = false;
 
                             foreach (Event item in game_events.Where(e => e.Ministry == 4))
                             {
-                                item.State = 0;
+                                item.State = (int)Event_State.Locked;
                             }
                         }
                         else if (game_stage.Infection == 4 && game_pandemic.Total_Infected > 0.01 * game_country.Population)
@@ -525,13 +525,13 @@ namespace Pandemic_Leader
                             }
                             game_stage.Infection = 5;
                             game_parameters.Update = Resources.GetStringArray(Resource.Array.Stage_Updates)[game_stage.Infection - 1];
-                            flag = false;
+                            infection_stage_unchanged = false;
                         }
                     }
 
-                    // flag is false only when the infection stage changed this hour. In that case
+                    // infection_stage_unchanged is false only when the infection stage changed this hour. In that case
                     // every type 1 event gets Activator[0] set.
-                    if (!flag) 
+                    if (!infection_stage_unchanged) 
                     {
                         foreach (Event _event in game_events.Where(e => e.Type == 1)) 
                         { 
@@ -602,9 +602,9 @@ namespace Pandemic_Leader
                     // 45 days.
                     if (game_parameters.Day_Counter < 90)
                     {
-                        int temp = Math.Min(5, (int)(Math.Ceiling((double)random.Next((int)game_country.Popularity) / (15 + game_parameters.Selection_Difficulty * 2))));
-                        game_parameters.Vote_Party += temp;
-                        game_parameters.Vote_Opposition += 5 - temp;
+                        int party_votes = Math.Min(5, (int)(Math.Ceiling((double)random.Next((int)game_country.Popularity) / (15 + game_parameters.Selection_Difficulty * 2))));
+                        game_parameters.Vote_Party += party_votes;
+                        game_parameters.Vote_Opposition += 5 - party_votes;
                     }
 
                     // The cash penalty is tiered and applied once per day: below −2000 gives −5,
@@ -686,23 +686,23 @@ namespace Pandemic_Leader
                 // stage − 3 (see the stat update below).
                 if (game_parameters.Interval_Counter == 17 && random.Next(50) > 50 - (game_parameters.Variable_Trade * 2) && game_stage.Infection > 1)
                 {
-                    var available_events = game_events.Where(e => e.State == 4).ToList();
+                    var available_events = game_events.Where(e => e.State == (int)Event_State.Shown).ToList();
                     if (available_events.Count() != 0)
                     {
-                        var temp = random.Next(available_events.Count());
-                        available_events[temp].State = 2;
+                        var pick = random.Next(available_events.Count());
+                        available_events[pick].State = (int)Event_State.Active;
                     }
                 }
 
                 // Mutation odds are (Mutation_Rate + 2·Infection) in 150, checked on interval 31.
                 // Every ministry-0 type 1 event is armed together.
-                if (game_parameters.Interval_Counter == 31 && random.Next(150) > 150 - (game_pandemic.Mutation_Rate + game_stage.Infection * 2) && game_stage.Infection < 7)
+                if (game_parameters.Interval_Counter == 31 && random.Next(150) > 150 - (game_pandemic.Mutation_Rate + game_stage.Infection * 2) && game_stage.Infection < (int)Stage_Infection_Type.Recovering)
                 {
                     if (game_events.Count(e => e.Ministry == 0) > 0)
                     {
                         foreach (Event item in game_events.Where(e => e.Ministry == 0 && e.Type == 1))
                         {
-                            item.State = 2;
+                            item.State = (int)Event_State.Active;
                             Show_Log("Mutation Activated: " + item.Index);
                         }
                     }
@@ -712,31 +712,30 @@ namespace Pandemic_Leader
                 // range 0 to 49.
                 if (game_parameters.Interval_Counter == 23 && random.Next(50) == 49 - game_parameters.Selection_Difficulty && game_pandemic.Total_Infected > 0)
                 {
-                    var available_oucomes = game_events.Where(e => e.Type == 1 && e.Activator_Type == 2).ToList();
-                    if (available_oucomes.Count() != 0) 
+                    var available_outcomes = game_events.Where(e => e.Type == 1 && e.Activator_Type == 2).ToList();
+                    if (available_outcomes.Count() != 0) 
                     {
-                        var temp = random.Next(available_oucomes.Count());
-                        if (available_oucomes[temp].Activator_Value == 1)
+                        var pick = random.Next(available_outcomes.Count());
+                        if (available_outcomes[pick].Activator_Value == 1)
                         {
                             int count = game_country.States.Count();
                             var item_state = game_country.States[random.Next(count)];
-                            var item_event = available_oucomes[temp];
-                            item_event.Title += " " + item_state.Name;
-                            available_oucomes[temp].Detail = item_state.Name + " " + available_oucomes[temp].Detail;
+                            available_outcomes[pick].Title += " " + item_state.Name;
+                            available_outcomes[pick].Detail = item_state.Name + " " + available_outcomes[pick].Detail;
                         }
-                        available_oucomes[temp].State = 2;
+                        available_outcomes[pick].State = (int)Event_State.Active;
                     }
                 }
 
                 // Only at difficulty 2. The roll from 0 to 19 must equal 20 − Infection, so stage
                 // 0 can never fire it.
-                if (game_parameters.Interval_Counter == 37 && game_parameters.Selection_Difficulty == 2 && random.Next(20) == 20 - game_stage.Infection && game_stage.Infection < 7)
+                if (game_parameters.Interval_Counter == 37 && game_parameters.Selection_Difficulty == 2 && random.Next(20) == 20 - game_stage.Infection && game_stage.Infection < (int)Stage_Infection_Type.Recovering)
                 {
                     var available_events = game_events.Where(e => e.Type == 3).ToList();
                     if (available_events.Count() != 0)
                     {
-                        var temp = random.Next(available_events.Count());
-                        available_events[temp].State = 2;
+                        var pick = random.Next(available_events.Count());
+                        available_events[pick].State = (int)Event_State.Active;
                     }
                 }
 
@@ -745,17 +744,17 @@ namespace Pandemic_Leader
                 // pooled.
                 if (game_parameters.Interval_Counter % 10 == 0)
                 {
-                    foreach (Event _event in game_events.Where(e => e.State == 3))
+                    foreach (Event _event in game_events.Where(e => e.State == (int)Event_State.Queued))
                     {
-                        _event.State = 2;
+                        _event.State = (int)Event_State.Active;
                     }
 
-                    foreach (Event _event in game_events.Where(e => e.State == 2 && e.Ministry != 0 && e.Ministry != 10))
+                    foreach (Event _event in game_events.Where(e => e.State == (int)Event_State.Active && e.Ministry != 0 && e.Ministry != 10))
                     {
                         if (_event.Delay == 0)
                         {
                             game_parameters.Event_Pool.Add(_event.Index);
-                            _event.State = 3;
+                            _event.State = (int)Event_State.Queued;
 
                             Show_Log("Added To Pool: " + _event.Index);
                         }
@@ -773,25 +772,25 @@ namespace Pandemic_Leader
                 {
                     if (game_parameters.Event_Pool.Count() != 0)
                     {
-                        var temp = random.Next(game_parameters.Event_Pool.Count());
-                        Show_Log("Selected from Pool: " + game_parameters.Event_Pool[temp]);
+                        var pool_index = random.Next(game_parameters.Event_Pool.Count());
+                        Show_Log("Selected from Pool: " + game_parameters.Event_Pool[pool_index]);
 
                         // Pool entries are matched by Index only among events whose Ministry is
                         // not 0. First() throws if none match.
-                        Event _event_gen = game_events.Where(e => e.Ministry != 0).First(p => p.Index == game_parameters.Event_Pool[temp]);
-                        game_parameters.Event_Pool.RemoveAt(temp);
+                        Event drawn_event = game_events.Where(e => e.Ministry != 0).First(p => p.Index == game_parameters.Event_Pool[pool_index]);
+                        game_parameters.Event_Pool.RemoveAt(pool_index);
 
-                        if (_event_gen.State != 0)
+                        if (drawn_event.State != (int)Event_State.Locked)
                         {
-                            foreach (var x in _event_gen.Event_Locker)
+                            foreach (var locked_index in drawn_event.Event_Locker)
                             {
-                                game_events.Where(e => e.Ministry != 0).First(e => e.Index == x).State = 0;
+                                game_events.Where(e => e.Ministry != 0).First(e => e.Index == locked_index).State = (int)Event_State.Locked;
 
-                                game_parameters.Event_Pool.Remove(x);
+                                game_parameters.Event_Pool.Remove(locked_index);
                             }
 
-                            game_parameters.Event_Queue.Add(_event_gen.Index);
-                            Show_Log("Added to Queue: " + _event_gen.Index);
+                            game_parameters.Event_Queue.Add(drawn_event.Index);
+                            Show_Log("Added to Queue: " + drawn_event.Index);
                         }
                     }
 
@@ -808,99 +807,97 @@ namespace Pandemic_Leader
                     if (game_parameters.Event_Queue.Count() != 0 && block_event == false)
                     {
                         var index = game_parameters.Event_Queue.First();
-                        _event = game_events.Where(e => e.Ministry != 0).First(p => p.Index == index);
-                        Show_Log("Popped from Queue: " + _event.Index);
+                        popped_event = game_events.Where(e => e.Ministry != 0).First(p => p.Index == index);
+                        Show_Log("Popped from Queue: " + popped_event.Index);
 
-                        if (_event.Ministry == 11) // Supply
+                        if (popped_event.Ministry == 11) // Supply
                         {
                             // For supply events, Impact_Type 8–11 maps onto Resources 0–3 through
                             // the − 8 offset. Lower types would index out of range.
-                            if (_event.Index > 518 && _event.Index <= 524)
+                            if (popped_event.Index > 518 && popped_event.Index <= 524)
                             {
-                                _event.State = 2;
-                                _event.Delay = Check_Delay(_event.Initial_Delay);
+                                popped_event.State = (int)Event_State.Active;
+                                popped_event.Delay = Check_Delay(popped_event.Initial_Delay);
 
-                                _event.Impact_Value[0] = game_country.Resources[_event.Impact_Type[0] - 8].Production + game_country.Resources[_event.Impact_Type[0] - 8].Usage;
+                                popped_event.Impact_Value[0] = game_country.Resources[popped_event.Impact_Type[0] - 8].Production + game_country.Resources[popped_event.Impact_Type[0] - 8].Usage;
 
-                                var temp_detail = "";
-                                if (_event.Impact_Type[0] >= 8 && _event.Impact_Type[0] <= 11)
+                                var usage_line = "";
+                                if (popped_event.Impact_Type[0] >= 8 && popped_event.Impact_Type[0] <= 11)
                                 {
-                                    temp_detail = System.Environment.NewLine + game_country.Resources[_event.Impact_Type[0] - 8].Name + " " + Resources.GetString(Resource.String.notification_event_usage_change) + ": " + Math.Abs(game_country.Resources[_event.Impact_Type[0] - 8].Usage);
+                                    usage_line = System.Environment.NewLine + game_country.Resources[popped_event.Impact_Type[0] - 8].Name + " " + Resources.GetString(Resource.String.notification_event_usage_change) + ": " + Math.Abs(game_country.Resources[popped_event.Impact_Type[0] - 8].Usage);
                                 }
 
-                                _event.Detail = Resources.GetString(Resource.String.dialog_resource_event_intro) + " " + game_country.Resources[_event.Impact_Type[0] - 8].Name + System.Environment.NewLine +
-                                                game_country.Resources[_event.Impact_Type[0] - 8].Name + " " + Resources.GetString(Resource.String.general_usage) + ": " + game_country.Resources[_event.Impact_Type[0] - 8].Production +
-                                                temp_detail;
+                                popped_event.Detail = Resources.GetString(Resource.String.dialog_resource_event_intro) + " " + game_country.Resources[popped_event.Impact_Type[0] - 8].Name + System.Environment.NewLine +
+                                                game_country.Resources[popped_event.Impact_Type[0] - 8].Name + " " + Resources.GetString(Resource.String.general_usage) + ": " + game_country.Resources[popped_event.Impact_Type[0] - 8].Production +
+                                                usage_line;
 
                                 // Resolved events are logged as new State 4 records with Index =
                                 // event count + 1. That count comes from the snapshot, so events
                                 // created in the same call share the same Index.
-                                Event temp_event = new Event()
+                                Event complete_event = new Event()
                                 {
-                                    Ministry_Name = _event.Ministry_Name,
-                                    Title = _event.Title,
-                                    Detail = _event.Detail,
+                                    Ministry_Name = popped_event.Ministry_Name,
+                                    Title = popped_event.Title,
+                                    Detail = popped_event.Detail,
                                     Index = game_events.Count + 1,
                                     TimeStamp = game_parameters.DateTime.ToString("MMM dd, yyy HH:mm"),
                                     DateTime = game_parameters.DateTime,
-                                    State = 4
+                                    State = (int)Event_State.Shown
                                 };
-                                Event complete_event = temp_event;
-                                complete_event.Impact_Type.Add(_event.Impact_Type[0]);
-                                complete_event.Impact_Value.Add(_event.Impact_Value[0]);
+                                complete_event.Impact_Type.Add(popped_event.Impact_Type[0]);
+                                complete_event.Impact_Value.Add(popped_event.Impact_Value[0]);
                                 game_realm.Add(complete_event);
                             }
                             else
                             {
-                                _event.TimeStamp = game_parameters.DateTime.ToString("MMM dd, yyy HH:mm");
-                                _event.DateTime = game_parameters.DateTime;
-                                _event.State = 4;
+                                popped_event.TimeStamp = game_parameters.DateTime.ToString("MMM dd, yyy HH:mm");
+                                popped_event.DateTime = game_parameters.DateTime;
+                                popped_event.State = (int)Event_State.Shown;
                             }
                         }
-                        else if (_event.Ministry == 13) // RD
+                        else if (popped_event.Ministry == 13) // RD
                         {
                             // Indices 506–518 raise production. Other R&D events add to usage,
                             // which is then held at −1 or lower.
-                            if (_event.Index > 505 && _event.Index < 519)
+                            if (popped_event.Index > 505 && popped_event.Index < 519)
                             {
-                                game_country.Resources[_event.Impact_Type[0] - 8].Production += _event.Impact_Value[0];
+                                game_country.Resources[popped_event.Impact_Type[0] - 8].Production += popped_event.Impact_Value[0];
                             } 
                             else
                             {
-                                game_country.Resources[_event.Impact_Type[0] - 8].Usage += _event.Impact_Value[0];
-                                if (game_country.Resources[_event.Impact_Type[0] - 8].Usage > -1) { game_country.Resources[_event.Impact_Type[0] - 8].Usage = -1; }
+                                game_country.Resources[popped_event.Impact_Type[0] - 8].Usage += popped_event.Impact_Value[0];
+                                if (game_country.Resources[popped_event.Impact_Type[0] - 8].Usage > -1) { game_country.Resources[popped_event.Impact_Type[0] - 8].Usage = -1; }
                             }
 
                             // A zero Stage_Infection makes the event one-shot: it is set to State
                             // 0 and a log copy is added.
-                            if (_event.Stage_Infection == 0)
+                            if (popped_event.Stage_Infection == 0)
                             {
-                                _event.State = 0;
+                                popped_event.State = (int)Event_State.Locked;
 
-                                Event temp_event = new Event()
+                                Event complete_event = new Event()
                                 {
-                                    Ministry_Name = _event.Index > 505 && _event.Index < 519 ? Resources.GetString(Resource.String.ministry_supply) : _event.Ministry_Name,
-                                    Title = _event.Title,
-                                    Detail = _event.Detail,
+                                    Ministry_Name = popped_event.Index > 505 && popped_event.Index < 519 ? Resources.GetString(Resource.String.ministry_supply) : popped_event.Ministry_Name,
+                                    Title = popped_event.Title,
+                                    Detail = popped_event.Detail,
                                     Index = game_events.Count + 1,
                                     TimeStamp = game_parameters.DateTime.ToString("MMM dd, yyy HH:mm"),
                                     DateTime = game_parameters.DateTime,
-                                    State = 4
+                                    State = (int)Event_State.Shown
                                 };
-                                Event complete_event = temp_event;
-                                complete_event.Impact_Type.Add(_event.Impact_Type[0]);
-                                complete_event.Impact_Value.Add(_event.Impact_Value[0]);
+                                complete_event.Impact_Type.Add(popped_event.Impact_Type[0]);
+                                complete_event.Impact_Value.Add(popped_event.Impact_Value[0]);
                                 game_realm.Add(complete_event);
                                 Show_Log("Event Added: " + complete_event.Title + ", Index: " + complete_event.Index);
                             }
                             else
                             {
-                                _event.TimeStamp = game_parameters.DateTime.ToString("MMM dd, yyy HH:mm");
-                                _event.DateTime = game_parameters.DateTime;
-                                _event.State = 4;
+                                popped_event.TimeStamp = game_parameters.DateTime.ToString("MMM dd, yyy HH:mm");
+                                popped_event.DateTime = game_parameters.DateTime;
+                                popped_event.State = (int)Event_State.Shown;
                             }
                         }
-                        else if (_event.Ministry == 12) // Finances
+                        else if (popped_event.Ministry == 12) // Finances
                         {
                             // While Funding_Counter is positive, the funding event re-arms itself
                             // (State 2) and the counter decrements. At zero the counter resets to
@@ -908,39 +905,38 @@ namespace Pandemic_Leader
                             if (game_parameters.Funding_Counter > 0)
                             {
                                 --game_parameters.Funding_Counter;
-                                _event.State = 2;
+                                popped_event.State = (int)Event_State.Active;
                             }
                             else
                             {
                                 game_parameters.Funding_Counter = 30;
-                                _event.State = 0;
+                                popped_event.State = (int)Event_State.Locked;
                             }
                             // The grant is a random value from Popularity/4 to Popularity − 1,
                             // rounded to a multiple of 5. For example, Popularity 80 could draw
                             // 47, which becomes 45.
-                            _event.Impact_Value[0] = 5 * (int)Math.Round((random.Next((int)game_country.Popularity / 4, (int)game_country.Popularity)) / 5.0);
-                            _event.Delay = Check_Delay(_event.Initial_Delay);
+                            popped_event.Impact_Value[0] = 5 * (int)Math.Round((random.Next((int)game_country.Popularity / 4, (int)game_country.Popularity)) / 5.0);
+                            popped_event.Delay = Check_Delay(popped_event.Initial_Delay);
 
-                            Event temp_event = new Event()
+                            Event complete_event = new Event()
                             {
-                                Ministry_Name = _event.Ministry_Name,
-                                Title = _event.Title,
-                                Detail = _event.Detail,
+                                Ministry_Name = popped_event.Ministry_Name,
+                                Title = popped_event.Title,
+                                Detail = popped_event.Detail,
                                 Index = game_events.Count + 1,
                                 TimeStamp = game_parameters.DateTime.ToString("MMM dd, yyy HH:mm"),
                                 DateTime = game_parameters.DateTime,
-                                State = 4
+                                State = (int)Event_State.Shown
                             };
-                            Event complete_event = temp_event;
-                            complete_event.Impact_Type.Add(_event.Impact_Type[0]);
-                            complete_event.Impact_Value.Add(_event.Impact_Value[0]);
+                            complete_event.Impact_Type.Add(popped_event.Impact_Type[0]);
+                            complete_event.Impact_Value.Add(popped_event.Impact_Value[0]);
                             game_realm.Add(complete_event);
                         }
                         else
                         {
                             // Indices above 2000 are generated regional aid events. Reaching 10 of
                             // them earns achievement 8.
-                            if (_event.Index > 2000)
+                            if (popped_event.Index > 2000)
                             {
                                 game_parameters.Assist_Counter++;
                                 if (!isCustom)
@@ -951,65 +947,64 @@ namespace Pandemic_Leader
                                     }
                                 }
 
-                                Event temp_event = new Event()
+                                Event complete_event = new Event()
                                 {
-                                    Ministry = _event.Ministry,
-                                    Ministry_Name = _event.Ministry_Name,
-                                    Title = _event.Title,
-                                    Detail = _event.Detail,
+                                    Ministry = popped_event.Ministry,
+                                    Ministry_Name = popped_event.Ministry_Name,
+                                    Title = popped_event.Title,
+                                    Detail = popped_event.Detail,
                                     Index = game_events.Count + 1,
                                     TimeStamp = game_parameters.DateTime.ToString("MMM dd, yyy HH:mm"),
                                     DateTime = game_parameters.DateTime,
-                                    State = 4
+                                    State = (int)Event_State.Shown
                                 };
-                                Event complete_event = temp_event;
 
-                                if (_event.Impact_Type.Count() > 0)
+                                if (popped_event.Impact_Type.Count() > 0)
                                 {
-                                    complete_event.Impact_Type.Add(_event.Impact_Type[0]);
-                                    complete_event.Impact_Value.Add(_event.Impact_Value[0]);
+                                    complete_event.Impact_Type.Add(popped_event.Impact_Type[0]);
+                                    complete_event.Impact_Value.Add(popped_event.Impact_Value[0]);
                                 }
                                 // Impact_Stat_Type[0] is read without a count check, so a
                                 // generated event needs at least one stat entry.
-                                complete_event.Impact_Stat_Type.Add(_event.Impact_Stat_Type[0]);
-                                complete_event.Impact_Stat_Value.Add(_event.Impact_Stat_Value[0]);
+                                complete_event.Impact_Stat_Type.Add(popped_event.Impact_Stat_Type[0]);
+                                complete_event.Impact_Stat_Value.Add(popped_event.Impact_Stat_Value[0]);
 
                                 game_realm.Add(complete_event);
                             }
                             else
                             {
-                                _event.TimeStamp = game_parameters.DateTime.ToString("MMM dd, yyy HH:mm");
-                                _event.DateTime = game_parameters.DateTime;
-                                _event.State = 4;
+                                popped_event.TimeStamp = game_parameters.DateTime.ToString("MMM dd, yyy HH:mm");
+                                popped_event.DateTime = game_parameters.DateTime;
+                                popped_event.State = (int)Event_State.Shown;
                             }
                         }
 
                         game_parameters.Event_Counter++;
-                        Show_Log("Event State Changed: " + _event.Index);
+                        Show_Log("Event State Changed: " + popped_event.Index);
 
                         // Impact types: 0 popularity (capped at 99), 1 cash, 2 income, 3 workforce
                         // (floored at 0), 4–13 factors 0–9.
-                        for (int i = 0; i < _event.Impact_Type.Count; i++)
+                        for (int i = 0; i < popped_event.Impact_Type.Count; i++)
                         {
-                            Show_Log("For Loop: " + _event.Impact_Type[i]);
+                            Show_Log("For Loop: " + popped_event.Impact_Type[i]);
 
-                            switch (_event.Impact_Type[i])
+                            switch (popped_event.Impact_Type[i])
                             {
-                                case 0:
-                                    game_country.Popularity += _event.Impact_Value[i];
+                                case (int)Impact_Type.Popularity:
+                                    game_country.Popularity += popped_event.Impact_Value[i];
                                     if (game_country.Popularity > 99)
                                     {
                                         game_country.Popularity = 99;
                                     }
                                     break;
-                                case 1:
-                                    game_country.Cash += _event.Impact_Value[i];
+                                case (int)Impact_Type.Cash:
+                                    game_country.Cash += popped_event.Impact_Value[i];
                                     break;
-                                case 2:
-                                    game_country.Income += _event.Impact_Value[i];
+                                case (int)Impact_Type.Income:
+                                    game_country.Income += popped_event.Impact_Value[i];
                                     break;
-                                case 3:
-                                    game_country.WorkForce += _event.Impact_Value[i];
+                                case (int)Impact_Type.Workforce:
+                                    game_country.WorkForce += popped_event.Impact_Value[i];
                                     if (game_country.WorkForce < 0)
                                     {
                                         game_country.WorkForce = 0;
@@ -1025,19 +1020,19 @@ namespace Pandemic_Leader
                                 case 11:
                                 case 12:
                                 case 13:
-                                    game_factors[_event.Impact_Type[i] - 4].Value += _event.Impact_Value[i];
+                                    game_factors[popped_event.Impact_Type[i] - 4].Value += popped_event.Impact_Value[i];
                                     // Rate effects are applied only when the factor stays strictly
                                     // inside 0–99. A value that hits the cap or the floor is
                                     // clamped without changing any rates. Hitting 99 also sets
                                     // Maxed.
-                                    if (game_factors[_event.Impact_Type[i] - 4].Value >= 99)
+                                    if (game_factors[popped_event.Impact_Type[i] - 4].Value >= 99)
                                     {
-                                        game_factors[_event.Impact_Type[i] - 4].Value = 99;
-                                        game_factors[_event.Impact_Type[i] - 4].Maxed = true;
+                                        game_factors[popped_event.Impact_Type[i] - 4].Value = 99;
+                                        game_factors[popped_event.Impact_Type[i] - 4].Maxed = true;
                                     }
-                                    else if (game_factors[_event.Impact_Type[i] - 4].Value < 0)
+                                    else if (game_factors[popped_event.Impact_Type[i] - 4].Value < 0)
                                     {
-                                        game_factors[_event.Impact_Type[i] - 4].Value = 0;
+                                        game_factors[popped_event.Impact_Type[i] - 4].Value = 0;
                                     }
                                     else
                                     {
@@ -1045,33 +1040,33 @@ namespace Pandemic_Leader
                                         // mortality weights [0], [1] and [2] for this pandemic and
                                         // factor. Each effect is weight × value / 1000, and
                                         // recovery uses / 10000.
-                                        game_pandemic.Detection_Rate += factor_multiplier[game_parameters.Selection_Pandemic][_event.Impact_Type[i] - 4][0] * _event.Impact_Value[i] / 1000;
+                                        game_pandemic.Detection_Rate += factor_multiplier[game_parameters.Selection_Pandemic][popped_event.Impact_Type[i] - 4][0] * popped_event.Impact_Value[i] / 1000;
                                         if (game_pandemic.Detection_Rate < 0)
                                         {
                                             game_pandemic.Detection_Rate = 0;
                                         }
                                         else
                                         {
-                                            game_factors[_event.Impact_Type[i] - 4].Detection += factor_multiplier[game_parameters.Selection_Pandemic][_event.Impact_Type[i] - 4][0] * _event.Impact_Value[i] / 1000;
-                                            game_pandemic.Recovery_Rate += factor_multiplier[game_parameters.Selection_Pandemic][_event.Impact_Type[i] - 4][0] * _event.Impact_Value[i] / 10000;
+                                            game_factors[popped_event.Impact_Type[i] - 4].Detection += factor_multiplier[game_parameters.Selection_Pandemic][popped_event.Impact_Type[i] - 4][0] * popped_event.Impact_Value[i] / 1000;
+                                            game_pandemic.Recovery_Rate += factor_multiplier[game_parameters.Selection_Pandemic][popped_event.Impact_Type[i] - 4][0] * popped_event.Impact_Value[i] / 10000;
                                         }
 
-                                        game_pandemic.Hidden_Transmission_Rate -= factor_multiplier[game_parameters.Selection_Pandemic][_event.Impact_Type[i] - 4][1] * _event.Impact_Value[i] / 1000;
+                                        game_pandemic.Hidden_Transmission_Rate -= factor_multiplier[game_parameters.Selection_Pandemic][popped_event.Impact_Type[i] - 4][1] * popped_event.Impact_Value[i] / 1000;
                                         if (game_pandemic.Hidden_Transmission_Rate < 0)
                                         {
                                             game_pandemic.Hidden_Transmission_Rate = 0;
                                         }
                                         else
                                         {
-                                            game_factors[_event.Impact_Type[i] - 4].Transmission += factor_multiplier[game_parameters.Selection_Pandemic][_event.Impact_Type[i] - 4][1] * _event.Impact_Value[i] / 1000;
+                                            game_factors[popped_event.Impact_Type[i] - 4].Transmission += factor_multiplier[game_parameters.Selection_Pandemic][popped_event.Impact_Type[i] - 4][1] * popped_event.Impact_Value[i] / 1000;
                                             // The per-person transmission rate is the hidden rate
                                             // divided by the population. For example, 0.3 over
                                             // 1,000,000 gives 3e−7.
                                             game_pandemic.Transmission_Rate = game_pandemic.Hidden_Transmission_Rate / game_country.Population;
                                         }
 
-                                        game_factors[_event.Impact_Type[i] - 4].Mortality += factor_multiplier[game_parameters.Selection_Pandemic][_event.Impact_Type[i] - 4][2] * _event.Impact_Value[i] / 1000;
-                                        game_pandemic.Mortality_Rate -= factor_multiplier[game_parameters.Selection_Pandemic][_event.Impact_Type[i] - 4][2] * _event.Impact_Value[i] / 1000;
+                                        game_factors[popped_event.Impact_Type[i] - 4].Mortality += factor_multiplier[game_parameters.Selection_Pandemic][popped_event.Impact_Type[i] - 4][2] * popped_event.Impact_Value[i] / 1000;
+                                        game_pandemic.Mortality_Rate -= factor_multiplier[game_parameters.Selection_Pandemic][popped_event.Impact_Type[i] - 4][2] * popped_event.Impact_Value[i] / 1000;
                                         if (game_pandemic.Mortality_Rate < 0)
                                         {
                                             game_pandemic.Mortality_Rate = 0;
@@ -1081,11 +1076,11 @@ namespace Pandemic_Leader
                                     // Type 5 is factor 1. Its value sets Activator[3] on type 1
                                     // events with Activator_Type 3 whenever their threshold is at
                                     // or above the factor.
-                                    if (_event.Impact_Type[i] == 5) //Healthcare Change
+                                    if (popped_event.Impact_Type[i] == 5) //Healthcare Change
                                     {
                                         foreach (Event item in game_events.Where(e => e.Type == 1 && e.Activator_Type == 3))
                                         {
-                                            if (item.Activator_Value >= game_factors[_event.Impact_Type[i] - 4].Value)
+                                            if (item.Activator_Value >= game_factors[popped_event.Impact_Type[i] - 4].Value)
                                             {
                                                 item.Activator[3] = true;
                                             }
@@ -1096,11 +1091,11 @@ namespace Pandemic_Leader
                                         }
                                     }
 
-                                    if (_event.Impact_Type[i] >= 7) //Income & Workforce Change
+                                    if (popped_event.Impact_Type[i] >= 7) //Income & Workforce Change
                                     {
                                         foreach (Event item in game_events.Where(e => e.Type == 1 && e.Activator_Type == 3))
                                         {
-                                            if (item.Activator_Value >= game_factors[_event.Impact_Type[i] - 4].Value)
+                                            if (item.Activator_Value >= game_factors[popped_event.Impact_Type[i] - 4].Value)
                                             {
                                                 item.Activator[3] = true;
                                             }
@@ -1111,17 +1106,17 @@ namespace Pandemic_Leader
                                         }
                                     }
 
-                                    if (_event.Impact_Type[i] >= 8)
+                                    if (popped_event.Impact_Type[i] >= 8)
                                     {
-                                        if (_event.Index > 21 && _event.Index < 33)
+                                        if (popped_event.Index > 21 && popped_event.Index < 33)
                                         {
-                                            game_country.Resources[_event.Impact_Type[i] - 8].Production += _event.Impact_Value[0];
+                                            game_country.Resources[popped_event.Impact_Type[i] - 8].Production += popped_event.Impact_Value[0];
                                         }
                                     }
 
-                                    if (_event.Impact_Type[i] == 12) // Vaccination
+                                    if (popped_event.Impact_Type[i] == (int)Impact_Type.Vaccine) // Vaccination
                                     {
-                                        game_pandemic.Vaccination += _event.Impact_Value[i];
+                                        game_pandemic.Vaccination += popped_event.Impact_Value[i];
                                         if (game_pandemic.Vaccination < 0)
                                         {
                                             game_pandemic.Vaccination = 0;
@@ -1130,159 +1125,158 @@ namespace Pandemic_Leader
                                     break;
                             }
                         }
-                        Show_Log("Event Impact Updated: " + _event.Index);
+                        Show_Log("Event Impact Updated: " + popped_event.Index);
 
-                        // index2 pairs each stat type with the value at the same position, so both
+                        // stat_position pairs each stat type with the value at the same position, so both
                         // lists need the same length.
-                        int index2 = 0;
-                        foreach (int item in _event.Impact_Stat_Type)
+                        int stat_position = 0;
+                        foreach (int stat_index in popped_event.Impact_Stat_Type)
                         {
-                            int _index = item;
-                            game_country.Stats[_index].Value += _event.Impact_Stat_Value[index2];
+                            game_country.Stats[stat_index].Value += popped_event.Impact_Stat_Value[stat_position];
                             // Stats are clamped to the range 1 to 99. For stats 2, 7 and 8 the
                             // floor counts as Improved. For the others the ceiling does.
-                            if (game_country.Stats[_index].Value <= 1)
+                            if (game_country.Stats[stat_index].Value <= 1)
                             {
-                                game_country.Stats[_index].Value = 1;
-                                if (_index == 2 || _index == 7 || _index == 8)
+                                game_country.Stats[stat_index].Value = 1;
+                                if (stat_index == 2 || stat_index == 7 || stat_index == 8)
                                 {
-                                    game_country.Stats[_index].Improved = true;
+                                    game_country.Stats[stat_index].Improved = true;
                                 }
                             }
-                            else if (game_country.Stats[_index].Value >= 99)
+                            else if (game_country.Stats[stat_index].Value >= 99)
                             {
-                                game_country.Stats[_index].Value = 99;
-                                if (_index != 2 && _index != 7 && _index != 8)
+                                game_country.Stats[stat_index].Value = 99;
+                                if (stat_index != 2 && stat_index != 7 && stat_index != 8)
                                 {
-                                    game_country.Stats[_index].Improved = true;
+                                    game_country.Stats[stat_index].Improved = true;
                                 }
                             }
 
-                            switch (_index)
+                            switch (stat_index)
                             {
                                 case 0: //Economic
-                                    if (Get_Stage(game_country.Stats[_index].Value) != game_country.Stats[_index].Stage)
+                                    if (Get_Stage(game_country.Stats[stat_index].Value) != game_country.Stats[stat_index].Stage)
                                     {
-                                        foreach (Decision item2 in game_decisions)
+                                        foreach (Decision decision in game_decisions)
                                         {
                                             // Each economic stage step moves every decision's
                                             // Criteria by 5 the opposite way, capped at 95. For
                                             // example, going from stage 2 to 3 lowers Criteria by
                                             // 5.
-                                            item2.Criteria -= (Get_Stage(game_country.Stats[_index].Value) - game_country.Stats[_index].Stage) * 5;
-                                            if (item2.Criteria > 95)
+                                            decision.Criteria -= (Get_Stage(game_country.Stats[stat_index].Value) - game_country.Stats[stat_index].Stage) * 5;
+                                            if (decision.Criteria > 95)
                                             {
-                                                item2.Criteria = 95;
+                                                decision.Criteria = 95;
                                             }
                                         }
-                                        game_country.Stats[_index].Stage = Get_Stage(game_country.Stats[_index].Value);
+                                        game_country.Stats[stat_index].Stage = Get_Stage(game_country.Stats[stat_index].Value);
                                     }
                                     break;
                                 case 1: //Political
-                                    if (Get_Stage(game_country.Stats[_index].Value) != game_country.Stats[_index].Stage)
+                                    if (Get_Stage(game_country.Stats[stat_index].Value) != game_country.Stats[stat_index].Stage)
                                     {
-                                        foreach (Decision item2 in game_decisions.Where(d => d.Type == 2))
+                                        foreach (Decision decision in game_decisions.Where(d => d.Type == (int)Decision_Type.Repeat))
                                         {
-                                            item2.Duration -= (Get_Stage(game_country.Stats[_index].Value) - game_country.Stats[_index].Stage);
-                                            if (item2.Duration < 1)
+                                            decision.Duration -= (Get_Stage(game_country.Stats[stat_index].Value) - game_country.Stats[stat_index].Stage);
+                                            if (decision.Duration < 1)
                                             {
-                                                item2.Duration = 1;
+                                                decision.Duration = 1;
                                             }
                                         }
-                                        game_country.Stats[_index].Stage = Get_Stage(game_country.Stats[_index].Value);
+                                        game_country.Stats[stat_index].Stage = Get_Stage(game_country.Stats[stat_index].Value);
                                     }
                                     break;
                                 case 2: //Social
-                                    if (Get_Stage(game_country.Stats[_index].Value) != game_country.Stats[_index].Stage)
+                                    if (Get_Stage(game_country.Stats[stat_index].Value) != game_country.Stats[stat_index].Stage)
                                     {
-                                        foreach (Decision item2 in game_decisions.Where(d => d.Type == 1))
+                                        foreach (Decision decision in game_decisions.Where(d => d.Type == (int)Decision_Type.Continuous))
                                         {
                                             // Social stage steps shift the first requirement of
                                             // type 1 decisions by 5 per stage, and it is always
                                             // kept at −5 or below.
-                                            item2.Requirements[0] -= (Get_Stage(game_country.Stats[_index].Value) - game_country.Stats[_index].Stage) * 5;
-                                            if (item2.Requirements[0] > -5)
+                                            decision.Requirements[0] -= (Get_Stage(game_country.Stats[stat_index].Value) - game_country.Stats[stat_index].Stage) * 5;
+                                            if (decision.Requirements[0] > -5)
                                             {
-                                                item2.Requirements[0] = -5;
+                                                decision.Requirements[0] = -5;
                                             }
                                         }
-                                        game_country.Stats[_index].Stage = Get_Stage(game_country.Stats[_index].Value);
+                                        game_country.Stats[stat_index].Stage = Get_Stage(game_country.Stats[stat_index].Value);
                                     }
                                     break;
                                 case 3: //Scientific
-                                    foreach (Event item2 in game_events.Where(e => e.Type == 1 && e.Activator_Type == 8))
+                                    foreach (Event stat_event in game_events.Where(e => e.Type == 1 && e.Activator_Type == 8))
                                     {
                                         // Scientific events match when the stat is within ±1 of
                                         // their activator value.
-                                        if (item2.Activator_Value >= game_country.Stats[_index].Value - 1 && item2.Activator_Value <= game_country.Stats[_index].Value + 1)
+                                        if (stat_event.Activator_Value >= game_country.Stats[stat_index].Value - 1 && stat_event.Activator_Value <= game_country.Stats[stat_index].Value + 1)
                                         {
-                                            item2.Activator[3] = true;
+                                            stat_event.Activator[3] = true;
                                         }
                                         else
                                         {
-                                            item2.Activator[3] = false;
+                                            stat_event.Activator[3] = false;
                                         }
                                     }
                                     break;
                                 case 4: //Trade
-                                    if (Get_Stage(game_country.Stats[_index].Value) != game_country.Stats[_index].Stage)
+                                    if (Get_Stage(game_country.Stats[stat_index].Value) != game_country.Stats[stat_index].Stage)
                                     {
-                                        game_country.Stats[_index].Stage = Get_Stage(game_country.Stats[_index].Value);
+                                        game_country.Stats[stat_index].Stage = Get_Stage(game_country.Stats[stat_index].Value);
                                         // The offset −3 makes stage 3 neutral. Only stages above 3
                                         // give the positive Variable_Trade needed by the
                                         // interval-17 roll.
-                                        game_parameters.Variable_Trade = Get_Stage(game_country.Stats[_index].Value) - 3;
+                                        game_parameters.Variable_Trade = Get_Stage(game_country.Stats[stat_index].Value) - 3;
                                     }
                                     break;
                                 case 5: //Research
-                                    if (Get_Stage(game_country.Stats[_index].Value) != game_country.Stats[_index].Stage)
+                                    if (Get_Stage(game_country.Stats[stat_index].Value) != game_country.Stats[stat_index].Stage)
                                     {
-                                        game_country.Stats[_index].Stage = Get_Stage(game_country.Stats[_index].Value);
-                                        game_parameters.Variable_Research = Get_Stage(game_country.Stats[_index].Value) - 3;
+                                        game_country.Stats[stat_index].Stage = Get_Stage(game_country.Stats[stat_index].Value);
+                                        game_parameters.Variable_Research = Get_Stage(game_country.Stats[stat_index].Value) - 3;
                                     }
                                     break;
                                 case 6: // Active Cases
-                                    foreach (Event item2 in game_events.Where(e => e.Type == 1 && e.Activator_Type == 10))
+                                    foreach (Event stat_event in game_events.Where(e => e.Type == 1 && e.Activator_Type == 10))
                                     {
-                                        if (item2.Activator_Value >= game_country.Stats[_index].Value)
+                                        if (stat_event.Activator_Value >= game_country.Stats[stat_index].Value)
                                         {
-                                            item2.Activator[3] = true;
+                                            stat_event.Activator[3] = true;
                                         }
                                         else
                                         {
-                                            item2.Activator[3] = false;
+                                            stat_event.Activator[3] = false;
                                         }
                                     }
                                     break;
                                 case 7: // Popularity
                                 case 8: // Opposition
-                                    foreach (Event item2 in game_events.Where(e => e.Type == 1 && e.Activator_Type == 14))
+                                    foreach (Event stat_event in game_events.Where(e => e.Type == 1 && e.Activator_Type == 14))
                                     {
-                                        if (item2.Activator_Value <= game_country.Stats[_index].Value)
+                                        if (stat_event.Activator_Value <= game_country.Stats[stat_index].Value)
                                         {
-                                            item2.Activator[3] = true;
+                                            stat_event.Activator[3] = true;
                                         }
                                         else
                                         {
-                                            item2.Activator[3] = false;
+                                            stat_event.Activator[3] = false;
                                         }
                                     }
                                     break;
                             }
-                            index2++;
+                            stat_position++;
                         }
-                        Show_Log("Stat Impact Updated: " + _event.Index);
+                        Show_Log("Stat Impact Updated: " + popped_event.Index);
 
                         // A single Stage_Trigger entry means an action stage. Two entries mean a
                         // cure stage, read from index 1. Stages only ever move upward.
-                        if (_event.Stage_Trigger.Count() == 1)
+                        if (popped_event.Stage_Trigger.Count() == 1)
                         {
-                            if (game_stage.Action < _event.Stage_Trigger[0])
+                            if (game_stage.Action < popped_event.Stage_Trigger[0])
                             {
-                                game_stage.Action = _event.Stage_Trigger[0];
+                                game_stage.Action = popped_event.Stage_Trigger[0];
                                 if (!isCustom)
                                 {
-                                    if (_event.Stage_Trigger[0] == 6 && game_parameters.Achievement_Tracker[1])
+                                    if (popped_event.Stage_Trigger[0] == 6 && game_parameters.Achievement_Tracker[1])
                                     {
                                         game_parameters.Achievement_Tracker[1] = false;
                                     }
@@ -1298,29 +1292,29 @@ namespace Pandemic_Leader
 
                                 if (game_stage.Action <= 6)
                                 {
-                                    foreach (var x in game_country.States)
+                                    foreach (var state in game_country.States)
                                     {
                                         // Up to stage 6, approval moves from the currently active
                                         // action to the action at the stage's own index. Above 6
                                         // the index counts down: 7 → 2, 8 → 1, 9 → 0.
-                                        x.Actions[x.Actions.ToList().FindIndex(a => a.Active == true)].Approval = false;
-                                        x.Actions[(int)game_stage.Action].Approval = true;
+                                        state.Actions[state.Actions.ToList().FindIndex(a => a.Active == true)].Approval = false;
+                                        state.Actions[game_stage.Action].Approval = true;
                                     }
                                 }
                                 else
                                 {
-                                    foreach (var x in game_country.States)
+                                    foreach (var state in game_country.States)
                                     {
-                                        x.Actions[10 - (((int)game_stage.Action + 1))].Approval = true;
+                                        state.Actions[10 - (game_stage.Action + 1)].Approval = true;
                                     }
                                 }
                             }
                         }
-                        else if (_event.Stage_Trigger.Count() == 2)
+                        else if (popped_event.Stage_Trigger.Count() == 2)
                         {
-                            if (game_stage.Cure < _event.Stage_Trigger[1])
+                            if (game_stage.Cure < popped_event.Stage_Trigger[1])
                             {
-                                game_stage.Cure = _event.Stage_Trigger[1];
+                                game_stage.Cure = popped_event.Stage_Trigger[1];
                                 game_parameters.Update = Resources.GetStringArray(Resource.Array.Stage_Updates)[15 + game_stage.Cure];
 
                                 foreach (Event item in game_events.Where(e => e.Ministry == 6))
@@ -1329,30 +1323,30 @@ namespace Pandemic_Leader
                                 }
 
                                 // Cure stages 3, 6 and 8 unlock resources 3, 4 and 5.
-                                if (game_stage.Cure == 3)
+                                if (game_stage.Cure == (int)Stage_Cure_Type.TestKit_Developed)
                                 {
                                     game_country.Resources[3].State = true;
                                 }
-                                if (game_stage.Cure == 6)
+                                if (game_stage.Cure == (int)Stage_Cure_Type.Vaccine_Developed)
                                 {
                                     game_country.Resources[4].State = true;
                                 }
-                                if (game_stage.Cure == 8)
+                                if (game_stage.Cure == (int)Stage_Cure_Type.Cure_Developed)
                                 {
                                     game_country.Resources[5].State = true;
                                 }
                             }
                         }
-                        Show_Log("Stage Updated: " + _event.Index);
+                        Show_Log("Stage Updated: " + popped_event.Index);
 
-                        foreach (var x in _event.Event_Unlocker)
+                        foreach (var unlocked_index in popped_event.Event_Unlocker)
                         {
                             // Find returns null for an unknown index, and the next line would then
                             // throw. Events already at State 4 are not set back to unlocked.
-                            var event_to_unlock = game_events.Find(e => e.Index == x);
-                            if (event_to_unlock.State != 4)
+                            var event_to_unlock = game_events.Find(e => e.Index == unlocked_index);
+                            if (event_to_unlock.State != (int)Event_State.Shown)
                             {
-                                event_to_unlock.State = 1;
+                                event_to_unlock.State = (int)Event_State.Inactive;
                             }
                         }
                         game_parameters.Event_Queue.RemoveAt(0);
@@ -1365,21 +1359,21 @@ namespace Pandemic_Leader
                 // tick's impacts.
                 if (game_parameters.Interval_Counter % 6 == 0)
                 {
-                    game_alerts[13].State = game_factors[1].Value <= 25;
-                    game_alerts[14].State = game_factors[3].Value <= 30;
-                    game_alerts[15].State = game_factors[4].Value <= 30;
-                    game_alerts[16].State = game_factors[5].Value <= 30;
-                    game_alerts[17].State = game_factors[6].Value <= 30;
+                    game_alerts[(int)Alert_Type.Awareness].State = game_factors[1].Value <= 25;
+                    game_alerts[(int)Alert_Type.Isolation_Beds].State = game_factors[3].Value <= 30;
+                    game_alerts[(int)Alert_Type.Masks].State = game_factors[4].Value <= 30;
+                    game_alerts[(int)Alert_Type.Medicine].State = game_factors[5].Value <= 30;
+                    game_alerts[(int)Alert_Type.Ventilators].State = game_factors[6].Value <= 30;
 
-                    game_alerts[4].State = game_country.Stats[0].Value <= 40;
-                    game_alerts[5].State = game_country.Stats[1].Value <= 40;
-                    game_alerts[6].State = game_country.Stats[2].Value >= 65;
-                    game_alerts[7].State = game_country.Stats[3].Value < 35 || game_country.Stats[3].Value > 75;
-                    game_alerts[8].State = game_country.Stats[4].Value <= 40;
-                    game_alerts[9].State = game_country.Stats[5].Value <= 40;
-                    game_alerts[10].State = game_country.Stats[6].Value <= 40;
-                    game_alerts[11].State = game_country.Stats[7].Value >= 70;
-                    game_alerts[12].State = game_country.Stats[8].Value >= 70;
+                    game_alerts[(int)Alert_Type.Unity].State = game_country.Stats[0].Value <= 40;
+                    game_alerts[(int)Alert_Type.Competence].State = game_country.Stats[1].Value <= 40;
+                    game_alerts[(int)Alert_Type.Corruption].State = game_country.Stats[2].Value >= 65;
+                    game_alerts[(int)Alert_Type.Rule_of_Law].State = game_country.Stats[3].Value < 35 || game_country.Stats[3].Value > 75;
+                    game_alerts[(int)Alert_Type.Foreign_Relations].State = game_country.Stats[4].Value <= 40;
+                    game_alerts[(int)Alert_Type.Research].State = game_country.Stats[5].Value <= 40;
+                    game_alerts[(int)Alert_Type.Private_Sector].State = game_country.Stats[6].Value <= 40;
+                    game_alerts[(int)Alert_Type.Unemployment].State = game_country.Stats[7].Value >= 70;
+                    game_alerts[(int)Alert_Type.Poverty].State = game_country.Stats[8].Value >= 70;
                 }
 
                 Show_Log("Event Updated");
@@ -1391,22 +1385,22 @@ namespace Pandemic_Leader
                 // Decision progress runs every 5 ticks, so 12 passes make a day.
                 if (game_parameters.Interval_Counter % 5 == 0)
                 {
-                    foreach (Decision decision in game_decisions.Where(d => d.State == 4 || d.State == 5))
+                    foreach (Decision decision in game_decisions.Where(d => d.State == (int)Decision_State.InProgress || d.State == (int)Decision_State.Researching))
                     {
-                        if (decision.Progress == 0 && decision.Type == 5)
+                        if (decision.Progress == 0 && decision.Type == (int)Decision_Type.Instant)
                         {
-                            game_events.First(e => e.Ministry == 7 && e.Index == decision.Index).State = 2;
+                            game_events.First(e => e.Ministry == 7 && e.Index == decision.Index).State = (int)Event_State.Active;
                         }
 
                         if (decision.Progress < 100)
                         {
-                            if (decision.State == 4)
+                            if (decision.State == (int)Decision_State.InProgress)
                             {
                                 // Timed decisions finish in Duration days. For example, Duration 4
                                 // adds 100/48 ≈ 2.08 per pass.
                                 decision.Progress += 100.0 / (decision.Duration * 12);
                             }
-                            else if (decision.State == 5)
+                            else if (decision.State == (int)Decision_State.Researching)
                             {
                                 // Chance-based decisions advance by a random share of (Chance +
                                 // Variable_Research) / 12 per pass. A negative research offset
@@ -1423,9 +1417,9 @@ namespace Pandemic_Leader
                             Show_Log("Decision Complete");
 
                             decision.Progress = 0;
-                            if (decision.Type == 1)
+                            if (decision.Type == (int)Decision_Type.Continuous)
                             {
-                                decision.State = 3;
+                                decision.State = (int)Decision_State.Running;
                             }
                             else
                             {
@@ -1440,30 +1434,30 @@ namespace Pandemic_Leader
                                     game_country.WorkForce = 0;
                                 }
 
-                                if (decision.Type == 2) { decision.State = 1; }
-                                else if (decision.Type == 6 || decision.Type == 4)
+                                if (decision.Type == (int)Decision_Type.Repeat) { decision.State = (int)Decision_State.Pending; }
+                                else if (decision.Type == (int)Decision_Type.Assist || decision.Type == (int)Decision_Type.Trade)
                                 {
                                     decision.Chance = 3;
-                                    decision.State = 0;
+                                    decision.State = (int)Decision_State.Locked;
                                 } 
-                                else { decision.State = 2; }
+                                else { decision.State = (int)Decision_State.Completed; }
 
-                                if (decision.Type == 4)
+                                if (decision.Type == (int)Decision_Type.Trade)
                                 {
                                     game_parameters.Deal_Counter += 1;
                                 }
                             }
                             
-                            foreach (int x in decision.UnLockers)
+                            foreach (int unlocker_index in decision.UnLockers)
                             {
                                 // Find returns null for a missing unlocker index, and setting
                                 // State would then throw.
-                                game_decisions.Find(delegate (Decision d) { return d.Index == x; }).State = 1;
+                                game_decisions.Find(delegate (Decision d) { return d.Index == unlocker_index; }).State = (int)Decision_State.Pending;
                             }
 
-                            if (decision.Type != 5)
+                            if (decision.Type != (int)Decision_Type.Instant)
                             {
-                                game_events.First(e => e.Ministry == 7 && e.Index == decision.Index).State = 2;
+                                game_events.First(e => e.Ministry == 7 && e.Index == decision.Index).State = (int)Event_State.Active;
                             }
                             
                             game_parameters.Update = name + " " + Resources.GetString(Resource.String.notification_decision_complete);
@@ -1477,7 +1471,7 @@ namespace Pandemic_Leader
                 // Every 10 ticks, each decision in State 2 loses one unit from Fail_Current.
                 if (game_parameters.Interval_Counter % 10 == 0)
                 {
-                    foreach (Decision item in game_decisions.Where(d => d.State == 2))
+                    foreach (Decision item in game_decisions.Where(d => d.State == (int)Decision_State.Completed))
                     {
                         item.Fail_Current--;
                     }
@@ -1508,14 +1502,14 @@ namespace Pandemic_Leader
                 // days.
                 if (game_parameters.Interval_Counter == 19)
                 {
-                    foreach (var x in game_country.States)
+                    foreach (var state in game_country.States)
                     {
-                        foreach (var y in x.Requirements.Where(r => r.Decision >= 2000).ToList())
+                        foreach (var requirement in state.Requirements.Where(r => r.Decision >= 2000).ToList())
                         {
-                            y.Progress--;
-                            if (y.Progress == 0)
+                            requirement.Progress--;
+                            if (requirement.Progress == 0)
                             {
-                                x.Requirements.Remove(y);
+                                state.Requirements.Remove(requirement);
                             }
                         }
                     }
@@ -1528,12 +1522,12 @@ namespace Pandemic_Leader
                         if (item.Chance == 0)
                         {
                             item.Chance = 3;
-                            item.State = 0;
-                            if (item.Type == 4)
+                            item.State = (int)Decision_State.Locked;
+                            if (item.Type == (int)Decision_Type.Trade)
                             {
                                 Show_Log("Trade Deal Ignored");
 
-                                Event temp_event = new Event()
+                                Event complete_event = new Event()
                                 {
                                     Ministry = 10,
                                     Ministry_Name = Resources.GetString(Resource.String.event_ministries_news),
@@ -1542,9 +1536,8 @@ namespace Pandemic_Leader
                                     Index = game_events.Count + 1,
                                     TimeStamp = game_parameters.DateTime.ToString("MMM dd, yyy HH:mm"),
                                     DateTime = game_parameters.DateTime,
-                                    State = 4
+                                    State = (int)Event_State.Shown
                                 };
-                                Event complete_event = temp_event;
                                 complete_event.Impact_Stat_Type.Add(4);
                                 complete_event.Impact_Stat_Value.Add(-1);
                                 game_realm.Add(complete_event);
@@ -1553,7 +1546,7 @@ namespace Pandemic_Leader
                             {
                                 Show_Log("State Assist Ignored");
 
-                                Event temp_event = new Event()
+                                Event complete_event = new Event()
                                 {
                                     Ministry = 10,
                                     Ministry_Name = Resources.GetString(Resource.String.event_ministries_news),
@@ -1562,9 +1555,8 @@ namespace Pandemic_Leader
                                     Index = game_events.Count + 1,
                                     TimeStamp = game_parameters.DateTime.ToString("MMM dd, yyy HH:mm"),
                                     DateTime = game_parameters.DateTime,
-                                    State = 4
+                                    State = (int)Event_State.Shown
                                 };
-                                Event complete_event = temp_event;
                                 complete_event.Impact_Type.Add(4);
                                 complete_event.Impact_Value.Add(-1);
                                 if (item.Ministry == 1)
@@ -1596,13 +1588,13 @@ namespace Pandemic_Leader
                 {
                     Show_Log("Trade Deal Activated");
 
-                    var available_decisions = game_decisions.Where(d => d.Ministry == 4 && d.State == 0 && d.Critical == 1).ToList();
+                    var available_decisions = game_decisions.Where(d => d.Ministry == 4 && d.State == (int)Decision_State.Locked && d.Critical == (int)DecisionValue.True).ToList();
                     if (available_decisions.Count() != 0)
                     {
                         // This re-runs the same filter as the list above, so the count matches and
                         // the index stays in range.
-                        int temp = random.Next(game_decisions.Where(d => d.Ministry == 4 && d.State == 0 && d.Critical == 1).Count());
-                        available_decisions[temp].State = 1;
+                        int pick = random.Next(game_decisions.Where(d => d.Ministry == 4 && d.State == (int)Decision_State.Locked && d.Critical == (int)DecisionValue.True).Count());
+                        available_decisions[pick].State = (int)Decision_State.Pending;
                         game_parameters.Update = Resources.GetString(Resource.String.notification_new_trade_deal);
                     }
                 }
@@ -1610,49 +1602,49 @@ namespace Pandemic_Leader
                 // The weight is twice the infection stage plus difficulty, but only 3 at stage 6.
                 // Aid requests are only made between stages 2 and 6.
                 if (game_parameters.Interval_Counter == 47 &&
-                    random.Next(25) > (25 - ((game_stage.Infection == 6 ? 3 : game_stage.Infection * 2) + game_parameters.Selection_Difficulty)) &&
-                    game_stage.Infection < 7 && game_stage.Infection > 1)
+                    random.Next(25) > (25 - ((game_stage.Infection == (int)Stage_Infection_Type.Flattening ? 3 : game_stage.Infection * 2) + game_parameters.Selection_Difficulty)) &&
+                    game_stage.Infection < (int)Stage_Infection_Type.Recovering && game_stage.Infection > 1)
                 {
                     Show_Log("Assist Requested");
 
                     var state = game_country.States[random.Next(game_country.States.Count)];
-                    // Before cure stage 3, the last requirement type is left out. temp then
+                    // Before cure stage 3, the last requirement type is left out. req_index then
                     // indexes the eligible decisions sorted by Requirements[2], so at least that
                     // many must exist.
-                    var temp = random.Next(state_req_type.Length - (game_stage.Cure < 3 ? 1 : 0));
-                    var decision = game_decisions.Where(d => d.Ministry != 4 && d.State == 0 && d.Title_Type == 1).OrderBy(d => d.Requirements[2]).ToList()[temp];
+                    var req_index = random.Next(state_req_type.Length - (game_stage.Cure < 3 ? 1 : 0));
+                    var decision = game_decisions.Where(d => d.Ministry != 4 && d.State == (int)Decision_State.Locked && d.Title_Type == 1).OrderBy(d => d.Requirements[2]).ToList()[req_index];
 
                     // The template event is taken by position, Index − 1, so events are expected
                     // to be stored in Index order.
-                    var _event = game_events[decision.Index - 1];
+                    var template_event = game_events[decision.Index - 1];
 
                     // Generated ids are the event count + 2000, which sends them through the aid
                     // branch above. The event, the decision and the state requirement all share
                     // this id to stay linked.
-                    Event complete_event = new Event()
+                    Event aid_event = new Event()
                     {
-                        Title = _event.Title + " " + state.Name,
-                        Detail = _event.Detail + " " + state.Name,
+                        Title = template_event.Title + " " + state.Name,
+                        Detail = template_event.Detail + " " + state.Name,
                         Index = game_events.Count + 2000,
-                        Ministry = _event.Ministry,
-                        Ministry_Name = _event.Ministry_Name,
-                        State = _event.State
+                        Ministry = template_event.Ministry,
+                        Ministry_Name = template_event.Ministry_Name,
+                        State = template_event.State
                     };
 
-                    foreach (var x in _event.Impact_Type) { complete_event.Impact_Type.Add(x); }
-                    foreach (var x in _event.Impact_Value) { complete_event.Impact_Value.Add(x); }
-                    foreach (var x in _event.Impact_Stat_Type) { complete_event.Impact_Stat_Type.Add(x); }
-                    foreach (var x in _event.Impact_Stat_Value) { complete_event.Impact_Stat_Value.Add(x); }
+                    foreach (var x in template_event.Impact_Type) { aid_event.Impact_Type.Add(x); }
+                    foreach (var x in template_event.Impact_Value) { aid_event.Impact_Value.Add(x); }
+                    foreach (var x in template_event.Impact_Stat_Type) { aid_event.Impact_Stat_Type.Add(x); }
+                    foreach (var x in template_event.Impact_Stat_Value) { aid_event.Impact_Stat_Value.Add(x); }
 
-                    game_realm.Add(complete_event);
+                    game_realm.Add(aid_event);
 
-                    Decision complete_decision = new Decision()
+                    Decision aid_decision = new Decision()
                     {
                         Title = state.Name + " " + decision.Title,
                         Detail = state.Name + " " + decision.Detail,
                         Ministry = decision.Ministry,
                         Index = game_events.Count + 2000,
-                        State = 1,
+                        State = (int)Decision_State.Pending,
                         Critical = decision.Critical,
                         Criteria = decision.Criteria,
                         Type = decision.Type,
@@ -1664,17 +1656,17 @@ namespace Pandemic_Leader
 
                     // Requirements are copied element by element, and the source needs at least
                     // four entries.
-                    for (int i = 0; i < 4; i++) { complete_decision.Requirements.Add(decision.Requirements[i]); }
+                    for (int i = 0; i < 4; i++) { aid_decision.Requirements.Add(decision.Requirements[i]); }
 
-                    game_realm.Add(complete_decision);
+                    game_realm.Add(aid_decision);
 
                     game_parameters.Update = Resources.GetString(Resource.String.notification_new_state_decision);
 
                     // The requirement is attached to the chosen state, with a Progress of 3, which
                     // gives it three daily decrements.
-                    game_country.States[game_country.States.IndexOf(state)].Requirements.Add(new State_Requirement()
+                    state.Requirements.Add(new State_Requirement()
                     {
-                        Type = state_req_type[temp],
+                        Type = state_req_type[req_index],
                         Decision = game_events.Count + 2000,
                         Ministry = decision.Ministry,
                         Progress = 3

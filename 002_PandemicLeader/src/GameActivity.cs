@@ -76,11 +76,11 @@ namespace Pandemic_Leader
         //Realm
         private Realm realm, realm_base;
         private RealmConfigurationBase r_config, r_b_config;
-        private IDisposable token_country, token_ministry, token_event, token_alert;
-        private NotificationCallbackDelegate<Country_Resources> fron_resource => OnResourceChanged;
-        private NotificationCallbackDelegate<Ministry> fron_ministry => OnMinistryChanged;
-        private NotificationCallbackDelegate<Event> fron_event => OnEventChanged;
-        private NotificationCallbackDelegate<Alert> fron_alert => OnAlertChanged;
+        private IDisposable token_resource, token_ministry, token_event, token_alert;
+        private NotificationCallbackDelegate<Country_Resources> resource_callback => OnResourceChanged;
+        private NotificationCallbackDelegate<Ministry> ministry_callback => OnMinistryChanged;
+        private NotificationCallbackDelegate<Event> event_callback => OnEventChanged;
+        private NotificationCallbackDelegate<Alert> alert_callback => OnAlertChanged;
 
         //Game Models on the UI thread
         private Country country;
@@ -103,7 +103,7 @@ namespace Pandemic_Leader
         private List<Decision> game_decisions;
         private List<Alert> game_alerts;
         private List<Factor> game_factors;
-        private Event _event;
+        private Event popped_event;
 
         //Adapters
         private Adapter_Ministry adapter_ministry;
@@ -126,7 +126,7 @@ namespace Pandemic_Leader
 
         //Sound and Ads
         private SoundPool soundPool;
-        private int streamID_0, streamID_1, streamID_2, streamID_3, streamID_4;
+        private int soundID_news_alarm, soundID_game_event, soundID_keyboard, soundID_click, soundID_ringing;
         private Intent service_intent;
         private Com.Facebook.Ads.InterstitialAd interstitialAd;
         private Com.Facebook.Ads.RewardedVideoAd rewardedAd;
@@ -189,7 +189,7 @@ namespace Pandemic_Leader
             b_fast_fwd.Click += FastForward_Action;
             FindViewById(Resource.Id.b_election).Click += Election_Action;
             FindViewById(Resource.Id.b_dashboard).Click += Dashboard_Action;
-            FindViewById(Resource.Id.b_objectives).Click += Settings_Action;
+            FindViewById(Resource.Id.b_objectives).Click += Objectives_Action;
             FindViewById(Resource.Id.b_guide).Click += Guide_Action;
             FindViewById(Resource.Id.b_ad).Click += Ad_Action;
             FindViewById(Resource.Id.b_settings).Click += Setting_Action;
@@ -302,7 +302,7 @@ namespace Pandemic_Leader
             Show_Dialog_Counter();          
         }
 
-        void Settings_Action(object o, EventArgs e)
+        void Objectives_Action(object o, EventArgs e)
         {
             if (tutorials.FindIndex(x => x.Shown == false) == 42) Toggle_Tutorial();
             Click((int)Constants.Sound.Click_Normal);
@@ -532,10 +532,10 @@ namespace Pandemic_Leader
             stage.PropertyChanged += Stage_PropertyChanged;
             // The notification tokens must be kept. Disposing them in Dispose_Realm stops the
             // callbacks before the Realm closes.
-            token_country = realm.All<Country_Resources>().SubscribeForNotifications(fron_resource);
-            token_ministry = realm.All<Ministry>().SubscribeForNotifications(fron_ministry);
-            token_event = realm.All<Event>().SubscribeForNotifications(fron_event);
-            token_alert = realm.All<Alert>().SubscribeForNotifications(fron_alert);
+            token_resource = realm.All<Country_Resources>().SubscribeForNotifications(resource_callback);
+            token_ministry = realm.All<Ministry>().SubscribeForNotifications(ministry_callback);
+            token_event = realm.All<Event>().SubscribeForNotifications(event_callback);
+            token_alert = realm.All<Alert>().SubscribeForNotifications(alert_callback);
         }
 
         public void Dispose_Realm()
@@ -549,7 +549,7 @@ namespace Pandemic_Leader
                 // callback touches a closed Realm.
                 token_event?.Dispose();
                 token_ministry?.Dispose();
-                token_country?.Dispose();
+                token_resource?.Dispose();
                 token_alert?.Dispose();
                 country.PropertyChanged -= Country_PropertyChanged;
                 parameters.PropertyChanged -= Parameters_PropertyChanged;
@@ -763,21 +763,21 @@ namespace Pandemic_Leader
                     switch (sound)
                     {
                         case 0:
-                            soundPool?.Play(streamID_0, 0.5f, 0.5f, 0, 0, 1f);
+                            soundPool?.Play(soundID_news_alarm, 0.5f, 0.5f, 0, 0, 1f);
                             break;
                         case 1:
-                            soundPool?.Play(streamID_1, 0.5f, 0.5f, 0, 0, 1f);
+                            soundPool?.Play(soundID_game_event, 0.5f, 0.5f, 0, 0, 1f);
                             break;
                         case 2:
-                            soundPool?.Play(streamID_2, 0.5f, 0.5f, 0, 0, 1f);
+                            soundPool?.Play(soundID_keyboard, 0.5f, 0.5f, 0, 0, 1f);
                             sound_active = true;
                             break;
                         case 3:
-                            soundPool?.Play(streamID_3, 0.5f, 0.5f, 0, 0, 1f);
+                            soundPool?.Play(soundID_click, 0.5f, 0.5f, 0, 0, 1f);
                             sound_active = true;
                             break;
                         case 4:
-                            soundPool?.Play(streamID_4, 0.5f, 0.5f, 0, 0, 1f);
+                            soundPool?.Play(soundID_ringing, 0.5f, 0.5f, 0, 0, 1f);
                             sound_active = true;
                             break;
                     }
@@ -799,12 +799,12 @@ namespace Pandemic_Leader
         /// Values below 3 pass through unchanged. Larger values get jitter of ±2, because the upper
         /// bound of Next is exclusive, so 5 gives a value from 3 to 7.
         /// </summary>
-        private int Check_Delay(int i)
+        private int Check_Delay(int initial_delay)
         {
-            if (i < 3)            
-                return i;           
+            if (initial_delay < 3)            
+                return initial_delay;           
             else
-                return random.Next(i - 2, i + 3);
+                return random.Next(initial_delay - 2, initial_delay + 3);
         }
 
         /// <summary>
@@ -830,14 +830,14 @@ namespace Pandemic_Leader
         }
 
         /// <summary>
-        /// Stages 6 and 7 are kept as they are. The other thresholds scale with population using
+        /// Stages 6 and 7 (Flattening and Recovering) are kept as they are. The other thresholds scale with population using
         /// integer division but have fixed floors. For a population of 10,000,000, stage 2 ends at
         /// 2000 infected, stage 3 at 20000, and stage 4 at 100000. For 1,000,000 the floors apply,
         /// so stage 2 ends at 300 and stage 3 at 2500, while stage 4 ends at 10000.
         /// </summary>
-        private int Get_Infection_Stage(double infected, int pop, int game_stage)
+        private int Get_Infection_Stage(double infected, int pop, int national_stage)
         {
-            if (game_stage == 6 || game_stage == 7) return game_stage;
+            if (national_stage == (int)Stage_Infection_Type.Flattening || national_stage == (int)Stage_Infection_Type.Recovering) return national_stage;
             else if (infected < 5)
                 return 0;
             else if (infected < 25)

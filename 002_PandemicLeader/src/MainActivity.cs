@@ -53,7 +53,7 @@ namespace Pandemic_Leader
 
         private int[] selection = new int[3];
 
-        ScaleAnimation fade_in, fade_in_1;
+        ScaleAnimation expand_load, expand_start;
 
         private Realm realm, realm_base;
         private RealmConfigurationBase r_config;
@@ -63,7 +63,7 @@ namespace Pandemic_Leader
         private FirebaseAuth auth;
         private FirebaseUser user;
         private IValueEventListener time_listener, score_listener;
-        private int streamID, reload_state;
+        private int soundID, reload_state;
         private DatabaseReference mref;
 
         private string time_format = "yy-MM-dd HH:mm:ss";
@@ -110,26 +110,26 @@ namespace Pandemic_Leader
                 next_reward = now_reward.Date.AddDays(1);
             };
             Show_Log("Initializing UI");
-            v_lighting = (View)FindViewById(Resource.Id.v_lighting);
-            v_transition = (View)FindViewById(Resource.Id.v_transition);
-            v_transition_1 = (View)FindViewById(Resource.Id.v_transition_1);
+            v_lighting = FindViewById(Resource.Id.v_lighting);
+            v_transition = FindViewById(Resource.Id.v_transition);
+            v_transition_1 = FindViewById(Resource.Id.v_transition_1);
 
-            fade_in = new ScaleAnimation(0, 125, 0, 125, Dimension.RelativeToSelf, 0.5f, Dimension.RelativeToSelf, 0.5f);
-            fade_in.Duration = 1000;
-            fade_in.Interpolator = (new AccelerateInterpolator());
-            fade_in.FillAfter = true;
+            expand_load = new ScaleAnimation(0, 125, 0, 125, Dimension.RelativeToSelf, 0.5f, Dimension.RelativeToSelf, 0.5f);
+            expand_load.Duration = 1000;
+            expand_load.Interpolator = (new AccelerateInterpolator());
+            expand_load.FillAfter = true;
             // Load continues an existing game without preparing the database.
-            fade_in.AnimationEnd += delegate
+            expand_load.AnimationEnd += delegate
             {
                 t_loading.Visibility = ViewStates.Visible;
                 Start_Game();
             };
 
-            fade_in_1 = new ScaleAnimation(0, 125, 0, 125, Dimension.RelativeToSelf, 0.5f, Dimension.RelativeToSelf, 0.8f);
-            fade_in_1.Duration = 1000;
-            fade_in_1.Interpolator = (new AccelerateInterpolator());
-            fade_in_1.FillAfter = true;
-            fade_in_1.AnimationEnd += delegate
+            expand_start = new ScaleAnimation(0, 125, 0, 125, Dimension.RelativeToSelf, 0.5f, Dimension.RelativeToSelf, 0.8f);
+            expand_start.Duration = 1000;
+            expand_start.Interpolator = (new AccelerateInterpolator());
+            expand_start.FillAfter = true;
+            expand_start.AnimationEnd += delegate
             {
                 t_loading.Visibility = ViewStates.Visible;
                 // A first selection of -1 skips rebuilding and starts on the existing game data.
@@ -177,7 +177,7 @@ namespace Pandemic_Leader
             {
                 Click(sound: (int)Constants.Sound.Click_Normal);
                 v_transition.Visibility = ViewStates.Visible;
-                v_transition.StartAnimation(fade_in);
+                v_transition.StartAnimation(expand_load);
             };
 
             b_custom.Click += delegate
@@ -372,10 +372,10 @@ namespace Pandemic_Leader
             {
                 // Stores the name trimmed and with line breaks turned into spaces, so the stored
                 // and displayed names match.
-                string temp = Get_Leader().Trim().Replace("\n", " ");
-                edit.PutString("Leader", temp);
-                t_player.Text = Resources.GetString(Resource.String.text_comm_welcome) + " " + temp;
-                Check_Leader(temp, false);
+                string leader = Get_Leader().Trim().Replace("\n", " ");
+                edit.PutString("Leader", leader);
+                t_player.Text = Resources.GetString(Resource.String.text_comm_welcome) + " " + leader;
+                Check_Leader(leader, false);
                 edit.Apply();
             }
 
@@ -409,8 +409,8 @@ namespace Pandemic_Leader
 
         private bool Check_Saved_Database(string realm_name)
         {
-            var file = new RealmConfiguration(realm_name);
-            if (File.Exists(file.DatabasePath))
+            var config = new RealmConfiguration(realm_name);
+            if (File.Exists(config.DatabasePath))
             {
                 return true;
             }
@@ -458,11 +458,11 @@ namespace Pandemic_Leader
                                 {
                                     item.IsEnabled = item.Requirement < 10000;
                                 }
-                                var selections = migration.NewRealm.All<Selection>().Where(c => c.Type == 2).ToList();
+                                var selections = migration.NewRealm.All<Selection>().Where(c => c.Type == (int)Selection_Type.Difficulty).ToList();
                                 for (int i = 0; i < selections.Count; i++)
                                 {
                                     // i % 3 cycles the three difficulty terms. This matches the
-                                    // pandemic, country, difficulty layout of the type 2
+                                    // pandemic, country, difficulty layout of the Difficulty type
                                     // selections, with difficulty innermost.
                                     selections[i].Detail = Resources.GetStringArray(Resource.Array.text_decision_terms)[i % 3];
                                 }
@@ -501,7 +501,7 @@ namespace Pandemic_Leader
                                     {
                                         item.IsEnabled = item.Requirement < 10000;
                                     }
-                                    var selections = migration.NewRealm.All<Selection>().Where(c => c.Type == 2).ToList();
+                                    var selections = migration.NewRealm.All<Selection>().Where(c => c.Type == (int)Selection_Type.Difficulty).ToList();
                                     for (int i = 0; i < selections.Count; i++)
                                     {
                                         selections[i].Detail = Resources.GetStringArray(Resource.Array.text_decision_terms)[i % 3];
@@ -554,7 +554,7 @@ namespace Pandemic_Leader
             b_music.SetImageResource(realm_base.All<Setting>().First().Music ? Resource.Drawable.music_on : Resource.Drawable.music_off);
         }
 
-        private void Migrate_Database(Realm realm_temp)
+        private void Migrate_Database(Realm realm_target)
         {
             var tut_detail = Resources.GetStringArray(Resource.Array.text_tutorials);
 
@@ -567,13 +567,13 @@ namespace Pandemic_Leader
             var t_title = Resources.GetStringArray(Resource.Array.text_traits);
             var t_detail = Resources.GetStringArray(Resource.Array.text_traits_description);
 
-            realm_temp.RemoveAll();
+            realm_target.RemoveAll();
 
             for (int i = 0; i < Data.pandemic_image.Length; i++)
             {
                 for (int j = 0; j < 4; j++)
                 {
-                    realm_temp.Add(new Pandemic_Chars()
+                    realm_target.Add(new Pandemic_Chars()
                     {
                         Pandemic = i,
                         Title = Resources.GetStringArray(Resources.GetIdentifier("pandemic_characteristics_" + i, "array", PackageName))[j],
@@ -590,7 +590,7 @@ namespace Pandemic_Leader
                     {
                         for (int l = 0; l < Data.country_difficulty_objectives[j][k].Count; l++)
                         {
-                            realm_temp.Add(new Country_Objectives()
+                            realm_target.Add(new Country_Objectives()
                             {
                                 Pandemic = i,
                                 Country = j,
@@ -603,7 +603,7 @@ namespace Pandemic_Leader
                     }
                     for (int k = 0; k < Data.country_stat_type.Length; k++)
                     {
-                        realm_temp.Add(new Country_Chars()
+                        realm_target.Add(new Country_Chars()
                         {
                             Pandemic = i,
                             Country = j,
@@ -618,7 +618,7 @@ namespace Pandemic_Leader
 
             for (int i = 0; i < Data_Achievement.achievement_reward.Length; i++)
             {
-                realm_temp.Add(new Achievement()
+                realm_target.Add(new Achievement()
                 {
                     Index = i + 1,
                     Type = Data_Achievement.achievement_type[i],
@@ -643,7 +643,7 @@ namespace Pandemic_Leader
 
             for (int i = 0; i < Data.unlock_requirement.Length; i++)
             {
-                realm_temp.Add(new Unlocker()
+                realm_target.Add(new Unlocker()
                 {
                     Index = i + 1,
                     Type = Data.unlock_type[i],
@@ -658,7 +658,7 @@ namespace Pandemic_Leader
                 }, false);
             }
 
-            realm_temp.Add(new Tracker()
+            realm_target.Add(new Tracker()
             {
                 Points = 1000,
                 Bonuses = 0,
@@ -675,7 +675,7 @@ namespace Pandemic_Leader
             for (int i = 0; i < 46; i++)
             {
                 // 46 must not exceed the length of the tutorial array.
-                realm_temp.Add(new Tutorial()
+                realm_target.Add(new Tutorial()
                 {
                     Index = i + 1,
                     Detail = tut_detail[i],
@@ -686,7 +686,7 @@ namespace Pandemic_Leader
 
             for (int i = 0; i < 15; i++)
             {
-                realm_temp.Add(new Trait()
+                realm_target.Add(new Trait()
                 {
                     Index = i,
                     Title = t_title[i],
@@ -701,7 +701,7 @@ namespace Pandemic_Leader
                 }, false);
             }
 
-            realm_temp.Add(new Setting()
+            realm_target.Add(new Setting()
             {
                 SoundFX = true,
                 Music = true,
@@ -828,16 +828,16 @@ namespace Pandemic_Leader
                     // no trait bonus, and stats above 3 use the trait one lower (stat 5 uses trait
                     // 4). Stats 2, 7 and 8 take the bonus negated: trait level 2 with impact 3
                     // gives -6 on stat 2 but +6 on stat 5.
-                    int value_temp = i == 3 || !traits[i < 3 ? i : i - 1].Selected ? 0 : traits[i < 3 ? i : i - 1].Level * traits[i < 3 ? i : i - 1].Impact * ((i == 2 || i == 7 || i == 8) ? -1 : 1);
+                    int trait_bonus = i == (int)Stat_Type.Rule_of_Law || !traits[i < 3 ? i : i - 1].Selected ? 0 : traits[i < 3 ? i : i - 1].Level * traits[i < 3 ? i : i - 1].Impact * ((i == (int)Stat_Type.Corruption || i == (int)Stat_Type.Unemployment || i == (int)Stat_Type.Poverty) ? -1 : 1);
                     _country.Stats.Add(new Country_Stat()
                     {
                         Type = Data.country_stat_type[i],
                         Title = s_names[i],
                         Detail = s_terms[i],
 
-                        Stage = Get_Stage(Data.country_stat_value[selection[1]][i] + value_temp),
-                        Value = Data.country_stat_value[selection[1]][i] + value_temp,
-                        Default_Value = Data.country_stat_value[selection[1]][i] + value_temp,
+                        Stage = Get_Stage(Data.country_stat_value[selection[1]][i] + trait_bonus),
+                        Value = Data.country_stat_value[selection[1]][i] + trait_bonus,
+                        Default_Value = Data.country_stat_value[selection[1]][i] + trait_bonus,
                         Low = s_low[i],
                         High = s_high[i],
                         Improved = false,
@@ -881,7 +881,7 @@ namespace Pandemic_Leader
                 }
                 Show_Log("Factors Added");
 
-                Pandemic all = new Pandemic()
+                Pandemic _pandemic = new Pandemic()
                 {
                     Name = Resources.GetStringArray(Resource.Array.pandemic_entries)[selection[0]],
                     Image = Data.pandemic_image[selection[0]],
@@ -905,11 +905,11 @@ namespace Pandemic_Leader
                 };
 
                 // The history lists start with one zero entry.
-                all.Active_Infected.Add(0);
-                all.Recovered.Add(0);
-                all.Dead.Add(0);
+                _pandemic.Active_Infected.Add(0);
+                _pandemic.Recovered.Add(0);
+                _pandemic.Dead.Add(0);
 
-                realm.Add(all, false);
+                realm.Add(_pandemic, false);
                 Show_Log("Pandemic Added");
 
                 for (int i = 0; i < Data.country_difficulty_objectives[selection[1]][selection[2]].Count; i++)
@@ -1004,12 +1004,12 @@ namespace Pandemic_Leader
 
                         Fail_Timer = Data_Decision.fail_timer[i],
                         Fail_Current = Data_Decision.fail_timer[i],
-                        Critical = Data_Decision.decision_type[i] == 6 ? d_title[i].Length + 1 : Data_Decision.critical[i],
+                        Critical = Data_Decision.decision_type[i] == (int)Decision_Type.Assist ? d_title[i].Length + 1 : Data_Decision.critical[i],
 
                         Impact = Data_Decision.impact[i],
                     };
 
-                    for (int j = 0; j < 4; j++)
+                    for (int j = 0; j < (int)DecisionRequirementsFactor.MAX; j++)
                     {
                         decision.Requirements.Add(Get_Requirement(Data_Decision.requirement[i][j]
                             , j, Get_Stage(Data.country_stat_value[selection[1]][2] - (traits[2].Selected ? traits[2].Level * traits[2].Impact : 0))));
@@ -1440,7 +1440,7 @@ namespace Pandemic_Leader
             // indexes as 0, 1 and 2.
             selection = select;
             v_transition_1.Visibility = ViewStates.Visible;
-            v_transition_1.StartAnimation(fade_in_1);
+            v_transition_1.StartAnimation(expand_start);
         }
 
         private void Authenticate_User()
@@ -1688,7 +1688,7 @@ namespace Pandemic_Leader
             {
                 selections.Add(new Selection
                 {
-                    Type = 0,
+                    Type = (int)Selection_Type.Pandemic,
                     Title = Resources.GetStringArray(Resource.Array.pandemic_entries)[i],
                     Detail = Resources.GetStringArray(Resource.Array.text_pandemic_desc)[i],
                     Image = Data.pandemic_image[i],
@@ -1700,7 +1700,7 @@ namespace Pandemic_Leader
             {
                 selections.Add(new Selection
                 {
-                    Type = 1,
+                    Type = (int)Selection_Type.Country,
                     Title = Resources.GetStringArray(Resource.Array.country_entries)[i],
                     Image = Data.country_image[i],
                     IsSelected = false
@@ -1713,11 +1713,11 @@ namespace Pandemic_Leader
                 {
                     for (int k = 0; k < 3; k++)
                     {
-                        // One type 2 entry per pandemic, country and difficulty, with difficulty
+                        // One Difficulty entry per pandemic, country and difficulty, with difficulty
                         // innermost.
                         selections.Add(new Selection
                         {
-                            Type = 2,
+                            Type = (int)Selection_Type.Difficulty,
                             Pandemic = i,
                             Country = j,
                             Title = Resources.GetStringArray(Resource.Array.difficulty_entries)[k],
@@ -1737,7 +1737,7 @@ namespace Pandemic_Leader
 
         private void Load_Soundpool()
         {
-            // One stream, so a new click replaces the one playing. streamID holds the loaded
+            // One stream, so a new click replaces the one playing. soundID holds the loaded
             // sample id passed to Play.
             soundPool = new SoundPool.Builder()
               .SetAudioAttributes(
@@ -1747,7 +1747,7 @@ namespace Pandemic_Leader
                         .Build())
               .SetMaxStreams(1)
               .Build();
-            streamID = soundPool.Load(this, Resource.Raw.click, 1);
+            soundID = soundPool.Load(this, Resource.Raw.click, 1);
         }
 
         public void Click(int sound)
@@ -1757,7 +1757,7 @@ namespace Pandemic_Leader
                 // Exceptions are swallowed, for example when the base realm is closed.
                 if (realm_base.All<Setting>().First().SoundFX)
                 {
-                    soundPool?.Play(streamID, 0.5f, 0.5f, 0, 0, 1);
+                    soundPool?.Play(soundID, 0.5f, 0.5f, 0, 0, 1);
                 }
             }
             catch (Exception) { }
@@ -1827,7 +1827,7 @@ namespace Pandemic_Leader
         public int Get_Duration(int type, int duration, int stage)
         {
             int temp = duration;
-            if (type is not (3 or 5 or 4))
+            if (type is not ((int)Decision_Type.Research or (int)Decision_Type.Instant or (int)Decision_Type.Trade))
             {
                 temp = duration - (stage - 3);
                 if (temp < 1)
@@ -1846,7 +1846,7 @@ namespace Pandemic_Leader
         public int Get_Requirement(int requirement, int type, int stage)
         {
             int temp = requirement;
-            if (type == 0 && temp < 0)
+            if (type == (int)DecisionRequirementsFactor.Cash && temp < 0)
             {
                 temp -= (stage - 3) * 5;
                 if (temp > -5)
@@ -1893,7 +1893,7 @@ namespace Pandemic_Leader
         /// </summary>
         public int Get_State(int country, int stat)
         {
-            if (stat == 2 || stat == 7 || stat == 8)
+            if (stat == (int)Stat_Type.Corruption || stat == (int)Stat_Type.Unemployment || stat == (int)Stat_Type.Poverty)
             {
                 if (Data.country_stat_value[country][stat] < 50)
                 {
@@ -1908,7 +1908,7 @@ namespace Pandemic_Leader
                     return 0;
                 }
             }
-            else if (stat == 3)
+            else if (stat == (int)Stat_Type.Rule_of_Law)
             {
                 if (Data.country_stat_value[country][stat] < 45)
                 {

@@ -116,19 +116,19 @@ namespace Pandemic_Leader.Fragments
 
             // State 2 means shown and claimable, and state 3 means already claimed. Type 0 is a
             // world goal; every other type is a challenge.
-            foreach (Achievement i in achievements.Where(c => c.Type == 0 && c.State == 2 && c.IsEnabled))
+            foreach (Achievement achievement in achievements.Where(c => c.Type == 0 && c.State == (int)Achievement_State.Shown && c.IsEnabled))
             {
-                worlds.Add(i);
+                worlds.Add(achievement);
             }
 
-            foreach (Achievement i in achievements.Where(c => c.Type != 0 && c.State == 2 && c.IsEnabled))
+            foreach (Achievement achievement in achievements.Where(c => c.Type != 0 && c.State == (int)Achievement_State.Shown && c.IsEnabled))
             {
-                challenges.Add(i);
+                challenges.Add(achievement);
             }
 
-            foreach (Unlocker i in unlockers.Where(c => c.IsShown && c.IsEnabled))
+            foreach (Unlocker unlocker in unlockers.Where(c => c.IsShown && c.IsEnabled))
             {
-                unlocks.Add(i);
+                unlocks.Add(unlocker);
             }
 
             Debug("World:" + worlds.Count().ToString());
@@ -217,7 +217,7 @@ namespace Pandemic_Leader.Fragments
                     {
                         // Modified indices refer to the live results, which line up with the
                         // achievements snapshot only as explained above.
-                        if (achievements[i].State == 2 && achievements[i].IsEnabled)
+                        if (achievements[i].State == (int)Achievement_State.Shown && achievements[i].IsEnabled)
                         {
                             if (achievements[i].Type == 0)
                             {
@@ -240,7 +240,7 @@ namespace Pandemic_Leader.Fragments
                                 }
                             }
                         }
-                        else if (achievements[i].State == 3)
+                        else if (achievements[i].State == (int)Achievement_State.Completed)
                         {
                             if(achievements[i].Type == 0)
                             {
@@ -315,13 +315,13 @@ namespace Pandemic_Leader.Fragments
                             {
                                 // Index is 1-based and must match the item's position in the
                                 // snapshot list. For example, Index 5 is achievements[4].
-                                achievements[worlds[position].Index - 1].State = 3;
+                                achievements[worlds[position].Index - 1].State = (int)Achievement_State.Completed;
                                 tracker.Points += worlds[position].Reward;
                                 // Show is the 1-based index of the next achievement to reveal,
                                 // where 0 means none. Show 7 sets achievements[6] to claimable.
                                 if(worlds[position].Show != 0)
                                 {
-                                    achievements[worlds[position].Show - 1].State = 2;
+                                    achievements[worlds[position].Show - 1].State = (int)Achievement_State.Shown;
                                 }
                             });
                         }
@@ -334,11 +334,11 @@ namespace Pandemic_Leader.Fragments
 
                             mcallback.Get_Base_Realm().Write(() =>
                             {
-                                achievements[challenges[position].Index - 1].State = 3;
+                                achievements[challenges[position].Index - 1].State = (int)Achievement_State.Completed;
                                 tracker.Points += challenges[position].Reward;
                                 if (challenges[position].Show != 0)
                                 {
-                                    achievements[challenges[position].Show - 1].State = 2;
+                                    achievements[challenges[position].Show - 1].State = (int)Achievement_State.Shown;
                                 }
                             });
                         }
@@ -364,49 +364,49 @@ namespace Pandemic_Leader.Fragments
 
                                     switch (unlocks[position].Type) 
                                     {
-                                        case 0:
+                                        case (int)Selection_Type.Pandemic:
                                             int pandemic = unlocks[position].Pandemic;
                                             // Type 0 unlocks a pandemic. Each scenario (type 2)
                                             // for that pandemic opens only if its country unlocker
                                             // (type 1) is already unlocked. Difficulty 1 is the
                                             // one opened and shown.
-                                            foreach (Unlocker i in unlockers.Where(c => c.Type == 2 && c.Pandemic == pandemic))
+                                            foreach (Unlocker scenario in unlockers.Where(c => c.Type == (int)Selection_Type.Difficulty && c.Pandemic == pandemic))
                                             {
-                                                int _country = i.Country;
-                                                if (unlockers.Where(c => c.Type == 1 && c.Country == _country).First().IsLocked == false)
+                                                int _country = scenario.Country;
+                                                if (unlockers.Where(c => c.Type == (int)Selection_Type.Country && c.Country == _country).First().IsLocked == false)
                                                 {
-                                                    i.IsLocked = i.Difficulty == 1 ? false : true;
-                                                    // Here i.Index is used without the -1 applied
+                                                    scenario.IsLocked = scenario.Difficulty == 1 ? false : true;
+                                                    // Here scenario.Index is used without the -1 applied
                                                     // elsewhere, so this touches the entry that follows
-                                                    // i in the list.
-                                                    unlockers[i.Index].IsShown = i.Difficulty == 1;
+                                                    // scenario in the list.
+                                                    unlockers[scenario.Index].IsShown = scenario.Difficulty == 1;
                                                     // Achievement Pandemic and Country are 0-based while
                                                     // Unlocker's are 1-based. For pandemic 3 and country
                                                     // 2, this finds the achievement with Pandemic 2 and
                                                     // Country 1.
-                                                    achievements.Where(c => c.Type == 0 && c.Pandemic == pandemic - 1 && c.Country == _country - 1 && c.Difficulty == 0).First().State = 2;
+                                                    achievements.Where(c => c.Type == 0 && c.Pandemic == pandemic - 1 && c.Country == _country - 1 && c.Difficulty == 0).First().State = (int)Achievement_State.Shown;
                                                 }
                                             }
                                             break;
 
-                                        case 1:
+                                        case (int)Selection_Type.Country:
                                             int country = unlocks[position].Country;
                                             // This mirrors case 0 with the roles swapped: a newly
                                             // unlocked country opens scenarios for pandemics that
                                             // are already unlocked.
-                                            foreach (Unlocker i in unlockers.Where(c => c.Country == country && c.Type == 2))
+                                            foreach (Unlocker scenario in unlockers.Where(c => c.Country == country && c.Type == (int)Selection_Type.Difficulty))
                                             {
-                                                int _pandemic = i.Pandemic;
-                                                if (unlockers.Where(c => c.Type == 0 && c.Pandemic == _pandemic).First().IsLocked == false)
+                                                int _pandemic = scenario.Pandemic;
+                                                if (unlockers.Where(c => c.Type == (int)Selection_Type.Pandemic && c.Pandemic == _pandemic).First().IsLocked == false)
                                                 {
-                                                    i.IsLocked = i.Difficulty == 1 ? false : true;
-                                                    unlockers[i.Index].IsShown = i.Difficulty == 1;
-                                                    achievements.Where(c => c.Type == 0 && c.Pandemic == _pandemic - 1 && c.Country == country - 1 && c.Difficulty == 0).First().State = 2;
+                                                    scenario.IsLocked = scenario.Difficulty == 1 ? false : true;
+                                                    unlockers[scenario.Index].IsShown = scenario.Difficulty == 1;
+                                                    achievements.Where(c => c.Type == 0 && c.Pandemic == _pandemic - 1 && c.Country == country - 1 && c.Difficulty == 0).First().State = (int)Achievement_State.Shown;
                                                 }
                                             }
                                             break;
 
-                                        case 2:
+                                        case (int)Selection_Type.Difficulty:
                                             // Buying a difficulty 2 scenario reveals the entry
                                             // that follows it, at position Index.
                                             if(unlocks[position].Difficulty == 2)
@@ -474,14 +474,14 @@ namespace Pandemic_Leader.Fragments
         /// </summary>
         String To_String(int[] array)
         {
-            string temp = string.Empty;
+            string text = string.Empty;
 
             foreach (int i in array)
             {
-                temp += i + " ";
+                text += i + " ";
             }
 
-            return temp;
+            return text;
         }
     }
 }

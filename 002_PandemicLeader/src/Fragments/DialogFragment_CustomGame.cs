@@ -65,7 +65,7 @@ namespace Pandemic_Leader.Fragments
         private readonly List<Common> country_stock = new List<Common>();
         private readonly List<Common> country_production = new List<Common>();
         private readonly List<Objective> custom_objectives = new List<Objective>();
-        private readonly List<Objective> temp_objectives = new List<Objective>();
+        private readonly List<Objective> shown_objectives = new List<Objective>();
 
         /// <summary>
         /// "mandatory" counts selected objectives flagged Mandatory and sets the difficulty.
@@ -173,7 +173,7 @@ namespace Pandemic_Leader.Fragments
             ad_country_production.ProgressChange += Ad_Country_Production_ProgressChange;
 
             rv_objectives.SetLayoutManager(new LinearLayoutManager(Context));
-            ad_custom_objective = new Adapter_Custom_Objective(temp_objectives, Context);
+            ad_custom_objective = new Adapter_Custom_Objective(shown_objectives, Context);
             rv_objectives.SetAdapter(ad_custom_objective);
             ad_custom_objective.ItemClick += Ad_Custom_Objective_ItemClick;
 
@@ -234,7 +234,7 @@ namespace Pandemic_Leader.Fragments
 
             // The item's Index is used as its position in custom_objectives. Objective indexes
             // must therefore equal their list order, or the wrong objective toggles.
-            custom_objectives[temp_objectives[e.Position].Index].Selected = !custom_objectives[temp_objectives[e.Position].Index].Selected;
+            custom_objectives[shown_objectives[e.Position].Index].Selected = !custom_objectives[shown_objectives[e.Position].Index].Selected;
             mandatory = custom_objectives.Where(c => c.Mandatory && c.Selected).Count();
             objectives = custom_objectives.Where(c => c.Selected).Count();
             Update_Difficulty();
@@ -312,25 +312,25 @@ namespace Pandemic_Leader.Fragments
 
             if (stage == 7)
             {
-                temp_objectives.Clear();
+                shown_objectives.Clear();
                 // Stage 7 offers only the first three objectives as the choice of mandatory
                 // objective.
-                temp_objectives.AddRange(custom_objectives.Take(3));
+                shown_objectives.AddRange(custom_objectives.Take(3));
                 ad_custom_objective.NotifyDataSetChanged();
             }
             else if (stage == 8)
             {
-                temp_objectives.Clear();
+                shown_objectives.Clear();
                 // Stage 8 lists every optional objective.
-                temp_objectives.AddRange(custom_objectives.Where(c => !c.Mandatory));
+                shown_objectives.AddRange(custom_objectives.Where(c => !c.Mandatory));
                 ad_custom_objective.NotifyDataSetChanged();
             }
             else if (stage == 9)
             {
-                temp_objectives.Clear();
+                shown_objectives.Clear();
                 // Stage 9 lists the extra mandatory objectives beyond the first three. Picking
                 // these raises the difficulty.
-                temp_objectives.AddRange(custom_objectives.Skip(3).Where(c => c.Mandatory));
+                shown_objectives.AddRange(custom_objectives.Skip(3).Where(c => c.Mandatory));
                 ad_custom_objective.NotifyDataSetChanged();
             }
         }
@@ -487,19 +487,19 @@ namespace Pandemic_Leader.Fragments
                 };
 
                 // States
-                List<int> datas = new List<int>();
-                List<int> factors = new List<int>();
+                List<int> weights = new List<int>();
+                List<int> infectivity = new List<int>();
                 for (int i = 0; i < 10; i++)
                 {
                     // Random.Next excludes the upper bound. Weights are 50 to 99, and infectivity
                     // is 10 to 99.
-                    datas.Add(random.Next(50, 100));
-                    factors.Add(random.Next(10, 100));
+                    weights.Add(random.Next(50, 100));
+                    infectivity.Add(random.Next(10, 100));
                 }
 
                 // Income per unit of weight, used to share the national income across the ten
                 // states by their random weights.
-                double factor = (double)(country_initial[1].Value) / (datas.Sum());
+                double income_per_weight = (double)(country_initial[1].Value) / (weights.Sum());
 
                 for (int i = 0; i < 10; i++)
                 {
@@ -509,8 +509,8 @@ namespace Pandemic_Leader.Fragments
                         Population = country_initial[4].Value * 100000,
                         Infected = 0,
                         Stage_Infection = 0,
-                        Income = (int)(Math.Round(factor * datas[i] / 50.0) * 50),
-                        Infectivity = factors[i]
+                        Income = (int)(Math.Round(income_per_weight * weights[i] / 50.0) * 50),
+                        Infectivity = infectivity[i]
                     };
 
                     for (int j = 0; j < state_action_income.Length; j++)
@@ -562,9 +562,9 @@ namespace Pandemic_Leader.Fragments
                         Title = Resources.GetStringArray(Resource.Array.game_factec_titles)[i],
                         Detail = Resources.GetStringArray(Resource.Array.game_factor_details)[i],
                         Value = factor_value[i],
-                        Detection = (double)(factor_value[i] - factor_median[i]) * factor_multiplier[0][i][0] / 1000,
-                        Transmission = (double)(factor_value[i] - factor_median[i]) * factor_multiplier[0][i][1] / 1000,
-                        Mortality = (double)(factor_value[i] - factor_median[i]) * factor_multiplier[0][i][2] / 1000,
+                        Detection = (factor_value[i] - factor_median[i]) * factor_multiplier[0][i][0] / 1000,
+                        Transmission = (factor_value[i] - factor_median[i]) * factor_multiplier[0][i][1] / 1000,
+                        Mortality = (factor_value[i] - factor_median[i]) * factor_multiplier[0][i][2] / 1000,
                         Maxed = false
                     });
                 }
@@ -679,7 +679,7 @@ namespace Pandemic_Leader.Fragments
                     };
                     // Every decision carries exactly four requirements, one for each type from 0
                     // to 3.
-                    for (int j = 0; j < 4; j++)
+                    for (int j = 0; j < (int)DecisionRequirementsFactor.MAX; j++)
                         decision.Requirements.Add(mcallback.Get_Requirement(requirement[i][j], j, mcallback.Get_Stage(country_stat[2].Value)));
                     foreach (var value in lockers[i])
                         decision.Lockers.Add(value);
@@ -691,7 +691,7 @@ namespace Pandemic_Leader.Fragments
                 // Event Settings
                 for (int i = 0; i < event_ministry.Length; i++)
                 {
-                    var Event = new Event
+                    var _event = new Event
                     {
                         Index = i + 1,
                         Title = Resources.GetStringArray(Resource.Array.game_events_titles)[i],
@@ -711,26 +711,26 @@ namespace Pandemic_Leader.Fragments
                     // A condition counts as met from the start when its required stage or
                     // activator type is 0. The four flags keep the order infection, action, cure,
                     // activator.
-                    Event.Activator.Add(Event.Stage_Infection == 0 ? true : false);
-                    Event.Activator.Add(Event.Stage_Action == 0 ? true : false);
-                    Event.Activator.Add(Event.Stage_Cure == 0 ? true : false);
-                    Event.Activator.Add(Event.Activator_Type == 0 ? true : false);
+                    _event.Activator.Add(_event.Stage_Infection == 0 ? true : false);
+                    _event.Activator.Add(_event.Stage_Action == 0 ? true : false);
+                    _event.Activator.Add(_event.Stage_Cure == 0 ? true : false);
+                    _event.Activator.Add(_event.Activator_Type == 0 ? true : false);
 
                     foreach (var item in stage_triggers[i])
-                        Event.Stage_Trigger.Add(item);
+                        _event.Stage_Trigger.Add(item);
                     foreach (var item in event_impact_type[i])
-                        Event.Impact_Type.Add(item);
+                        _event.Impact_Type.Add(item);
                     foreach (var item in event_impact_value[i])
-                        Event.Impact_Value.Add(item);
+                        _event.Impact_Value.Add(item);
                     foreach (var item in event_locker[i])
-                        Event.Event_Locker.Add(item);
+                        _event.Event_Locker.Add(item);
                     foreach (var item in event_unlocker[i])
-                        Event.Event_Unlocker.Add(item);
+                        _event.Event_Unlocker.Add(item);
                     foreach (var item in event_impact_stat_type[i])
-                        Event.Impact_Stat_Type.Add(item);
+                        _event.Impact_Stat_Type.Add(item);
                     foreach (var item in event_impact_stat_value[i])
-                        Event.Impact_Stat_Value.Add(item);
-                    mcallback.Get_Realm().Add(Event, false);
+                        _event.Impact_Stat_Value.Add(item);
+                    mcallback.Get_Realm().Add(_event, false);
                 }
 
                 // Ministry
@@ -770,7 +770,7 @@ namespace Pandemic_Leader.Fragments
         {
             double value = 0;
             for (int i = 0; i < factor_images.Length; i++)
-                value += (double)(factor_value[i] - factor_median[i]) * factor_multiplier[0][i][type] / 1000;
+                value += (factor_value[i] - factor_median[i]) * factor_multiplier[0][i][type] / 1000;
             return value;
         }
     }

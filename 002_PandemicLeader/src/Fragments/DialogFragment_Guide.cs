@@ -74,18 +74,18 @@ namespace Pandemic_Leader.Fragments
             i_title = rootview.FindViewById<ImageView>(Resource.Id.i_title);
             t_title = rootview.FindViewById<TextView>(Resource.Id.t_title);
 
-            // c is the position in Data.guide_type, so guide_type, guide_detail and
+            // position is the index in Data.guide_type, so guide_type, guide_detail and
             // guide_detail_type are expected to line up entry for entry.
-            int c = 0;
+            int position = 0;
             foreach(int i in Data.guide_type)
             {
                 if (i == index)
                 {
                     guides.Add(new Guide() { 
-                        Type = Data.guide_type[c], Detail = Resources.GetStringArray(Resource.Array.guide_detail)[c], Image = Data.guide_detail_type[c]
+                        Type = Data.guide_type[position], Detail = Resources.GetStringArray(Resource.Array.guide_detail)[position], Image = Data.guide_detail_type[position]
                     });
                 }
-                c++;
+                position++;
             }
             b_prev = rootview.FindViewById<ImageButton>(Resource.Id.b_prev);
             // Each page change plays sound 1, moves index, rebuilds the list in place and then
@@ -137,16 +137,16 @@ namespace Pandemic_Leader.Fragments
             guides.Clear();
             // Collects every detail entry whose guide_type equals the page number, in array order.
             // A page with no matching entries shows an empty list.
-            int c = 0;
+            int position = 0;
             foreach (int i in Data.guide_type)
             {
                 if (i == index)
                 {
                     guides.Add(new Guide() { 
-                        Type = Data.guide_type[c], Detail = Resources.GetStringArray(Resource.Array.guide_detail)[c], Image = Data.guide_detail_image[Data.guide_detail_type[c]]
+                        Type = Data.guide_type[position], Detail = Resources.GetStringArray(Resource.Array.guide_detail)[position], Image = Data.guide_detail_image[Data.guide_detail_type[position]]
                     });
                 }
-                c++;
+                position++;
             }
         }
 

@@ -23,7 +23,7 @@ namespace Pandemic_Leader.Fragments
         private RecyclerView.SmoothScroller ss;
         private RecyclerView.LayoutManager lm_pandemic, lm_country, lm_difficulty;
 
-        private SnapHelper helper_1, helper_2, helper_3;
+        private SnapHelper snap_pandemic, snap_country, snap_difficulty;
 
         private ConstraintLayout l_hscore;
         private ImageView i_rank;
@@ -104,7 +104,7 @@ namespace Pandemic_Leader.Fragments
             // Distinct compares object references unless HighScore overrides equality, so
             // equal-looking rows may still both be added.
             foreach (var item in mcallback.Get_Base_Realm().All<HighScore>().AsEnumerable().Distinct())
-                all_scores.Add(item as HighScore);
+                all_scores.Add(item);
             l_hscore = view.FindViewById<ConstraintLayout>(Resource.Id.layout_hscore_player);
             i_rank = view.FindViewById<ImageView>(Resource.Id.img_player_rank);
             t_player = view.FindViewById<TextView>(Resource.Id.text_player);
@@ -116,28 +116,28 @@ namespace Pandemic_Leader.Fragments
             lm_difficulty = new LinearLayoutManager(Context);
             recycler_pandemic = view.FindViewById<RecyclerView>(Resource.Id.recycler_popup);
             recycler_pandemic.SetLayoutManager(lm_pandemic);
-            adapter_pandemic = new Adapter_Selection_Score(selections.Where(c => c.Type == 0).ToList());
+            adapter_pandemic = new Adapter_Selection_Score(selections.Where(c => c.Type == (int)Selection_Type.Pandemic).ToList());
             recycler_pandemic.SetAdapter(adapter_pandemic);
             recycler_country = view.FindViewById<RecyclerView>(Resource.Id.recycler_popup_country);
             recycler_country.SetLayoutManager(lm_country);
-            adapter_country = new Adapter_Selection_Score(selections.Where(c => c.Type == 1).ToList());
+            adapter_country = new Adapter_Selection_Score(selections.Where(c => c.Type == (int)Selection_Type.Country).ToList());
             recycler_country.SetAdapter(adapter_country);
             recycler_difficulty = view.FindViewById<RecyclerView>(Resource.Id.recycler_popup_difficulty);
             recycler_difficulty.SetLayoutManager(lm_difficulty);
             // Difficulties are limited to the scenario and region passed in, so this list does not
             // change when the other two lists scroll.
-            adapter_difficulty = new Adapter_Selection_Score(selections.Where(c => c.Type == 2 && c.Pandemic == pandemic && c.Country == country).ToList());
+            adapter_difficulty = new Adapter_Selection_Score(selections.Where(c => c.Type == (int)Selection_Type.Difficulty && c.Pandemic == pandemic && c.Country == country).ToList());
             recycler_difficulty.SetAdapter(adapter_difficulty);
             recycler_scores = view.FindViewById<RecyclerView>(Resource.Id.recycler_popup_scores);
             recycler_scores.SetLayoutManager(new LinearLayoutManager(Context));
             adapter_score = new Adapter_Score(scores);
             recycler_scores.SetAdapter(adapter_score);
-            helper_1 = new PagerSnapHelper();
-            helper_1.AttachToRecyclerView(recycler_pandemic);
-            helper_2 = new PagerSnapHelper();
-            helper_2.AttachToRecyclerView(recycler_country);
-            helper_3 = new PagerSnapHelper();
-            helper_3.AttachToRecyclerView(recycler_difficulty);
+            snap_pandemic = new PagerSnapHelper();
+            snap_pandemic.AttachToRecyclerView(recycler_pandemic);
+            snap_country = new PagerSnapHelper();
+            snap_country.AttachToRecyclerView(recycler_country);
+            snap_difficulty = new PagerSnapHelper();
+            snap_difficulty.AttachToRecyclerView(recycler_difficulty);
             // Each scroller is used once; a new one is made per list because a smooth scroller
             // runs only one target at a time.
             ss = new V_CenterScroller(recycler_pandemic.Context);
@@ -150,7 +150,7 @@ namespace Pandemic_Leader.Fragments
             ss.TargetPosition = difficulty;
             lm_difficulty.StartSmoothScroll(ss);
             // Listeners are added after the opening scrolls start; their idle events go through
-            // load_counter in Load_Selection_Adapter.
+            // load_counter in Update_Selection.
             recycler_pandemic.AddOnScrollListener(new Recycler_Listener(this, 0));
             recycler_country.AddOnScrollListener(new Recycler_Listener(this, 1));
             recycler_difficulty.AddOnScrollListener(new Recycler_Listener(this, 2));
@@ -176,23 +176,23 @@ namespace Pandemic_Leader.Fragments
             if (scores.Exists(c => c.Player == mcallback.Get_Leader()))
             {
                 var player = scores.First(c => c.Player == mcallback.Get_Leader());
-                var r = scores.IndexOf(player);
+                var place = scores.IndexOf(player);
 
                 l_hscore.Visibility = ViewStates.Visible;
                 t_player.Text = player.Player;
                 t_score.Text = player.Score.ToString();
                 t_rank.Text = player.Rank;
 
-                // With at most ten entries r is 0 to 9 here, so the image is always shown and the
+                // With at most ten entries place is 0 to 9 here, so the image is always shown and the
                 // number stays hidden.
-                t_rank_number.Visibility = r < 10 ? ViewStates.Invisible : ViewStates.Visible;
-                i_rank.Visibility = r < 10 ? ViewStates.Visible : ViewStates.Invisible;
+                t_rank_number.Visibility = place < 10 ? ViewStates.Invisible : ViewStates.Visible;
+                i_rank.Visibility = place < 10 ? ViewStates.Visible : ViewStates.Invisible;
 
-                if (r > 9) { t_rank_number.Text = (r + 1).ToString(); }
+                if (place > 9) { t_rank_number.Text = (place + 1).ToString(); }
                 else
                 {
                     // Data.rank_image must hold at least ten images, one per rank from 0 to 9.
-                    i_rank.SetImageResource(Data.rank_image[r]);
+                    i_rank.SetImageResource(Data.rank_image[place]);
                 }
             }
             else
@@ -209,20 +209,20 @@ namespace Pandemic_Leader.Fragments
         /// Called when a list comes to rest: plays the click sound, reads the snapped position into
         /// the matching field, then counts down.
         /// </summary>
-        private void Load_Selection_Adapter(int recycler)
+        private void Update_Selection(int recycler)
         {
             mcallback.Click((int)Constants.Sound.Click_Normal);
             switch (recycler)
             {
                 case 0:
                     // The snapped view's adapter position becomes the new index.
-                    pandemic = recycler_pandemic.GetChildAdapterPosition(helper_1.FindSnapView(lm_pandemic));
+                    pandemic = recycler_pandemic.GetChildAdapterPosition(snap_pandemic.FindSnapView(lm_pandemic));
                     break;
                 case 1:
-                    country = recycler_country.GetChildAdapterPosition(helper_2.FindSnapView(lm_country));
+                    country = recycler_country.GetChildAdapterPosition(snap_country.FindSnapView(lm_country));
                     break;
                 case 2:
-                    difficulty = recycler_difficulty.GetChildAdapterPosition(helper_3.FindSnapView(lm_difficulty));
+                    difficulty = recycler_difficulty.GetChildAdapterPosition(snap_difficulty.FindSnapView(lm_difficulty));
                     break;
             }
             load_counter--;
@@ -236,11 +236,11 @@ namespace Pandemic_Leader.Fragments
         /// </summary>
         public class Recycler_Listener : RecyclerView.OnScrollListener
         {
-            private DialogFragment_HighScores context;
+            private DialogFragment_HighScores dialog;
             private int recycler;
-            public Recycler_Listener(DialogFragment_HighScores _context, int _recycler)
+            public Recycler_Listener(DialogFragment_HighScores _dialog, int _recycler)
             {
-                context = _context;
+                dialog = _dialog;
                 recycler = _recycler;
             }
 
@@ -254,7 +254,7 @@ namespace Pandemic_Leader.Fragments
                 base.OnScrollStateChanged(recyclerView, newState);
                 if (newState == RecyclerView.ScrollStateIdle)
                 {
-                    context.Load_Selection_Adapter(recycler);
+                    dialog.Update_Selection(recycler);
                 }
             }
         }

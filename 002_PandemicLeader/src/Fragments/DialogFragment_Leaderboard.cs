@@ -143,20 +143,20 @@ namespace Pandemic_Leader.Fragments
             {
                 leaders.Add(new Leader() { Player = player, Score = 0 });
             }
-            for (int p = 0; p < Data.pandemic_image.Length; p++)
+            for (int pandemic = 0; pandemic < Data.pandemic_image.Length; pandemic++)
             {
-                for (int c = 0; c < Data.country_image.Length; c++)
+                for (int country = 0; country < Data.country_image.Length; country++)
                 {
-                    for (int d = 0; d < 3; d++)
+                    for (int difficulty = 0; difficulty < 3; difficulty++)
                     {
                         // The sort runs before the grouping, so x.First() in each group is that
                         // player's highest score.
-                        var _scores = scores.Where(x => x.Pandemic == p && x.Country == c && x.Difficulty == d).OrderByDescending(x => x.Score).GroupBy(x => x.Player).Select(x => x.First()).ToList();
-                        for (int s = 0; s < _scores.Count; s++)
+                        var best_scores = scores.Where(x => x.Pandemic == pandemic && x.Country == country && x.Difficulty == difficulty).OrderByDescending(x => x.Score).GroupBy(x => x.Player).Select(x => x.First()).ToList();
+                        for (int s = 0; s < best_scores.Count; s++)
                         {
                             if (s < 10)
                             {
-                                leaders.First(c => c.Player == _scores[s].Player).Score += (10 - s);
+                                leaders.First(c => c.Player == best_scores[s].Player).Score += (10 - s);
                             }
                         }
                     }

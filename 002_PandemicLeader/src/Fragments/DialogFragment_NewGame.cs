@@ -103,7 +103,7 @@ namespace Pandemic_Leader.Fragments
             foreach (var s in main_selections)
             {
                 s.IsSelected = false;
-                if(s.Type == 0)
+                if(s.Type == (int)Selection_Type.Pandemic)
                     selections.Add(s);
             }
 
@@ -326,7 +326,7 @@ namespace Pandemic_Leader.Fragments
                 i_pandemic.SetImageResource(selections[pos].Image);
                 t_pandemic_name.Text = selections[pos].Title;
                 t_pandemic_detail.Text = selections[pos].Detail;
-                i_p_lock.Visibility = (unlockers.Where(c => c.Type == 0 && c.Pandemic == selected[0] + 1).First().IsLocked) 
+                i_p_lock.Visibility = (unlockers.Where(c => c.Type == (int)Selection_Type.Pandemic && c.Pandemic == selected[0] + 1).First().IsLocked) 
                     ? ViewStates.Visible : ViewStates.Gone;
 
                 // pandemics, countries and objectives are cleared and refilled in place because
@@ -340,7 +340,7 @@ namespace Pandemic_Leader.Fragments
             {
                 i_country.SetImageResource(selections[pos].Image);
                 t_country_name.Text = selections[pos].Title;
-                i_c_lock.Visibility = (unlockers.Where(c => c.Type == 1 && c.Country == selected[1] + 1).First().IsLocked) 
+                i_c_lock.Visibility = (unlockers.Where(c => c.Type == (int)Selection_Type.Country && c.Country == selected[1] + 1).First().IsLocked) 
                     ? ViewStates.Visible : ViewStates.Gone;
 
                 countries.Clear();
@@ -353,7 +353,7 @@ namespace Pandemic_Leader.Fragments
                 i_difficulty.SetImageResource(selections[pos].Image);
                 t_difficulty_name.Text = selections[pos].Title;
                 t_difficulty_detail.Text = selections[pos].Detail;
-                i_d_lock.Visibility = (unlockers.Where(c => c.Type == 2 && c.Pandemic == selected[0] + 1 
+                i_d_lock.Visibility = (unlockers.Where(c => c.Type == (int)Selection_Type.Difficulty && c.Pandemic == selected[0] + 1 
                     && c.Country == selected[1] + 1 && c.Difficulty == selected[2] + 1).First().IsLocked) 
                     ? ViewStates.Visible : ViewStates.Gone;
 

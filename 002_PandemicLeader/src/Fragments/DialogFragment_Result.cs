@@ -32,7 +32,7 @@ namespace Pandemic_Leader.Fragments
         List<Objective> objectives = new List<Objective>();
 
         bool result, isCustom;
-        int type, score, v_pandemic, v_country, v_difficulty;
+        int type, score, selected_pandemic, selected_country, selected_difficulty;
 
         ICommunicator mcallback;
 
@@ -94,9 +94,9 @@ namespace Pandemic_Leader.Fragments
             // Type 0 means a win. Any other value is a loss and also indexes the reasons array, so
             // it must match a loss entry there.
             result = type == 0;
-            v_pandemic = parameters.Selection_Pandemic;
-            v_country = parameters.Selection_Country;
-            v_difficulty = parameters.Selection_Difficulty;
+            selected_pandemic = parameters.Selection_Pandemic;
+            selected_country = parameters.Selection_Country;
+            selected_difficulty = parameters.Selection_Difficulty;
 
             recycler_results = view.FindViewById<RecyclerView>(Resource.Id.r_results);
             recycler_results.SetLayoutManager(new LinearLayoutManager(Context));
@@ -132,20 +132,20 @@ namespace Pandemic_Leader.Fragments
             // The death count is taken at the current hour index, so Dead must hold at least
             // Hour_Counter + 1 entries.
             t_dead.Text = ((int)(pandemic.Dead[parameters.Hour_Counter] * 1000000.0 / country.Population)).ToString() + " / 1M Pop";
-            t_country.Text = GetAvg_Country().ToString();
-            t_objectives.Text = objectives.Where(c => c.State == 2).Count().ToString() + "/" + objectives.Count().ToString();
+            t_country.Text = GetTotal_Country().ToString();
+            t_objectives.Text = objectives.Where(c => c.State == (int)Objective_State.Completed).Count().ToString() + "/" + objectives.Count().ToString();
 
             t_time_score.Text = result ? GetScore_Time().ToString() : "0";
             t_cash_score.Text = result ? ((int)country.Cash * 5).ToString() : "0";
             t_infected_score.Text = result ? GetScore_Infected().ToString() : "0";
             t_dead_score.Text = result ? GetScore_Dead().ToString() : "0";
-            t_country.Text = GetAvg_Country().ToString();
+            t_country.Text = GetTotal_Country().ToString();
             t_objectives_score.Text = result ? GetScore_Objectives().ToString() : "0";
-            t_country_score.Text = result ? (GetAvg_Country() * 30).ToString() : "0";
+            t_country_score.Text = result ? (GetTotal_Country() * 30).ToString() : "0";
             // The total is always computed, even on a loss; the loss only changes what is
             // displayed, while the computed score is still used for the rank lookups and the
             // intent extras.
-            score = GetScore_Time() + (int)country.Cash * 5 + GetScore_Infected() + GetScore_Dead() + GetAvg_Country() * 30 + GetScore_Objectives();
+            score = GetScore_Time() + (int)country.Cash * 5 + GetScore_Infected() + GetScore_Dead() + GetTotal_Country() * 30 + GetScore_Objectives();
             t_total_score.Text = result ? score.ToString() : "0";
             // Get_Rank also recolours the total and rank text, so it must run after both views are
             // found. On a loss the rank stays "F" with default colours.
@@ -180,9 +180,9 @@ namespace Pandemic_Leader.Fragments
                 if (!isCustom)
                 {//Is Not Custom Scenario
                     intent.PutExtra("State", result ? 1 : 0);
-                    intent.PutExtra("Pandemic", v_pandemic);
-                    intent.PutExtra("Country", v_country);
-                    intent.PutExtra("Difficulty", v_difficulty);
+                    intent.PutExtra("Pandemic", selected_pandemic);
+                    intent.PutExtra("Country", selected_country);
+                    intent.PutExtra("Difficulty", selected_difficulty);
                     intent.PutExtra("Rank", t_rank.Text);
                     intent.PutExtra("Score", score);
                 }
@@ -278,28 +278,28 @@ namespace Pandemic_Leader.Fragments
         /// closeness to 50: a value of 50 gives 100, while 0 or 100 gives 0. Indexes above 8 add
         /// nothing.
         /// </summary>
-        int GetAvg_Country()
+        int GetTotal_Country()
         {
             int value = 0;
             for (int i = 0; i < country.Stats.Count; i++)
             {
                 switch (i)
                 {
-                    case 0:
-                    case 1:
-                    case 4:
-                    case 5:
-                    case 6:
+                    case (int)Stat_Type.Unity:
+                    case (int)Stat_Type.Competence:
+                    case (int)Stat_Type.Foreign_Relations:
+                    case (int)Stat_Type.Research:
+                    case (int)Stat_Type.Private_Sector:
                         //Maximize
                         value += country.Stats[i].Value;
                         break;
-                    case 2:
-                    case 7:
-                    case 8:
+                    case (int)Stat_Type.Corruption:
+                    case (int)Stat_Type.Unemployment:
+                    case (int)Stat_Type.Poverty:
                         //Minimize
                         value += Math.Abs(country.Stats[i].Value - 100);
                         break;
-                    case 3:
+                    case (int)Stat_Type.Rule_of_Law:
                         //Equalized
                         value += (Math.Abs(Math.Abs(country.Stats[i].Value - 50) - 50)) * 2;
                         break;
@@ -311,7 +311,7 @@ namespace Pandemic_Leader.Fragments
         int GetScore_Objectives()
         {
             // Only objectives in state 2 count, at 10000 points each.
-            return objectives.Where(c => c.State == 2).Count() * 10000;
+            return objectives.Where(c => c.State == (int)Objective_State.Completed).Count() * 10000;
         }
 
         /// <summary>
@@ -368,7 +368,7 @@ namespace Pandemic_Leader.Fragments
                     c.Difficulty == parameters.Selection_Difficulty && c.Type == 0).First();
                 if (!achievement.IsComplete)
                 {
-                    achievement.State = 2;
+                    achievement.State = (int)Achievement_State.Shown;
                     achievement.IsComplete = true;
                 }
             });
@@ -385,7 +385,7 @@ namespace Pandemic_Leader.Fragments
                 tracker.Meetings += parameters.Meeting_Counter;
                 tracker.Bonuses += parameters.Bonus_Counter;
                 tracker.International_Deals += parameters.Deal_Counter;
-                tracker.Objectives += objectives.Where(c => c.State == 2).Count();
+                tracker.Objectives += objectives.Where(c => c.State == (int)Objective_State.Completed).Count();
             });
         }
 
@@ -427,7 +427,7 @@ namespace Pandemic_Leader.Fragments
 
                 foreach (Achievement a in achievements.Where(c => c.Type == 6 && !c.IsComplete))
                 {
-                    a.Counter += objectives.Where(c => c.State == 2).Count();
+                    a.Counter += objectives.Where(c => c.State == (int)Objective_State.Completed).Count();
                     a.IsComplete = a.Requirement <= tracker.Objectives;
                 }
 
@@ -453,19 +453,19 @@ namespace Pandemic_Leader.Fragments
 
                 // Types 9 and 10 only apply to achievements already in state 2 at this difficulty.
                 // Type 9 completes when the round ended on or before the required day.
-                foreach (Achievement a in achievements.Where(c => c.Type == 9 && c.Difficulty == parameters.Selection_Difficulty && !c.IsComplete && c.State == 2))
+                foreach (Achievement a in achievements.Where(c => c.Type == 9 && c.Difficulty == parameters.Selection_Difficulty && !c.IsComplete && c.State == (int)Achievement_State.Shown))
                 {
                     a.IsComplete = a.Requirement >= parameters.Day_Counter;
                 }
 
-                foreach (Achievement a in achievements.Where(c => c.Type == 10 && c.Difficulty == parameters.Selection_Difficulty && !c.IsComplete && c.State == 2))
+                foreach (Achievement a in achievements.Where(c => c.Type == 10 && c.Difficulty == parameters.Selection_Difficulty && !c.IsComplete && c.State == (int)Achievement_State.Shown))
                 {
                     // This uses the last entry of Dead, whereas the displayed rate uses the entry
                     // at Hour_Counter.
                     a.IsComplete = a.Requirement > pandemic.Dead.Last() * 1000000.0 / country.Population;
                 }
 
-                foreach (Achievement a in achievements.Where(c => c.Type == 11 && !c.IsComplete && c.State == 2))
+                foreach (Achievement a in achievements.Where(c => c.Type == 11 && !c.IsComplete && c.State == (int)Achievement_State.Shown))
                 {
                     // Here the multiplication happens before the division, in whole numbers wide
                     // enough for a country's vaccinated count, so the per-million value is not

@@ -28,7 +28,7 @@ namespace Pandemic_Leader.Fragments
 
         private List<Trait> traits;
 
-        int pos, unlock;
+        int pos, unlock_cost;
 
         Tracker tracker;
         DialogFragment dialogFragment;
@@ -92,21 +92,21 @@ namespace Pandemic_Leader.Fragments
             {
                 // The unlock cost is stored here because Unlock later reads it once the
                 // confirmation dialog returns.
-                unlock = 500;
+                unlock_cost = 500;
                 Show_Dialog_Upgrade(Resources.GetString(Resource.String.trait_info_unlock), Resources.GetStringArray(Resource.Array.trait_levels_detail)[0], 500);
             };
 
             b_trait_lock_2 = view.FindViewById<ImageButton>(Resource.Id.button_trait_lock_2);
             b_trait_lock_2.Click += delegate
             {
-                unlock = 1000;
+                unlock_cost = 1000;
                 Show_Dialog_Upgrade(Resources.GetString(Resource.String.trait_info_unlock), Resources.GetStringArray(Resource.Array.trait_levels_detail)[1], 1000);
             };
 
             b_trait_lock_3 = view.FindViewById<ImageButton>(Resource.Id.button_trait_lock_3);
             b_trait_lock_3.Click += delegate
             {
-                unlock = 2000;
+                unlock_cost = 2000;
                 Show_Dialog_Upgrade(Resources.GetString(Resource.String.trait_info_unlock), Resources.GetStringArray(Resource.Array.trait_levels_detail)[2], 2000);
             };
 
@@ -150,11 +150,11 @@ namespace Pandemic_Leader.Fragments
             {
                 pos = e.Position;
 
-                Trait level = traits[pos];
+                Trait trait = traits[pos];
 
                 // The trait's current Upgrade value is what the confirmation shows and what
                 // Upgrade later deducts.
-                Show_Dialog_Upgrade(Resources.GetString(Resource.String.trait_info_upgrade), (level.Type ? Resources.GetString(Resource.String.trait_bolster) : Resources.GetString(Resource.String.trait_break)) + " " + level.Detail + "?", level.Upgrade);
+                Show_Dialog_Upgrade(Resources.GetString(Resource.String.trait_info_upgrade), (trait.Type ? Resources.GetString(Resource.String.trait_bolster) : Resources.GetString(Resource.String.trait_break)) + " " + trait.Detail + "?", trait.Upgrade);
             };
 
             b_cancel.Click += delegate
@@ -294,7 +294,7 @@ namespace Pandemic_Leader.Fragments
         {
             mcallback.Get_Base_Realm().Write(() =>
             {
-                tracker.Points -= unlock;
+                tracker.Points -= unlock_cost;
                 tracker.Trait_Unlock++;
             });
         }
@@ -310,22 +310,22 @@ namespace Pandemic_Leader.Fragments
         /// </summary>
         private class Frag_Listener : Fragment, IFragmentResultListener
         {
-            DialogFragment_Trait context;
+            DialogFragment_Trait dialog;
 
-            public Frag_Listener(DialogFragment_Trait _context)
+            public Frag_Listener(DialogFragment_Trait _dialog)
             {
-                context = _context;
+                dialog = _dialog;
             }
 
-            public void OnFragmentResult(string p0, Bundle p1)
+            public void OnFragmentResult(string requestKey, Bundle result)
             {
-                if (p0 == "Upgrade")
+                if (requestKey == "Upgrade")
                 {
-                    context.Upgrade();
+                    dialog.Upgrade();
                 }
-                else if (p0 == "Unlock")
+                else if (requestKey == "Unlock")
                 {
-                    context.Unlock();
+                    dialog.Unlock();
                 }
             }
         }

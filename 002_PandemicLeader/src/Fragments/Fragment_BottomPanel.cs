@@ -70,7 +70,6 @@ namespace Pandemic_Leader.Fragments
             };
             
 
-            FragmentTransaction ft = ParentFragmentManager.BeginTransaction();
             recycler_alert = nview.FindViewById<RecyclerView>(Resource.Id.recycler_alert);
             recycler_alert.SetLayoutManager(new LinearLayoutManager(Context));
             adapter_alert = new Adapter_Alert(alerts);

@@ -110,11 +110,10 @@ namespace Pandemic_Leader.Fragments
             if (decision.Impact.Length > 0)
             {
                 var impacts = decision.Impact.Split(',');
-                StringBuilder sb = new StringBuilder();
 
                 for (int i = 0; i < impacts.Length; i += 2)
                 {
-                    AppendText(t_impact, impacts[i], int.Parse(impacts[i + 1]), i);
+                    Append_Impact(t_impact, impacts[i], int.Parse(impacts[i + 1]), i);
                 }
 
                 // Pads the effect text with newlines so the area keeps roughly the same height
@@ -149,7 +148,7 @@ namespace Pandemic_Leader.Fragments
 
                             // Approval applies the decision only in state 1; any other state just
                             // closes the screen after the check passes.
-                            if (decision.State == 1)
+                            if (decision.State == (int)Decision_State.Pending)
                             {
                                 mcallback.Click(0);
                                 Initiate_Decision();
@@ -181,27 +180,27 @@ namespace Pandemic_Leader.Fragments
 
             // Only type 1 keeps the workforce icon visible and colours that cost orange-red; every
             // other type hides the icon.
-            if (decision.Type == 1)
+            if (decision.Type == (int)Decision_Type.Continuous)
             {
                 i_decision_type.SetImageResource(Resource.Drawable.icon_polygon_orange);
                 t_r_workforce.SetTextColor(Color.OrangeRed);
             }
-            else if (decision.Type == 3)
+            else if (decision.Type == (int)Decision_Type.Research)
             {
                 i_decision_type.SetImageResource(Resource.Drawable.icon_polygon_light_blue);
                 i_r_workforce.Visibility = ViewStates.Gone;
             }
-            else if (decision.Type == 2)
+            else if (decision.Type == (int)Decision_Type.Repeat)
             {
                 i_decision_type.SetImageResource(Resource.Drawable.icon_hexagon_green);
                 i_r_workforce.Visibility = ViewStates.Gone;
             }
-            else if (decision.Type == 4)
+            else if (decision.Type == (int)Decision_Type.Trade)
             {
                 i_decision_type.SetImageResource(Resource.Drawable.icon_inverted_triangle);
                 i_r_workforce.Visibility = ViewStates.Gone;
             }
-            else if (decision.Type == 6)
+            else if (decision.Type == (int)Decision_Type.Assist)
             {
                 i_decision_type.SetImageResource(Resource.Drawable.icon_star);
                 i_r_workforce.Visibility = ViewStates.Gone;
@@ -213,20 +212,20 @@ namespace Pandemic_Leader.Fragments
             }
             // Requirements are ordered as cash, income, support, workforce, which is the order
             // Check_Decision and Initiate_Decision also use.
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < (int)DecisionRequirementsFactor.MAX; i++)
             {
                 switch (i)
                 {
-                    case 0:
+                    case (int)DecisionRequirementsFactor.Cash:
                         Update_Requirement(t_r_cash, decision.Requirements[i], " B", i_r_cash);
                         break;
-                    case 1:
+                    case (int)DecisionRequirementsFactor.Income:
                         Update_Requirement(t_r_income, decision.Requirements[i], " M", i_r_income);
                         break;
-                    case 2:
+                    case (int)DecisionRequirementsFactor.Support:
                         Update_Requirement(t_r_support, decision.Requirements[i], "", i_r_support);
                         break;
-                    case 3:
+                    case (int)DecisionRequirementsFactor.Workforce:
                         // Workforce is shown as a plain magnitude, with no sign icon or colour
                         // update.
                         t_r_workforce.Text = Math.Abs(decision.Requirements[i]).ToString();
@@ -242,9 +241,9 @@ namespace Pandemic_Leader.Fragments
         /// Shows the magnitude with its unit suffix; the sign is shown only through the icon and
         /// colour, minus in orange-red and plus in green.
         /// </summary>
-        private void Update_Requirement(TextView tv, int value, string add, ImageView iv)
+        private void Update_Requirement(TextView tv, int value, string suffix, ImageView iv)
         {
-            tv.Text = Math.Abs(value) + add;
+            tv.Text = Math.Abs(value) + suffix;
             if (value < 0)
             {
                 iv.SetImageResource(Resource.Drawable.icon_minus_orange);
@@ -262,17 +261,17 @@ namespace Pandemic_Leader.Fragments
         {
             // Support fails when the cost would bring it below 1, or when support is already below
             // Criteria. For example, support 10 with a cost of -10 gives 0, which fails.
-            if ((ministry.Support + decision.Requirements[2] < 1 || ministry.Support < decision.Criteria))
+            if ((ministry.Support + decision.Requirements[(int)DecisionRequirementsFactor.Support] < 1 || ministry.Support < decision.Criteria))
             {
                 message = Resources.GetString(Resource.String.screen_decision_support);
                 return false;
             }
-            else if ((country.WorkForce + decision.Requirements[3] < 1))
+            else if ((country.WorkForce + decision.Requirements[(int)DecisionRequirementsFactor.Workforce] < 1))
             {
                 message = Resources.GetString(Resource.String.screen_decision_workforce);
                 return false;
             }
-            else if ((country.Cash + decision.Requirements[0] < 1d && country.Income + decision.Requirements[1] < 1d))
+            else if ((country.Cash + decision.Requirements[(int)DecisionRequirementsFactor.Cash] < 1d && country.Income + decision.Requirements[(int)DecisionRequirementsFactor.Income] < 1d))
             {
                 message = Resources.GetString(Resource.String.screen_decision_cash);
                 return false;
@@ -293,17 +292,17 @@ namespace Pandemic_Leader.Fragments
                         // Find returns null for an Index that is not in the list, and the State
                         // read that follows would then throw.
                         var d = decisions.Find(c => c.Index == item);
-                        if (d.State == 1)
+                        if (d.State == (int)Decision_State.Pending)
                         {
-                            d.State = 0;
+                            d.State = (int)Decision_State.Locked;
                         }
-                        else if (d.State == 3)
+                        else if (d.State == (int)Decision_State.Running)
                         {
-                            d.State = 2;
-                            country.Income = country.Income - d.Requirements[1];
-                            country.WorkForce = country.WorkForce - d.Requirements[3];
+                            d.State = (int)Decision_State.Completed;
+                            country.Income = country.Income - d.Requirements[(int)DecisionRequirementsFactor.Income];
+                            country.WorkForce = country.WorkForce - d.Requirements[(int)DecisionRequirementsFactor.Workforce];
                         }
-                        else if (d.State == 4)
+                        else if (d.State == (int)Decision_State.InProgress)
                         {
                             // For a state 4 locker, clearing its unlockers and setting Progress to
                             // 100 marks it as finished.
@@ -312,23 +311,23 @@ namespace Pandemic_Leader.Fragments
                         }
                     }
                 }
-                if (decision.Critical == 1)
+                if (decision.Critical == (int)DecisionValue.True)
                 {
-                    decision.Critical = 0;
+                    decision.Critical = (int)DecisionValue.False;
                 }
 
                 // A cash cost is always applied. A cash gain is applied only for types 4 and 5
                 // when it comes with an income cost; otherwise gains leave cash unchanged.
-                if (((decision.Requirements[0] > 0 && decision.Requirements[1] < 0 && (decision.Type == 4 || decision.Type == 5)) || (decision.Requirements[0] < 0)))
+                if (((decision.Requirements[(int)DecisionRequirementsFactor.Cash] > 0 && decision.Requirements[(int)DecisionRequirementsFactor.Income] < 0 && (decision.Type == (int)Decision_Type.Trade || decision.Type == (int)Decision_Type.Instant)) || (decision.Requirements[(int)DecisionRequirementsFactor.Cash] < 0)))
                 {
-                    country.Cash = country.Cash + decision.Requirements[0];
+                    country.Cash = country.Cash + decision.Requirements[(int)DecisionRequirementsFactor.Cash];
                 }
                 else
                 {
                     country.Cash = country.Cash + 0;
                 }
-                country.Income = country.Income + decision.Requirements[1];
-                ministry.Support = ministry.Support + decision.Requirements[2];
+                country.Income = country.Income + decision.Requirements[(int)DecisionRequirementsFactor.Income];
+                ministry.Support = ministry.Support + decision.Requirements[(int)DecisionRequirementsFactor.Support];
 
                 // Support is capped at 99 but has no lower limit here; Check_Decision already
                 // rejected results below 1.
@@ -337,19 +336,19 @@ namespace Pandemic_Leader.Fragments
                     ministry.Support = 99;
                 }
 
-                country.WorkForce = country.WorkForce + decision.Requirements[3];
+                country.WorkForce = country.WorkForce + decision.Requirements[(int)DecisionRequirementsFactor.Workforce];
                 parameters.Decision_Counter = parameters.Decision_Counter + 1;
 
                 mcallback.Toggle_FFW();
 
                 // Type 3 decisions end in state 5; all other types end in state 4.
-                if (decision.Type == 3)
+                if (decision.Type == (int)Decision_Type.Research)
                 {
-                    decision.State = 5;
+                    decision.State = (int)Decision_State.Researching;
                 }
                 else
                 {
-                    decision.State = 4;
+                    decision.State = (int)Decision_State.InProgress;
                 }
 
             });
@@ -358,25 +357,25 @@ namespace Pandemic_Leader.Fragments
             mcallback.Execute_Decision(decision.Index, frag_index);
         }
 
-        private void AppendText(TextView tv, string text, int change, int count)
+        private void Append_Impact(TextView tv, string effect_id, int change, int index)
         {
             string[] impact_effect = Resources.GetStringArray(Resource.Array.impact_effects);
-            int val = int.Parse(text);
+            int val = int.Parse(effect_id);
             string s = impact_effect[val];
             int len = s.Length;
             SpannableString ss = new SpannableString(s);
 
             // The effect shows green when the direction of the change matches the flag stored for
             // that effect id in Data.decision_impact_type, and orange-red otherwise.
-            if ((change > 0 == Data.decision_impact_type[text]))
+            if ((change > 0 == Data.decision_impact_type[effect_id]))
                 ss.SetSpan(new ForegroundColorSpan(Color.LawnGreen), 0, len, 0);
             else
                 ss.SetSpan(new ForegroundColorSpan(Color.OrangeRed), 0, len, 0);
 
             tv.Append(ss);
-            // With pairs at even indexes, count reaches 8 on the fifth pair, so no newline follows
+            // With pairs at even indexes, index reaches 8 on the fifth pair, so no newline follows
             // that pair.
-            if (count < 8)
+            if (index < 8)
             {
                 tv.Append("\n");
             }

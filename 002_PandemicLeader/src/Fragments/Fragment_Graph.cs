@@ -258,9 +258,9 @@ namespace Pandemic_Leader.Fragments
             plotModel.Axes.Add(y_axis);
 
             // Define Series
-            series_infected = new LineSeries() as LineSeries;
-            series_recovered = new LineSeries() as LineSeries;
-            series_dead = new LineSeries() as LineSeries;
+            series_infected = new LineSeries();
+            series_recovered = new LineSeries();
+            series_dead = new LineSeries();
 
             series_infected.Title = Resources.GetString(Resource.String.l_infected);
             series_recovered.Title = Resources.GetString(Resource.String.l_recovered);

@@ -25,17 +25,17 @@ public class Fragment_Ministry : AndroidX.Fragment.App.Fragment
 {
     private class Frag_Listener : Fragment, IFragmentResultListener
     {
-        private readonly Fragment_Ministry context;
+        private readonly Fragment_Ministry owner;
 
-        public Frag_Listener(Fragment_Ministry _context) { context = _context; }
+        public Frag_Listener(Fragment_Ministry owner) { this.owner = owner; }
 
-        public void OnFragmentResult(string p0, Bundle p1) {
-            switch (p0) {
+        public void OnFragmentResult(string requestKey, Bundle result) {
+            switch (requestKey) {
                 case REQUEST_CODE:
                     // Closing the meeting dialog with this result clears the ministry's Meeting
                     // flag before the ad is requested for the same ministry index.
-                    context.mcallback.Get_Realm().Write(() => { context.ministries[context.frag_index].Meeting = 0; });
-                    context.mcallback.Show_Interstitial_Ad(context.frag_index); break;
+                    owner.mcallback.Get_Realm().Write(() => { owner.ministries[owner.frag_index].Meeting = (int)MinistryMeetingAvailability.Closed; });
+                    owner.mcallback.Show_Interstitial_Ad(owner.frag_index); break;
             }
         }
     }
@@ -59,7 +59,7 @@ public class Fragment_Ministry : AndroidX.Fragment.App.Fragment
     Country country;
 
     const string REQUEST_CODE = "Meeting";
-    int frag_index, decision_index;
+    int frag_index, row;
     bool isLoaded, status_shown, showing_detail;
 
     ConstraintSet set = new ConstraintSet();
@@ -233,20 +233,20 @@ public class Fragment_Ministry : AndroidX.Fragment.App.Fragment
                                 // them by position in the decisions snapshot taken in
                                 // OnCreateView, which holds only while the collection's order and
                                 // count stay as they were.
-                                decision_index = decisions_pending.IndexOf(decisions[i]);
+                                row = decisions_pending.IndexOf(decisions[i]);
 
-                                if (decision_index != -1)
+                                if (row != -1)
                                 {
                                     // Each row is removed from the list before NotifyItemRemoved,
                                     // so the adapter's count matches the list when RecyclerView
                                     // asks for it.
-                                    decisions_pending.RemoveAt(decision_index);
-                                    adapter_decision.NotifyItemRemoved(decision_index);
+                                    decisions_pending.RemoveAt(row);
+                                    adapter_decision.NotifyItemRemoved(row);
 
                                     // State 0 sends a resolved decision nowhere, and any other
                                     // state puts it at the top of the status list, matching the
                                     // newest-first order the user sees.
-                                    if (decisions[i].State != 0)
+                                    if (decisions[i].State != (int)Decision_State.Locked)
                                     {
                                         decisions_status.Insert(0, decisions[i]);
                                         adapter_status.NotifyItemInserted(0);
@@ -262,20 +262,20 @@ public class Fragment_Ministry : AndroidX.Fragment.App.Fragment
                         // pending entry is redrawn only while its state is still 1.
                         default: {
                             foreach (int i in changes.ModifiedIndices) {
-                                decision_index = decisions_status.IndexOf(decisions[i]);
+                                row = decisions_status.IndexOf(decisions[i]);
 
-                                if (decision_index != -1) {
-                                    if (decisions[i].State == 0) {
-                                        decisions_status.RemoveAt(decision_index);
-                                        adapter_status.NotifyItemRemoved(decision_index);
-                                    } else { adapter_status.NotifyItemChanged(decision_index); }
+                                if (row != -1) {
+                                    if (decisions[i].State == (int)Decision_State.Locked) {
+                                        decisions_status.RemoveAt(row);
+                                        adapter_status.NotifyItemRemoved(row);
+                                    } else { adapter_status.NotifyItemChanged(row); }
                                 }
 
-                                decision_index = decisions_pending.IndexOf(decisions[i]);
+                                row = decisions_pending.IndexOf(decisions[i]);
 
-                                if (decision_index != -1) {
-                                    if (decisions[i].State == 1) {
-                                        adapter_decision.NotifyItemChanged(decision_index);
+                                if (row != -1) {
+                                    if (decisions[i].State == (int)Decision_State.Pending) {
+                                        adapter_decision.NotifyItemChanged(row);
                                     }
                                 }
                             }
@@ -294,7 +294,7 @@ public class Fragment_Ministry : AndroidX.Fragment.App.Fragment
                         // the alerts are refreshed after any change.
                         if (i == frag_index) {
                             if (tutorials.All(c => c.Shown)) {
-                                i_indicator.Visibility = (ministries[i].Meeting > 0) ? ViewStates.Visible : ViewStates.Gone;
+                                i_indicator.Visibility = (ministries[i].Meeting > (int)MinistryMeetingAvailability.Closed) ? ViewStates.Visible : ViewStates.Gone;
                             }
                             // D2 pads the support value to two digits, so 5 is shown as "05 %".
                             t_support.Text = ministries[i].Support.ToString("D2") + " %";
@@ -302,8 +302,8 @@ public class Fragment_Ministry : AndroidX.Fragment.App.Fragment
                     }
 
                     // As in Load, a pending trade or assist decision keeps its alert on.
-                    i_assist_alert.Visibility = ministries[frag_index].Assist || decisions_pending.Any(d => d.Type == 6) ? ViewStates.Visible : ViewStates.Gone;
-                    i_trade_alert.Visibility = ministries[frag_index].Trade || decisions_pending.Any(d => d.Type == 4) ? ViewStates.Visible : ViewStates.Gone;
+                    i_assist_alert.Visibility = ministries[frag_index].Assist || decisions_pending.Any(d => d.Type == (int)Decision_Type.Assist) ? ViewStates.Visible : ViewStates.Gone;
+                    i_trade_alert.Visibility = ministries[frag_index].Trade || decisions_pending.Any(d => d.Type == (int)Decision_Type.Trade) ? ViewStates.Visible : ViewStates.Gone;
                 }
             }
         });
@@ -355,7 +355,7 @@ public class Fragment_Ministry : AndroidX.Fragment.App.Fragment
 
         // The meeting indicator is left alone while any tutorial step is pending, so the tutorial
         // keeps control of it.
-        if (tutorials.All(c => c.Shown)) { i_indicator.Visibility = (ministries[frag_index].Meeting > 0) ? ViewStates.Visible : ViewStates.Gone; }
+        if (tutorials.All(c => c.Shown)) { i_indicator.Visibility = (ministries[frag_index].Meeting > (int)MinistryMeetingAvailability.Closed) ? ViewStates.Visible : ViewStates.Gone; }
         i_activity.Visibility = (ministries[frag_index].Activity > 0 && !status_shown) ? ViewStates.Visible : ViewStates.Gone;
         t_activity.Visibility = (ministries[frag_index].Activity > 0 && !status_shown) ? ViewStates.Visible : ViewStates.Gone;
 
@@ -414,26 +414,26 @@ public class Fragment_Ministry : AndroidX.Fragment.App.Fragment
     /// reached, ordered by Criteria. Status decisions have state 2 to 5.
     /// </summary>
     void Set_Adapters() {
-        IEnumerable<Decision> ie_1 = decisions.Where(c => c.Ministry == frag_index)
-            .Where(c => c.State == 1)
+        IEnumerable<Decision> pending_query = decisions.Where(c => c.Ministry == frag_index)
+            .Where(c => c.State == (int)Decision_State.Pending)
             .Where(c => c.Stage_Infection <= stage.Infection)
             .Where(c => c.Stage_Action <= stage.Action)
             .Where(c => c.Stage_Cure <= stage.Cure)
             .OrderBy(c => c.Criteria);
 
-        foreach (Decision d in ie_1) {
-            if (d.Type == 4) { i_trade_alert.Visibility = ViewStates.Visible; }
+        foreach (Decision d in pending_query) {
+            if (d.Type == (int)Decision_Type.Trade) { i_trade_alert.Visibility = ViewStates.Visible; }
 
-            if (d.Type == 6) { i_assist_alert.Visibility = ViewStates.Visible; }
+            if (d.Type == (int)Decision_Type.Assist) { i_assist_alert.Visibility = ViewStates.Visible; }
 
             decisions_pending.Add(d);
         }
 
-        IEnumerable<Decision> ie_2 = decisions.Where(c => c.Ministry == frag_index)
-            .Where(c => c.State == 4 || c.State == 2 || c.State == 3 || c.State == 5)
+        IEnumerable<Decision> status_query = decisions.Where(c => c.Ministry == frag_index)
+            .Where(c => c.State == (int)Decision_State.InProgress || c.State == (int)Decision_State.Completed || c.State == (int)Decision_State.Running || c.State == (int)Decision_State.Researching)
             .OrderByDescending(c => c.Progress).OrderByDescending(c => c.State);
 
-        foreach (Decision d in ie_2) {
+        foreach (Decision d in status_query) {
             decisions_status.Add(d);
         }
     }
@@ -474,7 +474,7 @@ public class Fragment_Ministry : AndroidX.Fragment.App.Fragment
 
         dialogFragment = new DialogFragment_Meeting();
         Bundle bundle = new Bundle();
-        bundle.PutBoolean("Status", ministries[frag_index].Meeting > 0);
+        bundle.PutBoolean("Status", ministries[frag_index].Meeting > (int)MinistryMeetingAvailability.Closed);
         dialogFragment.Arguments = bundle;
         // The listener is tied to the view lifecycle, so a result that arrives after the view is
         // destroyed is not delivered.

@@ -191,8 +191,8 @@ namespace Pandemic_Leader.Fragments
             {
                 if (e.Position > -1)
                 {
-                    var c = states[state].Requirements[e.Position];
-                    mcallback.Show_Decision(c.Decision, c.Ministry);
+                    var req = states[state].Requirements[e.Position];
+                    mcallback.Show_Decision(req.Decision, req.Ministry);
                 }
             };
 
@@ -238,15 +238,15 @@ namespace Pandemic_Leader.Fragments
                             else
                             {
                                 t_income.Text = country.Income + " M";
-                                int j = states[state].Actions.ToList().FindIndex(c => c.Approval);
-                                int k = 0;
+                                int approved = states[state].Actions.ToList().FindIndex(c => c.Approval);
+                                int active_sum = 0;
                                 for (int l = 0; l < country.States.Count; l++)
                                 {
                                     // This is a sum of active indices, and it is divided by the
                                     // state count below to get the country-wide level. Integer
                                     // division truncates here, while the dialog path rounds, so
                                     // both can differ by one.
-                                    k += states[l].Actions.ToList().FindIndex(c => c.Active);
+                                    active_sum += states[l].Actions.ToList().FindIndex(c => c.Active);
                                 }
                                 actions.Clear();
                                 for (int l = 0; l < Helpers.Data.state_action_income.Length; l++)
@@ -255,8 +255,8 @@ namespace Pandemic_Leader.Fragments
                                     {
                                         Type = l,
                                         Name = Resources.GetStringArray(Resource.Array.state_actions)[l],
-                                        Active = l == k / country.States.Count,
-                                        Approval = j == l
+                                        Active = l == active_sum / country.States.Count,
+                                        Approval = approved == l
                                     });
                                 }
                             }
@@ -381,14 +381,14 @@ namespace Pandemic_Leader.Fragments
                 {
                     // Outside the zoomed view, the approval flag comes from the currently selected
                     // state only, not from every state.
-                    int min = states[state].Actions.ToList().FindIndex(c => c.Approval);
-                    int ind = 0;
+                    int approved = states[state].Actions.ToList().FindIndex(c => c.Approval);
+                    int active_sum = 0;
                     for (int i = 0; i < country.States.Count; i++)
                     {
                         // The sum is divided by the state count below and truncated by integer
                         // division, so the level shown here can differ by one from the rounded
                         // mean sent to the dialog.
-                        ind = ind + states[i].Actions.ToList().FindIndex(c => c.Active);
+                        active_sum = active_sum + states[i].Actions.ToList().FindIndex(c => c.Active);
                     }
                     actions.Clear();
                     for (int i = 0; i < Helpers.Data.state_action_income.Length; i++)
@@ -397,8 +397,8 @@ namespace Pandemic_Leader.Fragments
                         {
                             Type = i,
                             Name = Resources.GetStringArray(Resource.Array.state_actions)[i],
-                            Active = i == ind / country.States.Count,
-                            Approval = min == i
+                            Active = i == active_sum / country.States.Count,
+                            Approval = approved == i
                         });
                     }
                     ad_action.NotifyDataSetChanged();
@@ -438,30 +438,30 @@ namespace Pandemic_Leader.Fragments
 
             if (zoomed)
             {
-                int min = states[state].Actions.ToList().FindIndex(c => c.Active);
+                int active = states[state].Actions.ToList().FindIndex(c => c.Active);
 
                 bundle.PutString("State", states[state].Name);
                 // Income change is the state's income times the difference between the active and
                 // the chosen level's income factors, divided by 5000 and rounded to a multiple of
                 // 50. For example, income 2000 with factors 30 and 10 gives 2000 * 20 / 5000 = 8,
                 // so 400.
-                bundle.PutInt("Income", (int)Math.Round(states[state].Income * (Helpers.Data.state_action_income[min] - Helpers.Data.state_action_income[selected]) / 5000d) * 50);
-                bundle.PutInt("Workforce", Helpers.Data.state_action_workforce[min] - Helpers.Data.state_action_workforce[selected]);
+                bundle.PutInt("Income", (int)Math.Round(states[state].Income * (Helpers.Data.state_action_income[active] - Helpers.Data.state_action_income[selected]) / 5000d) * 50);
+                bundle.PutInt("Workforce", Helpers.Data.state_action_workforce[active] - Helpers.Data.state_action_workforce[selected]);
                 // In states at infection stage 6 or below, popularity falls by the distance
                 // between the stage and the chosen level. Above stage 6 it is 3 minus the chosen
                 // level, so levels above 3 cost popularity.
                 bundle.PutInt("Popularity", states[state].Stage_Infection <= 6 ? -Math.Abs(states[state].Stage_Infection - selected) : 3 - selected);
-                bundle.PutInt("Resistance", Helpers.Data.state_action_resistance[selected] - Helpers.Data.state_action_resistance[min]);
+                bundle.PutInt("Resistance", Helpers.Data.state_action_resistance[selected] - Helpers.Data.state_action_resistance[active]);
                 // Support falls by the distance between the chosen level and the level the
                 // ministries approve, so picking the approved level costs nothing.
                 bundle.PutInt("Support", -Math.Abs(states[state].Actions.ToList().FindIndex(c => c.Approval) - selected));
-                bundle.PutInt("Active", min);
+                bundle.PutInt("Active", active);
             }
             else
             {
                 // For the whole country, each effect is summed over all states, using every
                 // state's own active level in place of a single one.
-                int min = 0, inc = 0, wf = 0, pop = 0, res = 0, sup = 0;
+                int active_sum = 0, inc = 0, wf = 0, pop = 0, res = 0, sup = 0;
                 for (int i = 0; i < states.Count; i++)
                 {
                     int index = states[i].Actions.ToList().FindIndex(c => c.Active);
@@ -470,7 +470,7 @@ namespace Pandemic_Leader.Fragments
                     pop = pop + (states[i].Stage_Infection <= 6 ? -Math.Abs(states[i].Stage_Infection - selected) : 3 - selected);
                     res = res + (Helpers.Data.state_action_resistance[selected] - Helpers.Data.state_action_resistance[index]);
                     sup = sup - Math.Abs(states[i].Actions.ToList().FindIndex(c => c.Approval) - selected);
-                    min = min + index;
+                    active_sum = active_sum + index;
                 }
                 bundle.PutInt("Income", inc);
                 bundle.PutInt("Workforce", wf);
@@ -480,7 +480,7 @@ namespace Pandemic_Leader.Fragments
                 bundle.PutString("State", country.Name);
                 // The active level shown for the whole country is the mean of the states' active
                 // indices, rounded. For example, indices 1, 2 and 2 give 5 / 3, which rounds to 2.
-                bundle.PutInt("Active", (int)Math.Round((double)min / states.Count));
+                bundle.PutInt("Active", (int)Math.Round((double)active_sum / states.Count));
             }
             dialogFragment.Arguments = bundle;
 
@@ -496,112 +496,112 @@ namespace Pandemic_Leader.Fragments
 
         private class Frag_Listener : Fragment, IFragmentResultListener
         {
-            private Fragment_State context;
+            private Fragment_State owner;
 
-            public Frag_Listener(Fragment_State _context)
+            public Frag_Listener(Fragment_State owner)
             {
-                context = _context;
+                this.owner = owner;
             }
 
-            public void OnFragmentResult(string p0, Bundle p1)
+            public void OnFragmentResult(string requestKey, Bundle result)
             {
-                if (context != null)
+                if (owner != null)
                 {
-                    switch (p0)
+                    switch (requestKey)
                     {
                         case ACTION:
-                            context.mcallback.Get_Realm().Write(() =>
+                            owner.mcallback.Get_Realm().Write(() =>
                             {
                                 // If this choice would bring workforce or popularity below 1, only
                                 // a notice is written and the action is not applied.
-                                if (context.country.WorkForce + p1.GetInt("Workforce") < 1)
+                                if (owner.country.WorkForce + result.GetInt("Workforce") < 1)
                                 {
-                                    context.mcallback.Get_Realm().All<Helpers.Game.Parameter>().FirstOrDefault().Update = context.Resources.GetString(Resource.String.check_justice_work);
+                                    owner.mcallback.Get_Realm().All<Helpers.Game.Parameter>().FirstOrDefault().Update = owner.Resources.GetString(Resource.String.check_justice_work);
                                 }
-                                else if (context.country.Popularity + p1.GetInt("Popularity") < 1)
+                                else if (owner.country.Popularity + result.GetInt("Popularity") < 1)
                                 {
-                                    context.mcallback.Get_Realm().All<Helpers.Game.Parameter>().FirstOrDefault().Update = context.Resources.GetString(Resource.String.check_justice_pop);
+                                    owner.mcallback.Get_Realm().All<Helpers.Game.Parameter>().FirstOrDefault().Update = owner.Resources.GetString(Resource.String.check_justice_pop);
                                 }
                                 else
                                 {
-                                    if (context.zoomed)
+                                    if (owner.zoomed)
                                     {
                                         for (int i = 0; i < Helpers.Data.state_action_income.Length; i++)
                                         {
                                             // The chosen level index comes back from the dialog
                                             // under "Index". Exactly one action per state is left
                                             // Active.
-                                            context.country.States[context.state].Actions[i].Active = i == p1.GetInt("Index");
+                                            owner.country.States[owner.state].Actions[i].Active = i == result.GetInt("Index");
                                         }
-                                        context.country.States[context.state].Income = context.country.States[context.state].Income + p1.GetInt("Income");
+                                        owner.country.States[owner.state].Income = owner.country.States[owner.state].Income + result.GetInt("Income");
                                     }
                                     else
                                     {
-                                        double total = context.country.States.Sum(x => x.Income);
-                                        foreach (var c in context.country.States)
+                                        double total = owner.country.States.Sum(x => x.Income);
+                                        foreach (var c in owner.country.States)
                                         {
                                             for (int i = 0; i < Helpers.Data.state_action_income.Length; i++)
                                             {
-                                                c.Actions[i].Active = i == p1.GetInt("Index");
+                                                c.Actions[i].Active = i == result.GetInt("Index");
                                             }
                                             // Each state gets a share of the country-wide income
                                             // change in proportion to its own income, rounded to a
                                             // multiple of 50. For example, a change of 1000 for a
                                             // state with 200 out of a total of 1000 gives 1000 *
                                             // 200 / (1000 * 50) = 4, so 200.
-                                            c.Income = c.Income + (int)Math.Round(p1.GetInt("Income") * c.Income / (total * 50d)) * 50;
+                                            c.Income = c.Income + (int)Math.Round(result.GetInt("Income") * c.Income / (total * 50d)) * 50;
                                         }
                                     }
-                                    context.country.Income = context.country.Income + p1.GetInt("Income");
-                                    context.country.Popularity = context.country.Popularity + p1.GetInt("Popularity");
+                                    owner.country.Income = owner.country.Income + result.GetInt("Income");
+                                    owner.country.Popularity = owner.country.Popularity + result.GetInt("Popularity");
                                     // Popularity is capped at 99 from above, but it is not raised
                                     // when it goes down, since the check above already stops it
                                     // from reaching values below 1.
-                                    if (context.country.Popularity > 99)
+                                    if (owner.country.Popularity > 99)
                                     {
-                                        context.country.Popularity = 99;
+                                        owner.country.Popularity = 99;
                                     }
-                                    context.country.WorkForce = context.country.WorkForce + p1.GetInt("Workforce");
-                                    foreach (var c in context.mcallback.Get_Realm().All<Helpers.Game.Ministry>())
+                                    owner.country.WorkForce = owner.country.WorkForce + result.GetInt("Workforce");
+                                    foreach (var c in owner.mcallback.Get_Realm().All<Helpers.Game.Ministry>())
                                     {
-                                        c.Support = c.Support + p1.GetInt("Support");
+                                        c.Support = c.Support + result.GetInt("Support");
                                     }
 
                                     // Resistance is clamped to 0..99, and reaching 99 marks the
                                     // factor as Maxed.
-                                    context.factors[0].Value = context.factors[0].Value + p1.GetInt("Resistance");
-                                    if (context.factors[0].Value >= 99)
+                                    owner.factors[0].Value = owner.factors[0].Value + result.GetInt("Resistance");
+                                    if (owner.factors[0].Value >= 99)
                                     {
-                                        context.factors[0].Value = 99;
-                                        context.factors[0].Maxed = true;
+                                        owner.factors[0].Value = 99;
+                                        owner.factors[0].Maxed = true;
                                     }
-                                    else if (context.factors[0].Value < 0)
+                                    else if (owner.factors[0].Value < 0)
                                     {
-                                        context.factors[0].Value = 0;
+                                        owner.factors[0].Value = 0;
                                     }
 
                                     // The hidden rate is clamped at 0. The factor's transmission
                                     // and the per-capita Transmission_Rate are only updated when
                                     // the clamp did not apply.
-                                    context.pandemic.Hidden_Transmission_Rate = context.pandemic.Hidden_Transmission_Rate - Helpers.Data.factor_multiplier[context.parameters.Selection_Pandemic][0][1] * p1.GetInt("Resistance") / 1000d;
-                                    if (context.pandemic.Hidden_Transmission_Rate < 0d)
+                                    owner.pandemic.Hidden_Transmission_Rate = owner.pandemic.Hidden_Transmission_Rate - Helpers.Data.factor_multiplier[owner.parameters.Selection_Pandemic][0][1] * result.GetInt("Resistance") / 1000d;
+                                    if (owner.pandemic.Hidden_Transmission_Rate < 0d)
                                     {
-                                        context.pandemic.Hidden_Transmission_Rate = 0d;
+                                        owner.pandemic.Hidden_Transmission_Rate = 0d;
                                     }
                                     else
                                     {
-                                        context.factors[0].Transmission = context.factors[0].Transmission + Helpers.Data.factor_multiplier[context.parameters.Selection_Pandemic][0][1] * p1.GetInt("Resistance") / 1000d;
+                                        owner.factors[0].Transmission = owner.factors[0].Transmission + Helpers.Data.factor_multiplier[owner.parameters.Selection_Pandemic][0][1] * result.GetInt("Resistance") / 1000d;
                                         // Transmission_Rate is the hidden rate divided by
                                         // population.
-                                        context.pandemic.Transmission_Rate = context.pandemic.Hidden_Transmission_Rate / context.country.Population;
+                                        owner.pandemic.Transmission_Rate = owner.pandemic.Hidden_Transmission_Rate / owner.country.Population;
                                     }
 
-                                    context.factors[0].Mortality = context.factors[0].Mortality + Helpers.Data.factor_multiplier[context.parameters.Selection_Pandemic][0][2] * p1.GetInt("Resistance") / 1000d;
+                                    owner.factors[0].Mortality = owner.factors[0].Mortality + Helpers.Data.factor_multiplier[owner.parameters.Selection_Pandemic][0][2] * result.GetInt("Resistance") / 1000d;
                                     // The mortality rate is clamped at 0 after it is reduced.
-                                    context.pandemic.Mortality_Rate = context.pandemic.Mortality_Rate - Helpers.Data.factor_multiplier[context.parameters.Selection_Pandemic][0][2] * p1.GetInt("Resistance") / 1000d;
-                                    if (context.pandemic.Mortality_Rate < 0d)
+                                    owner.pandemic.Mortality_Rate = owner.pandemic.Mortality_Rate - Helpers.Data.factor_multiplier[owner.parameters.Selection_Pandemic][0][2] * result.GetInt("Resistance") / 1000d;
+                                    if (owner.pandemic.Mortality_Rate < 0d)
                                     {
-                                        context.pandemic.Mortality_Rate = 0d;
+                                        owner.pandemic.Mortality_Rate = 0d;
                                     }
                                 }
                             });

@@ -31,19 +31,19 @@ namespace Pandemic_Leader.Helpers
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder viewHolder, int position)
         {
-            Country_Chars objRank = items[position];
+            Country_Chars obj_country_char = items[position];
 
             Adapter_CountryViewHolder vh = viewHolder as Adapter_CountryViewHolder;
 
-            vh.t_country_stat.Text = objRank.Title;
+            vh.t_country_stat.Text = obj_country_char.Title;
 
             // State 0 is drawn as negative and 1 as neutral. Any other value, including ones out
             // of range, is drawn as positive.
-            if(objRank.State == 0)
+            if(obj_country_char.State == 0)
             {
                 vh.t_country_stat.SetBackgroundResource(Resource.Drawable.i_adapter_stat_negative_bg);
             }
-            else if(objRank.State == 1)
+            else if(obj_country_char.State == 1)
             {
                 vh.t_country_stat.SetBackgroundResource(Resource.Drawable.i_adapter_stat_neutral_bg);
             }

@@ -49,8 +49,9 @@ namespace Pandemic_Leader.Helpers
             // Mandatory objectives get the red background and optional ones the gold one. Both
             // branches are set, so recycled rows are always repainted.
             holder.v_mandatory.SetBackgroundResource(item.Mandatory ? Resource.Drawable.quartz_red : Resource.Drawable.quartz_gold);
-            // Entry 0 of the array is the mandatory label and entry 1 the optional one.
-            holder.t_req.Text = context.Resources.GetStringArray(Resource.Array.custom_addon_requirements)[item.Mandatory ? 0 : 1];
+            // The array is indexed by DifficultyRequirementType: Mandatory is the mandatory label
+            // and Optative the optional one.
+            holder.t_req.Text = context.Resources.GetStringArray(Resource.Array.custom_addon_requirements)[item.Mandatory ? (int)Game.DifficultyRequirementType.Mandatory : (int)Game.DifficultyRequirementType.Optative];
         }
 
         void OnClick(Adapter_Custom_ObjectiveClickEventArgs args)

@@ -192,9 +192,9 @@ namespace Pandemic_Leader.Helpers
         /// Shows the magnitude with a unit suffix, and uses the icon and colour to show the sign.
         /// Zero counts as a gain and is shown green with a plus.
         /// </summary>
-        void Update_Requirement(TextView tv, int value, string add, ImageView iv)
+        void Update_Requirement(TextView tv, int value, string unit, ImageView iv)
         {
-            tv.Text = Math.Abs(value).ToString() + add;
+            tv.Text = Math.Abs(value).ToString() + unit;
 
             if (value < 0)
             {

@@ -35,20 +35,20 @@ namespace Pandemic_Leader.Helpers
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder viewHolder, int position)
         {
-            Country_Objectives obj_super_vision = items[position];
+            Country_Objectives obj_objective = items[position];
 
             Adapter_DifficultyViewHolder vh = viewHolder as Adapter_DifficultyViewHolder;
 
-            vh.t_title.Text = obj_super_vision.Title;
-            vh.t_detail.Text = obj_super_vision.Detail;
+            vh.t_title.Text = obj_objective.Title;
+            vh.t_detail.Text = obj_objective.Detail;
             // The label comes from a string array indexed by the requirement type enum, so the
             // array's order must match DifficultyRequirementType.
-            vh.t_requirement.Text = context.Resources.GetStringArray(Resource.Array.empty_array_string)[obj_super_vision.Mandatory
+            vh.t_requirement.Text = context.Resources.GetStringArray(Resource.Array.empty_array_string)[obj_objective.Mandatory
                 ? (int)DifficultyRequirementType.Mandatory : (int)DifficultyRequirementType.Optative];
             
             // Mandatory objectives use the negative (alert) background, and optional ones use the
             // neutral background.
-            if(obj_super_vision.Mandatory)
+            if(obj_objective.Mandatory)
             {
                 vh.v_type.SetBackgroundResource(Resource.Drawable.i_adapter_stat_negative_bg);
             }

@@ -9,6 +9,7 @@ using Android.Graphics;
 using AndroidX.RecyclerView.Widget;
 
 using static Pandemic_Leader.Helpers.Game;
+using static Pandemic_Leader.Activities.Function_Domain;
 
 namespace Pandemic_Leader.Helpers
 {
@@ -111,17 +112,17 @@ namespace Pandemic_Leader.Helpers
                             {
                                 Update(false, context.Resources.GetStringArray(Resource.Array.Impact_Factor)[item.Impact_Stat_Type[i]], hold.t_temp_stat_1, hold.i_temp_stat_1, null, Get_Arrow(item.Impact_Stat_Value[i]), false);
 
-                                // The colour shows whether the change is good. Type 3 is always
-                                // white. For types 2, 7 and 8 a rise is bad, so it is red and a
-                                // fall is blue; for the rest a fall is red.
+                                // The colour shows whether the change is good. Rule_of_Law is
+                                // always white. For Corruption, Unemployment and Poverty a rise is
+                                // bad, so it is red and a fall is blue; for the rest a fall is red.
                                 switch (item.Impact_Stat_Type[i])
                                 {
-                                    case 3:
+                                    case (int)Stat_Type.Rule_of_Law:
                                         hold.i_temp_stat_1.SetColorFilter(Color.White);
                                         break;
-                                    case 2:
-                                    case 7:
-                                    case 8:
+                                    case (int)Stat_Type.Corruption:
+                                    case (int)Stat_Type.Unemployment:
+                                    case (int)Stat_Type.Poverty:
                                         if (item.Impact_Stat_Value[i] < 0)
                                         {
                                             hold.i_temp_stat_1.SetColorFilter(Color.Blue);
@@ -155,12 +156,12 @@ namespace Pandemic_Leader.Helpers
 
                                 switch (item.Impact_Stat_Type[i])
                                 {
-                                    case 3:
+                                    case (int)Stat_Type.Rule_of_Law:
 										hold.i_temp_stat_2.SetColorFilter(Color.White);
 										break;
-									case 2:
-									case 7:
-									case 8:
+									case (int)Stat_Type.Corruption:
+									case (int)Stat_Type.Unemployment:
+									case (int)Stat_Type.Poverty:
 										if (item.Impact_Stat_Value[i] < 0)
 										{
 											hold.i_temp_stat_2.SetColorFilter(Color.Blue);
@@ -190,25 +191,26 @@ namespace Pandemic_Leader.Helpers
                     }
                 }
 
-                // Only ministries 10, 11, 12, 15, 16 and 17 get their own backgrounds, with 11 and
-                // 12 sharing one. Every other value uses the default.
-                if (item.Ministry == 10)
+                // Only the News, Supply, Treasury, World Health, Citizens and Opposition ministries
+                // get their own backgrounds, with Supply and Treasury sharing one. Every other value
+                // uses the default.
+                if (item.Ministry == MINISTRY_NEWS)
                 {
 					hold.v_bg.SetBackgroundResource(Resource.Drawable.bg_min_1);
                 }
-                else if (item.Ministry == 15)
+                else if (item.Ministry == MINISTRY_WORLD_HEALTH)
                 {
 					hold.v_bg.SetBackgroundResource(Resource.Drawable.bg_min_2);
 				}
-                else if (item.Ministry == 16)
+                else if (item.Ministry == MINISTRY_CITIZENS)
                 {
 					hold.v_bg.SetBackgroundResource(Resource.Drawable.bg_min_3);
 				}
-                else if (item.Ministry == 17)
+                else if (item.Ministry == MINISTRY_OPPOSITION)
                 {
 					hold.v_bg.SetBackgroundResource(Resource.Drawable.bg_min_4);
 				}
-                else if (item.Ministry == 11 || item.Ministry == 12)
+                else if (item.Ministry == MINISTRY_SUPPLY || item.Ministry == MINISTRY_TREASURY)
                 {
                     hold.v_bg.SetBackgroundResource(Resource.Drawable.bg_min_5);
                 }
@@ -224,10 +226,11 @@ namespace Pandemic_Leader.Helpers
         }
 
 		/// <summary>
-		/// type true means a resource slot with a coloured value and an arrow. type false means a
-		/// stat slot, whose arrow is the image itself, so i_arrow may be null and state is ignored.
+		/// is_resource true means a resource slot with a coloured value and an arrow. is_resource
+		/// false means a stat slot, whose arrow is the image itself, so i_arrow may be null and
+		/// is_gain is ignored.
 		/// </summary>
-		private void Update(bool type, string value, TextView t_v, ImageView i_v, ImageView i_arrow, int image,  bool state)
+		private void Update(bool is_resource, string value, TextView t_v, ImageView i_v, ImageView i_arrow, int image,  bool is_gain)
         {
 			t_v.Visibility = ViewStates.Visible;
 			i_v.Visibility = ViewStates.Visible;
@@ -235,11 +238,11 @@ namespace Pandemic_Leader.Helpers
 			t_v.Text = value;
 			i_v.SetImageResource(image);
 
-			if (type == true)
+			if (is_resource == true)
 			{
                 i_arrow.Visibility = ViewStates.Visible;
 
-				if (state == true)
+				if (is_gain == true)
 				{
 					t_v.SetTextColor(Color.LawnGreen);
 					i_arrow.SetImageResource(Resource.Drawable.button_up);
@@ -254,14 +257,14 @@ namespace Pandemic_Leader.Helpers
 
 		/// <summary>
 		/// The text is Invisible to keep the row's spacing, while the icons are Gone. i_arrow is
-		/// only touched when type is true, so it may be null otherwise.
+		/// only touched when is_resource is true, so it may be null otherwise.
 		/// </summary>
-		private void Hide(bool type, TextView t_v, ImageView i_v, ImageView i_arrow)
+		private void Hide(bool is_resource, TextView t_v, ImageView i_v, ImageView i_arrow)
         {
 			t_v.Visibility = ViewStates.Invisible;
 			i_v.Visibility = ViewStates.Gone;
 
-			if (type == true)
+			if (is_resource == true)
 			{
                 i_arrow.Visibility = ViewStates.Gone;
 			}

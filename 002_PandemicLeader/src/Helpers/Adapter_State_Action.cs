@@ -34,9 +34,9 @@ namespace Pandemic_Leader.Helpers
             var item = items[position];
             var holder = viewHolder as Adapter_State_ActionViewHolder;
             // Type indexes Data.state_action_image, so it must lie within that array.
-            holder.i_stage.SetImageResource(Data.state_action_image[item.Type]);
+            holder.i_action.SetImageResource(Data.state_action_image[item.Type]);
             // TooltipText exists only from API 26, so older devices get no tooltip.
-            if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.O) holder.i_stage.TooltipText = item.Name;
+            if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.O) holder.i_action.TooltipText = item.Name;
             // The mask and the marker are shown when the flag is false, not when it is true.
             holder.v_mask.Visibility = item.Active ? ViewStates.Gone : ViewStates.Visible;
             holder.i_approval.Visibility = item.Approval ? ViewStates.Gone : ViewStates.Visible;
@@ -50,17 +50,17 @@ namespace Pandemic_Leader.Helpers
     }
     public class Adapter_State_ActionViewHolder : RecyclerView.ViewHolder
     {
-        public ImageView i_stage;
+        public ImageView i_action;
         public ImageView i_approval;
         public View v_mask;
 
         public Adapter_State_ActionViewHolder(View itemView, Action<Adapter_State_ActionClickEventArgs> clickListener) : base(itemView)
         {
-            i_stage = itemView.FindViewById<ImageView>(Resource.Id.i_state_action);
+            i_action = itemView.FindViewById<ImageView>(Resource.Id.i_state_action);
             i_approval = itemView.FindViewById<ImageView>(Resource.Id.i_state_approval);
             v_mask = itemView.FindViewById<View>(Resource.Id.v_state_action_mask);
             // Only the icon takes clicks, not the whole row.
-            i_stage.Click += (sender, e) => clickListener(new Adapter_State_ActionClickEventArgs { View = itemView, Position = this.BindingAdapterPosition });
+            i_action.Click += (sender, e) => clickListener(new Adapter_State_ActionClickEventArgs { View = itemView, Position = this.BindingAdapterPosition });
         }
     }
 

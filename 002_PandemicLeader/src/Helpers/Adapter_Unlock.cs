@@ -8,11 +8,14 @@ using Android.Content;
 using AndroidX.RecyclerView.Widget;
 using Android.Graphics.Drawables;
 
+using static Pandemic_Leader.Helpers.Game;
+
 namespace Pandemic_Leader.Helpers
 {
     /// <summary>
-    /// Binds unlockable content rows. Type 0 is a pandemic, type 1 a country, any other value a
-    /// pandemic, country and difficulty combination.
+    /// Binds unlockable content rows. Type Selection_Type.Pandemic is a pandemic,
+    /// Selection_Type.Country a country, any other value a pandemic, country and difficulty
+    /// combination.
     /// </summary>
     class Adapter_Unlock : RecyclerView.Adapter
     {
@@ -68,7 +71,7 @@ namespace Pandemic_Leader.Helpers
 
             // Pandemic, Country and Difficulty are 1-based here. A value of 0 throws an index
             // exception, so Pandemic 1 maps to the first string and image.
-            if (item.Type == 0)
+            if (item.Type == (int)Selection_Type.Pandemic)
             {
                 string[] data = context.Resources.GetStringArray(Resource.Array.info_pandemic);
 
@@ -77,7 +80,7 @@ namespace Pandemic_Leader.Helpers
                 hold.t_title.Text = data[item.Pandemic - 1];
                 hold.i_unlock_1.SetImageResource(Data.pandemic_image[item.Pandemic - 1]);
             }
-            else if (item.Type == 1)
+            else if (item.Type == (int)Selection_Type.Country)
             {
                 string[] data = context.Resources.GetStringArray(Resource.Array.Challenge_Country);
 
@@ -102,8 +105,8 @@ namespace Pandemic_Leader.Helpers
 
             // The two extra icons are set only for the combined type. They are kept Invisible
             // rather than Gone, so the row layout keeps its width.
-            hold.i_unlock_2.Visibility = item.Type == 2 ? ViewStates.Visible : ViewStates.Invisible;
-            hold.i_unlock_3.Visibility = item.Type == 2 ? ViewStates.Visible : ViewStates.Invisible;
+            hold.i_unlock_2.Visibility = item.Type == (int)Selection_Type.Difficulty ? ViewStates.Visible : ViewStates.Invisible;
+            hold.i_unlock_3.Visibility = item.Type == (int)Selection_Type.Difficulty ? ViewStates.Visible : ViewStates.Invisible;
 
             // The star background must be an AnimationDrawable, or this cast throws.
             AnimationDrawable frameAnimation = (AnimationDrawable)hold.i_star.Background;

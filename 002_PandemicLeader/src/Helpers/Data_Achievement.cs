@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
 
+using static Pandemic_Leader.Helpers.Game;
+
 namespace Pandemic_Leader.Helpers
 {
     /// <summary>
@@ -47,12 +49,12 @@ namespace Pandemic_Leader.Helpers
             for (int p = 0; p < Data.pandemic_image.Length; p++)
                 for (int c = 0; c < Data.country_image.Length; c++)
                     for (int d = 0; d < 3; d++)
-                        rows.Add(new[] { 0, p, c, d, 0, 100 * (d + 1), d < 2 ? rows.Count + 2 : 0, p == 0 && c == 0 && d == 0 ? 2 : 1 });
+                        rows.Add(new[] { 0, p, c, d, 0, 100 * (d + 1), d < 2 ? rows.Count + 2 : 0, p == 0 && c == 0 && d == 0 ? (int)Achievement_State.Shown : (int)Achievement_State.Hidden });
             for (int i = 0; i < challenges.Length; i++)
             {
-                var x = challenges[i];
+                var challenge = challenges[i];
                 bool higher_tier = i > 0 && challenges[i - 1][4] == 1;
-                rows.Add(new[] { x[0], 0, 0, x[1], x[2], x[3], x[4] == 1 ? rows.Count + 2 : 0, higher_tier ? 1 : 2 });
+                rows.Add(new[] { challenge[0], 0, 0, challenge[1], challenge[2], challenge[3], challenge[4] == 1 ? rows.Count + 2 : 0, higher_tier ? (int)Achievement_State.Hidden : (int)Achievement_State.Shown });
             }
 
             achievement_type = rows.Select(r => r[0]).ToArray();

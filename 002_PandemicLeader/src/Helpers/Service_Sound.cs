@@ -16,7 +16,7 @@ namespace Pandemic_Leader.Helpers
         SoundPool soundPool;
         MediaPlayer mediaPlayer;
 
-        int streamID;
+        int soundID;
         /// <summary>
         /// Defaults to game mode when the start intent is null or carries no "isGame" extra.
         /// </summary>
@@ -79,16 +79,16 @@ namespace Pandemic_Leader.Helpers
                     soundPool.LoadComplete += (object o, SoundPool.LoadCompleteEventArgs e) => {
                         try
                         {
-                            // Play receives the sample ID that Load returned, so streamID holds a
+                            // Play receives the sample ID that Load returned, so soundID holds a
                             // sample ID, not a stream ID.
-                            soundPool.Play(streamID, 0.5f, 0.5f, 0, -1, 1f);
+                            soundPool.Play(soundID, 0.5f, 0.5f, 0, -1, 1f);
                         }
                         catch { }
                     };
 
-                    // Load returns before decoding finishes, so streamID is assigned before
+                    // Load returns before decoding finishes, so soundID is assigned before
                     // LoadComplete can fire on this same main thread.
-                    streamID = soundPool.Load(this, Resource.Raw.Background_Music_1, 1);
+                    soundID = soundPool.Load(this, Resource.Raw.Background_Music_1, 1);
                 }
             }, 1000);
         }
@@ -154,7 +154,7 @@ namespace Pandemic_Leader.Helpers
             {
                 if (soundPool != null)
                 {
-                    soundPool.Stop(streamID);
+                    soundPool.Stop(soundID);
                     soundPool.Release();
                     soundPool.Dispose();
                 }
