@@ -1826,16 +1826,16 @@ namespace Pandemic_Leader
         /// </summary>
         public int Get_Duration(int type, int duration, int stage)
         {
-            int temp = duration;
+            int adjusted = duration;
             if (type is not ((int)Decision_Type.Research or (int)Decision_Type.Instant or (int)Decision_Type.Trade))
             {
-                temp = duration - (stage - 3);
-                if (temp < 1)
+                adjusted = duration - (stage - 3);
+                if (adjusted < 1)
                 {
-                    temp = 1;
+                    adjusted = 1;
                 }
             }
-            return temp;
+            return adjusted;
         }
 
         /// <summary>
@@ -1845,16 +1845,16 @@ namespace Pandemic_Leader
         /// </summary>
         public int Get_Requirement(int requirement, int type, int stage)
         {
-            int temp = requirement;
-            if (type == (int)DecisionRequirementsFactor.Cash && temp < 0)
+            int adjusted = requirement;
+            if (type == (int)DecisionRequirementsFactor.Cash && adjusted < 0)
             {
-                temp -= (stage - 3) * 5;
-                if (temp > -5)
+                adjusted -= (stage - 3) * 5;
+                if (adjusted > -5)
                 {
-                    temp = -5;
+                    adjusted = -5;
                 }
             }
-            return temp;
+            return adjusted;
         }
 
         /// <summary>
@@ -1863,12 +1863,12 @@ namespace Pandemic_Leader
         /// </summary>
         public int Get_Criteria(int criteria, int stage)
         {
-            int temp = criteria - (stage - 3) * 5;
-            if (temp > 95)
+            int adjusted = criteria - (stage - 3) * 5;
+            if (adjusted > 95)
             {
-                temp = 95;
+                adjusted = 95;
             }
-            return temp;
+            return adjusted;
         }
 
         /// <summary>
