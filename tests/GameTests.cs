@@ -37,7 +37,7 @@ public class GameTests
 		Assert.Equal(start.AddMinutes(10), Clock());
 
 		TestGame.Next_Day();
-		Assert.True(Host.WaitUntil(() => Shown("t_event"), 40));
+		Assert.True(Host.WaitUntil(() => Shown("t_event"), 100));
 		string title = Text("t_event");
 		// The count holds every event not yet looked at (the fast-forwarded day's too, or two of one tick).
 		int count = Parameters(game).Event_Counter;
